@@ -1,0 +1,78 @@
+/// <summary>
+/// A Button that can stay in a "selected" frame, and can optionally flip between selected and
+/// deselected on each press.
+/// </summary>
+[System.Serializable]
+public class ButtonSelect : Button {
+    private bool _isSelected;
+    private bool _toggleButtonMode;
+
+    public ButtonSelect() {
+    }
+
+    /// <summary>
+    /// The toggle listener is removed as well, because it may have been added by toggleButtonMode
+    /// after Button.Init.
+    /// </summary>
+    public override void Destroy() {
+        base.Destroy();
+        ((DisplayObject)this).removeEventListener(
+            MouseEvent.MOUSE_DOWN,
+            (Boo.Lang.ICallable)new CompilerGenerated.ab(onToggleDown)
+        );
+    }
+
+    /// <summary>
+    /// canGoto goes false first so the hover and press handlers cannot move the clip off "selected"
+    /// afterwards.
+    /// </summary>
+    public virtual void Select() {
+        _isSelected = true;
+        ((Button)this).canGoto = false;
+        ((MovieClip)this).gotoAndPlay("selected");
+    }
+
+    /// <summary>
+    /// Re-enables the hover and press frames and returns to "up".
+    /// </summary>
+    public virtual void Deselect() {
+        _isSelected = false;
+        ((Button)this).canGoto = true;
+        ((Button)this).gotoUp();
+    }
+
+    public virtual bool isSelected {
+        get => _isSelected;
+    }
+
+    public virtual bool toggleButtonMode {
+        get => _toggleButtonMode;
+        set {
+            _toggleButtonMode = value;
+            // Each true assignment calls addEventListener again, so setting true twice still
+            // toggles only once per press as long as the event system ignores duplicates.
+            if (_toggleButtonMode)
+                ((DisplayObject)this).addEventListener(
+                    MouseEvent.MOUSE_DOWN,
+                    (Boo.Lang.ICallable)new CompilerGenerated.ab(onToggleDown),
+                    false,
+                    0,
+                    true
+                );
+            else
+                ((DisplayObject)this).removeEventListener(
+                    MouseEvent.MOUSE_DOWN,
+                    (Boo.Lang.ICallable)new CompilerGenerated.ab(onToggleDown)
+                );
+        }
+    }
+
+    public virtual void Toggle() {
+        if (_isSelected)
+            Deselect();
+        else
+            Select();
+    }
+
+    private void onToggleDown(MouseEvent e) => Toggle();
+}

@@ -1,0 +1,73 @@
+using System;
+using UnityEngine;
+using UnityEngine.Purchasing;
+#pragma warning disable
+
+/// <summary>
+/// Controller for EnemyGunnerStanding. It fires every attack frame and aims at player 1.
+/// </summary>
+[System.Serializable]
+public class BehaviorSoldier : Behavior
+{
+  private EnemyGunnerStanding _actor;
+
+  override public void Init(MetaObject metaObject, Game context)
+  {
+    base.Init(metaObject, context);
+    _actor = null;
+  }
+
+  override public void Control(Game context, IControllable obj)
+  {
+    base.Control(context, obj);
+
+    // On the first call it caches the actor and sets an initial heading toward the destination.
+    if (_actor == null)
+    {
+      _actor = (obj as EnemyGunnerStanding);
+      _actor.handleMove.x = _actor.destination.x - _actor.px;
+      _actor.handleMove.y = _actor.destination.y - _actor.py;
+      _actor.handleMove.normalize(1);
+    }
+
+    if (_actor.mode == Enemy.ENEMY_STANDING_MODE)
+    {
+      _actor.handleMove.x = 0;
+      _actor.handleMove.y = 0;
+      _actor.handleShoot = false;
+    }
+    else if (_actor.mode == Enemy.ENEMY_ATTACKING_MODE)
+    {
+      // handleShoot stays true for every frame of attack mode. No one-shot latch is used here.
+      _actor.handleShoot = true;
+      _actor.handleMove.x = 0;
+      _actor.handleMove.y = 0;
+    }
+    else if (_actor.mode == Enemy.ENEMY_DYING_MODE)
+    {
+      _actor.handleMove.x = 0;
+      _actor.handleMove.y = 0;
+    }
+    else if (_actor.mode == Enemy.ENEMY_HIT_MODE)
+    {
+      // On the first hit frame movement is kept. After that only x is zeroed.
+      if (_actor.firstHitFrame) {
+      
+      } else 
+        _actor.handleMove.x = 0;
+    }
+    else if (_actor.mode == Enemy.ENEMY_RUNNING_MODE)
+    {
+      _actor.handleMove.x = _actor.destination.x - _actor.px;
+      _actor.handleMove.y = _actor.destination.y - _actor.py;
+      _actor.handleMove.normalize(1);
+    }
+
+    // The aim is recomputed every frame as a unit vector toward player 1.
+    Actor player = (Actor)context.GetPlayer1();
+    _actor.handleAim.x = player.px - _actor.px;
+    _actor.handleAim.y = player.py - _actor.py;
+    _actor.handleAim.normalize(1);
+
+  }
+}

@@ -1,0 +1,265 @@
+using System;
+
+/// <summary>
+/// Message box with either a single OK button or a yes/no pair, chosen by typeMsg and by which
+/// callbacks are set.
+/// </summary>
+[Serializable]
+public class QuestionBoxScreen : SK_Screen
+{
+	/// <summary>
+	/// Left at 0, so TYPE_AUTO is the default and decides by whether callbacks are given.
+	/// </summary>
+	[NonSerialized]
+	public static int TYPE_AUTO;
+
+	[NonSerialized]
+	public static int TYPE_YES_NO = 1;
+
+	[NonSerialized]
+	public static int TYPE_OK = 2;
+
+	private Callback _yesCallback;
+
+	private Callback _noCallback;
+
+	public QuestionBoxScreen()
+	{
+	}
+
+	public override MovieClip descMc
+	{
+		get
+		{
+			return (((DisplayObjectContainer)panel).getChildByName("descMc")) as MovieClip;
+		}
+	}
+
+	private TextField descTxt0
+	{
+		get
+		{
+			return (((DisplayObjectContainer)descMc).getChildByName("descTxt0")) as TextField;
+		}
+	}
+
+	private TextField descTxt1
+	{
+		get
+		{
+			return (((DisplayObjectContainer)descMc).getChildByName("descTxt1")) as TextField;
+		}
+	}
+
+	public override TextField descTxt2
+	{
+		get
+		{
+			return (((DisplayObjectContainer)descMc).getChildByName("descTxt2")) as TextField;
+		}
+	}
+
+	public override TextField descTxt3
+	{
+		get
+		{
+			return (((DisplayObjectContainer)descMc).getChildByName("descTxt3")) as TextField;
+		}
+	}
+
+	private Button ok
+	{
+		get
+		{
+			return (((DisplayObjectContainer)panel).getChildByName("ok")) as Button;
+		}
+	}
+
+	private Button yes
+	{
+		get
+		{
+			return (((DisplayObjectContainer)panel).getChildByName("yes")) as Button;
+		}
+	}
+
+	private Button no
+	{
+		get
+		{
+			return (((DisplayObjectContainer)panel).getChildByName("no")) as Button;
+		}
+	}
+
+	public override void Init(MetaObject metaObject, Game context)
+	{
+		base.Init(metaObject, context);
+		((DisplayObject)ok).addEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onOk));
+		((DisplayObject)yes).addEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onYes));
+		((DisplayObject)no).addEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onNo));
+		InitOkBtn((MovieClip)ok);
+		InitOkBtn((MovieClip)yes);
+		InitOkBtn((MovieClip)no);
+		// Keeps mouse input from reaching the screens beneath while the box is open.
+		BlockMouseInput();
+	}
+
+	public override void RemoveListeners()
+	{
+		base.RemoveListeners();
+		((DisplayObject)ok).removeEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onOk));
+		((DisplayObject)yes).removeEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onYes));
+		((DisplayObject)no).removeEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onNo));
+	}
+
+	public override FlashAnimation CreateVisual()
+	{
+		return AnimationManager.getinstance().CreateAnimation(SK_AnimationFactory.ID_QUESTIONBOX_SCREEN);
+	}
+
+	/// <summary>
+	/// OK fires the yes callback, which is null for a plain message.
+	/// </summary>
+	private void onOk(FlashEvent e)
+	{
+		Close(true, _yesCallback, false);
+	}
+
+	public override void onYes(FlashEvent e)
+	{
+		Close(true, _yesCallback, false);
+	}
+
+	private void onNo(FlashEvent e)
+	{
+		Close(true, _noCallback, false);
+	}
+
+	/// <summary>
+	/// A selects OK or yes, B selects OK or no. Only visible buttons react, so a button hidden by
+	/// the box type never fires.
+	/// </summary>
+	public override void ShowIdle(MainGame context)
+	{
+		base.ShowIdle(context);
+		if (KeyManager.isButtonPressed(KeyManager.A))
+		{
+			if (((DisplayObject)ok).visible)
+			{
+				onOk(null);
+			}
+			if (((DisplayObject)yes).visible)
+			{
+				onYes(null);
+			}
+		}
+		else if (KeyManager.isButtonPressed(KeyManager.B))
+		{
+			if (((DisplayObject)ok).visible)
+			{
+				onOk(null);
+			}
+			if (((DisplayObject)no).visible)
+			{
+				onNo(null);
+			}
+		}
+	}
+
+	public override void InitMsgBox(int msgId, Callback yesCallback, Callback noCallback, int typeMsg)
+	{
+		// Text goes to two fields with the same content, and both are capped at size 24. The
+		// second line is cleared so an earlier message does not remain.
+		descTxt0.text = (descTxt1.text = TextFactory.getinstance().GetMsg(msgId));
+		Utils.SetMaxSizeOfTxtField(descTxt0, 24);
+		Utils.SetMaxSizeOfTxtField(descTxt1, 24);
+		descTxt2.text = (descTxt3.text = string.Empty);
+		// TYPE_OK hides yes and no even when callbacks are passed, and the else branch below then
+		// keeps OK.
+		if (typeMsg == TYPE_OK)
+		{
+			((DisplayObject)yes).visible = false;
+			((DisplayObject)no).visible = false;
+		}
+		// Shows yes/no when TYPE_AUTO has at least one callback, or when TYPE_YES_NO is forced.
+		// Otherwise it falls back to OK with only the yes callback.
+		if (typeMsg == TYPE_AUTO && (!object.Equals(yesCallback, null) || !object.Equals(noCallback, null)) || typeMsg == TYPE_YES_NO)
+		{
+			SetQuestionBox(yesCallback, noCallback);
+		}
+		else
+		{
+			SetMsgBox(yesCallback);
+		}
+	}
+
+	public override void InitMsgBoxWithString(string msgText, Callback yesCallback, Callback noCallback, int typeMsg)
+	{
+		descTxt0.text = (descTxt1.text = msgText);
+		descTxt2.text = (descTxt3.text = string.Empty);
+		if (typeMsg == TYPE_OK)
+		{
+			((DisplayObject)yes).visible = false;
+			((DisplayObject)no).visible = false;
+		}
+		// The type is not checked here, so any callback turns this into a yes/no box.
+		if (object.Equals(yesCallback, null) && object.Equals(noCallback, null))
+		{
+			SetMsgBox(yesCallback);
+		}
+		else
+		{
+			SetQuestionBox(yesCallback, noCallback);
+		}
+	}
+
+	/// <summary>
+	/// Plain notice. Clearing both callbacks makes OK just close the box.
+	/// </summary>
+	public override void ShowMsgOKMsgBox(string msgText)
+	{
+		descTxt0.text = (descTxt1.text = msgText);
+		descTxt2.text = (descTxt3.text = string.Empty);
+		((DisplayObject)yes).visible = false;
+		((DisplayObject)no).visible = false;
+		_yesCallback = null;
+		_noCallback = null;
+	}
+
+	/// <summary>
+	/// Keeps OK visible and drops no, so only the yes callback can fire.
+	/// </summary>
+	private void SetMsgBox(Callback y)
+	{
+		((DisplayObject)yes).visible = false;
+		((DisplayObject)no).visible = false;
+		_yesCallback = y;
+	}
+
+	/// <summary>
+	/// Hides OK. Either callback may be null, and then that button only closes the box.
+	/// </summary>
+	private void SetQuestionBox(Callback y, Callback n)
+	{
+		((DisplayObject)ok).visible = false;
+		_yesCallback = y;
+		_noCallback = n;
+	}
+
+	public override void SetText2(string msgText)
+	{
+		descTxt2.text = (descTxt3.text = msgText);
+	}
+
+	public override void SetSize2(int size)
+	{
+		descTxt2.size = size;
+		descTxt3.size = size;
+	}
+
+	public override void SetSize(int size)
+	{
+		descTxt0.size = size;
+		descTxt1.size = size;
+	}
+}

@@ -1,0 +1,59 @@
+using System;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Achievement button; hidden when no trophy or the null trophy is assigned.
+/// </summary>
+[Serializable]
+public class TrophyBtnView : ObjectView
+{
+    private ModelTrophy _metaTrophy;
+
+    public TrophyBtnView(MovieClip visual) : base((DisplayObjectContainer)visual)
+    {
+    }
+
+    public override void SetMetaTrophy(ModelTrophy metaTrophy)
+    {
+        this._metaTrophy = metaTrophy;
+    }
+
+    public override void Refresh()
+    {
+        base.Refresh();
+        if (RuntimeServices.EqualityOperator((object)this._metaTrophy, null) || RuntimeServices.EqualityOperator((object)this._metaTrophy, ModelTrophyEnum.NULL_TROPHY))
+        {
+            this.visual.visible = false;
+        }
+        else
+        {
+            this.visual.visible = true;
+            // The unlock marker shows only for trophies already bestowed.
+            this.achUnlockMc.visible = AchievementManager.getInstance().IsBestowed(this._metaTrophy);
+        }
+    }
+
+    public override Button buttonVisual
+    {
+        get
+        {
+            return this.visual as Button;
+        }
+    }
+
+    public override MovieClip achUnlockMc
+    {
+        get
+        {
+            return this.visual.getChildByName("achUnlockMc") as MovieClip;
+        }
+    }
+
+    public override ModelTrophy metaTrophy
+    {
+        get
+        {
+            return this._metaTrophy;
+        }
+    }
+}
