@@ -1,29 +1,7 @@
 using System;
 
-[Serializable]
-public class SK_TextFactory : TextFactory
+public partial class SK_TextFactory : TextFactory
 {
-	[NonSerialized]
-	public static Language LANGUAGE_DE;
-
-	[NonSerialized]
-	public static Language LANGUAGE_BR;
-
-	[NonSerialized]
-	public static Language LANGUAGE_PT;
-
-	[NonSerialized]
-	public static Language LANGUAGE_IT;
-
-	[NonSerialized]
-	public static Language LANGUAGE_SE;
-
-	[NonSerialized]
-	public static Language LANGUAGE_PL;
-
-	[NonSerialized]
-	public static Language LANGUAGE_ID;
-
 	public SK_TextFactory()
 	{
 		// Runs on every construction, so each new instance pushes these languages again; German is
