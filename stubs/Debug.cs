@@ -1,0 +1,16 @@
+// Stand-in for Unity's Debug log: messages go to the console's error stream, as a player log would.
+using System;
+
+namespace UnityEngine
+{
+	public static class Debug
+	{
+		public static void Log(object message) { Console.Error.WriteLine(message); }
+
+		public static void LogWarning(object message) { Console.Error.WriteLine("Warning: " + message); }
+
+		public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
+
+		public static void LogException(Exception exception) { Console.Error.WriteLine(exception.GetType().Name + ": " + exception.Message); }
+	}
+}
