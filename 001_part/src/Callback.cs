@@ -25,6 +25,23 @@ public class Callback {
             _paramsObj = (object[])(object)@params.ToBuiltin(typeof(object));
     }
 
+    /// <summary>
+    /// The forms callers use with a plain method: no arguments, or one int passed to it.
+    /// </summary>
+    public Callback(System.Action fct) : this(new ActionCallable(fct), null, null) {
+    }
+
+    public Callback(
+        System.Action fct,
+        object scope,
+        UnityScript.Lang.Array @params
+    ) : this(new ActionCallable(fct), scope, @params) {
+    }
+
+    public Callback(System.Action<int> fct, int arg)
+        : this(new IntCallable(fct), null, new UnityScript.Lang.Array(new object[] { arg })) {
+    }
+
     public virtual void DoCallback() {
         // Uses the array converted in the constructor; assigning the params property later does
         // not change what is passed here.

@@ -93,7 +93,7 @@ public class Slider
 	private void SetPrctOnMove(FlashEvent e)
 	{
 		// The pointer x is divided by the unscaled width to give a fraction of the track.
-		prct = (double)(_visual.mouseX / (_visual.width / _visual.scaleX) + 1 / _visual.totalFrames);
+		prct = (double)(_visual.mouseX / (_visual.width / _visual.scaleX) + 1f / _visual.totalFrames);
 		_slideCallback.DoCallback();
 	}
 }

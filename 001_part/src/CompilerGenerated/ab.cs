@@ -1,0 +1,35 @@
+using System;
+
+namespace CompilerGenerated
+{
+    /// <summary>
+    /// A mouse listener (Button, ButtonSelect, KeyManager) as a Boo callable. Wrappers are equal when they wrap equal delegates
+    /// (the same method on the same object), so removeEventListener finds a listener by a new wrapper.
+    /// </summary>
+    public sealed class ab : Boo.Lang.ICallable
+    {
+        private readonly Action<Dalmeno.MouseEvent> _handler;
+
+        public ab(Action<Dalmeno.MouseEvent> handler)
+        {
+            _handler = handler;
+        }
+
+        public object Call(object[] args)
+        {
+            _handler(args != null && args.Length > 0 ? args[0] as Dalmeno.MouseEvent : null);
+            return null;
+        }
+
+        public override bool Equals(object obj)
+        {
+            ab other = obj as ab;
+            return other != null && Equals(_handler, other._handler);
+        }
+
+        public override int GetHashCode()
+        {
+            return _handler == null ? 0 : _handler.GetHashCode();
+        }
+    }
+}
