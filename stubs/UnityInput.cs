@@ -11,6 +11,9 @@ namespace UnityEngine
 
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
+	// Unity's GUI event; only named as the parameter type of a few listeners (they get null).
+	public class Event { }
+
 	public struct Touch
 	{
 		public int fingerId;
