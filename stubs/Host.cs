@@ -36,8 +36,11 @@ namespace UnityEngine
 			return "Resources";
 		}
 
+		// Also puts resourcesPath back to its default and playerPrefsPath to none.
 		public static void Reset()
 		{
+			resourcesPath = FindResources();
+			playerPrefsPath = null;
 			Scene.Clear();
 			Time.time = 0;
 			Time.deltaTime = 0;
