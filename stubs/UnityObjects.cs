@@ -96,7 +96,23 @@ namespace UnityEngine
 			get { return _active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
 
-		public void SetActive(bool value) { _active = value; }
+		// An object that becomes active wakes the components that have not had Awake yet.
+		public void SetActive(bool value)
+		{
+			_active = value;
+			if (inScene && activeInHierarchy)
+				Wake(transform);
+		}
+
+		static void Wake(Transform t)
+		{
+			if (!t.gameObject._active)
+				return;
+			foreach (Component c in t.gameObject.components.ToArray())
+				Scene.Awake(c);
+			foreach (Transform child in t.children.ToArray())
+				Wake(child);
+		}
 
 		public Component AddComponent(Type type)
 		{
@@ -104,7 +120,7 @@ namespace UnityEngine
 			c._gameObject = this;
 			components.Add(c);
 			if (inScene && activeInHierarchy)
-				Scene.Call(c, "Awake");
+				Scene.Awake(c);
 			return c;
 		}
 
@@ -170,13 +186,14 @@ namespace UnityEngine
 			Scene.objects.Add(this);
 			if (activeInHierarchy)
 				foreach (Component c in components.ToArray())
-					Scene.Call(c, "Awake");
+					Scene.Awake(c);
 		}
 	}
 
 	public class Component : Object
 	{
 		internal GameObject _gameObject;
+		internal bool awoken;
 
 		public GameObject gameObject { get { return _gameObject; } }
 
@@ -190,7 +207,12 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : class { return _gameObject.GetComponent<T>(); }
 
-		internal virtual Component Copy() { return (Component)MemberwiseClone(); }
+		internal virtual Component Copy()
+		{
+			Component c = (Component)MemberwiseClone();
+			c.awoken = false;
+			return c;
+		}
 	}
 
 	public class Behaviour : Component
@@ -320,6 +342,14 @@ namespace UnityEngine
 			foreach (Component c in t.gameObject.components)
 				c.destroyed = true;
 			objects.Remove(t.gameObject);
+		}
+
+		internal static void Awake(Component c)
+		{
+			if (c.awoken)
+				return;
+			c.awoken = true;
+			Call(c, "Awake");
 		}
 
 		// A script's exception is logged and the loop goes on, as in Unity.
