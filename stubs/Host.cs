@@ -44,7 +44,6 @@ namespace UnityEngine
 			Scene.Clear();
 			Time.time = 0;
 			Time.deltaTime = 0;
-			Time.frameCount = 0;
 			mouse = acceleration = Vector3.zero;
 			touches = new Touch[0];
 			mouseNow = new bool[3];
@@ -63,7 +62,6 @@ namespace UnityEngine
 		{
 			Time.deltaTime = FrameTime;
 			Time.time += FrameTime;
-			Time.frameCount++;
 			guiTexts.Clear();
 			Scene.RunFrame();
 			mouseLast = (bool[])mouseNow.Clone();

@@ -72,8 +72,6 @@ namespace UnityEngine
 
 		public TextAsset(byte[] bytes) { _bytes = bytes; }
 
-		public byte[] bytes { get { return _bytes; } }
-
 		public string text { get { return System.Text.Encoding.UTF8.GetString(_bytes); } }
 	}
 }

@@ -18,10 +18,7 @@ namespace UnityEngine
 		public Mesh mesh = new Mesh();
 	}
 
-	public class Material : Object
-	{
-		public Color color = Color.white;
-	}
+	public class Material : Object { }
 
 	public class Renderer : Component
 	{

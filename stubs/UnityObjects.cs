@@ -252,13 +252,6 @@ namespace UnityEngine
 			return co;
 		}
 
-		public void StopAllCoroutines()
-		{
-			foreach (Coroutine co in Scene.coroutines)
-				if (co.owner == this)
-					co.done = true;
-		}
-
 		internal override Component Copy()
 		{
 			MonoBehaviour m = (MonoBehaviour)base.Copy();
