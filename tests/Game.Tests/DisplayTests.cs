@@ -112,6 +112,10 @@ public class DisplayTests
         b.toggleButtonMode = true;
         b.toggleButtonMode = true;
         Send(b, MouseEvent.MOUSE_DOWN);
+        Assert.Equal(5, b.currentFrame);
+        Send(b, MouseEvent.MOUSE_DOWN);
+        Assert.Equal(1, b.currentFrame);
+        Send(b, MouseEvent.MOUSE_DOWN);
         Assert.True(b.isSelected);
 
         b.toggleButtonMode = false;
@@ -121,6 +125,19 @@ public class DisplayTests
         Assert.True(b.isSelected);
         Assert.Equal(5, b.currentFrame);
         Assert.False(b.hasMouseEvent);
+    }
+
+    [Fact]
+    public void CallbackFormsPassTheirArgumentAndXMLCallbackIgnoresEvents()
+    {
+        Host.Reset();
+        List<int> got = new List<int>();
+        Callback c = new Callback(got.Add, 7);
+        c.DoCallback();
+        c.onEvent(null);
+        new XMLCallback(new IntCallable(got.Add), null, new UnityScript.Lang.Array(8)).onEvent(null);
+        new Callback(() => got.Add(9)).DoCallback();
+        Assert.Equal(new[] { 7, 7, 9 }, got);
     }
 
     // The tree rules the widgets rest on: a re-added child goes on top without leaving the stage,
