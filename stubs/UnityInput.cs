@@ -68,5 +68,9 @@ namespace UnityEngine
 		public static bool isQuitting { get; internal set; }
 
 		public static void Quit() { isQuitting = true; }
+
+		// Opens no browser: keeps the last address asked for.
+		public static string openedURL;
+		public static void OpenURL(string url) { openedURL = url; }
 	}
 }

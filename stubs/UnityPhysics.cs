@@ -34,6 +34,9 @@ namespace UnityEngine
 			Matrix4x4 m = Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one);
 			return new Ray(m.MultiplyPoint3x4(local), m.MultiplyVector(new Vector3(0, 0, 1)));
 		}
+
+		// Draws nothing: the scene is not drawn.
+		public void Render() { }
 	}
 
 	public struct Ray

@@ -18,5 +18,8 @@ namespace Dalmeno
         public bool firstDraw = true;
         /// <summary>Set to force a relayout on the next draw.</summary>
         public bool firstDrawPerCache = true;
+        /// <summary>The display object it draws, and the prefab it is made from (what Unload names).</summary>
+        public DisplayObject owner;
+        public string prefabName;
     }
 }
