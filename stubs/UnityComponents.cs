@@ -1,5 +1,6 @@
 // Stand-ins for Unity's plain components and assets (UnityEngine): Rigidbody, MeshFilter, Mesh,
-// Renderer, MeshRenderer, Material, AudioClip, AudioSource. They only hold their values.
+// Renderer, MeshRenderer, Material, AudioClip, AudioSource. They only hold their values; a sound
+// that does not loop stops playing when its clip's length (0 for a silent clip) has passed.
 namespace UnityEngine
 {
 	public class Rigidbody : Component
@@ -28,17 +29,23 @@ namespace UnityEngine
 
 	public class MeshRenderer : Renderer { }
 
-	public class AudioClip : Object { }
+	public class AudioClip : Object
+	{
+		public float length;
+	}
 
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1;
 		public bool loop;
-		public bool isPlaying { get; private set; }
+		bool _playing;
+		float _start;
 
-		public void Play() { isPlaying = true; }
+		public bool isPlaying { get { return _playing && clip != null && (loop || Time.time - _start < clip.length); } }
 
-		public void Stop() { isPlaying = false; }
+		public void Play() { _playing = true; _start = Time.time; }
+
+		public void Stop() { _playing = false; }
 	}
 }

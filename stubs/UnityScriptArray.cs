@@ -61,6 +61,13 @@ namespace UnityScript.Lang
 			return _items.Count;
 		}
 
+		public int push(object value, params object[] values)
+		{
+			_items.Add(value);
+			_items.AddRange(values);
+			return _items.Count;
+		}
+
 		public int Push(object value) { return push(value); }
 
 		public void Add(object value) { _items.Add(value); }

@@ -51,7 +51,7 @@ public class SK_GamePrefs : GamePrefs {
 	/// Only the three QUALITY_ constants are accepted; any other value builds an Error object that
 	/// is never thrown.
 	/// </summary>
-	public override void UpdateQuality(int i) {
+	public void UpdateQuality(int i) {
 		float num = (float) i;
 		if (num == (float) GamePrefs.QUALITY_LOW) {
 			return;
@@ -67,7 +67,7 @@ public class SK_GamePrefs : GamePrefs {
 	/// <summary>
 	/// Setting a volume also pushes it straight to the Jukebox scaled to 0–1.
 	/// </summary>
-	public override double soundVolume {
+	public double soundVolume {
 		get {
 			return this._soundVolume;
 		}
@@ -77,7 +77,7 @@ public class SK_GamePrefs : GamePrefs {
 		}
 	}
 
-	public override double musicVolume {
+	public double musicVolume {
 		get {
 			return this._musicVolume;
 		}

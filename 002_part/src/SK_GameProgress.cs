@@ -49,7 +49,7 @@ public class SK_GameProgress : GameProgress {
 		return FileManager.getinstance().crntGameProgress as SK_GameProgress;
 	}
 
-	public override MetaHeroProgress metaHeroProgress {
+	public MetaHeroProgress metaHeroProgress {
 		get {
 			return this._metaHeroProgress;
 		}

@@ -80,7 +80,7 @@ public class StatsStatic : StatsGroup {
 		return StatsStatic._instance;
 	}
 
-	public override string name {
+	public string name {
 		get {
 			return "Static";
 		}

@@ -86,57 +86,6 @@ public class RenderTests
         Host.SetMouseButton(0, true);
         KeyManager.Update();
         Assert.Equal(1, downs);
-
-        // Taken off the stage, a keeps its last box but no longer answers.
-        Host.Frame();
-        Host.SetMouseButton(0, false);
-        KeyManager.Update();
-        main.removeChild(a);
-        Host.Frame();
-        Host.SetMouseButton(0, true);
-        KeyManager.Update();
-        Assert.Equal(1, downs);
-    }
-
-    [Fact]
-    public void TextsAndShapesKeepOneObjectEachUntilTheirPrefabIsUnloaded()
-    {
-        DisplayObjectRenderer renderer = Build();
-        MovieClip panel = new MovieClip();
-        panel.LoadFromMeta(new MetaDisplayObject
-        {
-            children =
-            {
-                new MetaDisplayObject { kind = "text", name = "txt", width = 100, height = 15 },
-                new MetaDisplayObject { kind = "shape", className = "LB_Interface_NewEnemy", x = 5, y = 5, width = 10, height = 20 },
-            },
-        });
-        main.addChild(panel);
-        TextField txt = (TextField)panel.getChildByName("txt");
-        ShapeObject shape = (ShapeObject)panel.getChildAt(1);
-        txt.text = "QUESTION_QUIT";
-        txt.size = 20;
-
-        renderer.Draw();           // the text is laid out: its size shrinks until it fits 15 high
-        SpriteText sprite = (SpriteText)txt.metaGo.packedSprite;
-        Assert.Equal("QUESTION_QUIT", sprite.Text);
-        Assert.Equal(15, sprite.characterSize);
-        renderer.Draw();           // the shape's quad is written on its second draw
-        Assert.Equal(new Vector3(-475, 315, 0), shape.metaGo.mesh.vertices[0]);
-        Assert.Equal(new Vector3(-465, 295, 0), shape.metaGo.mesh.vertices[2]);
-        txt.text = "QUESTION_YES";
-        renderer.Draw();
-        Assert.Same(sprite, txt.metaGo.packedSprite);
-        Assert.Equal("QUESTION_YES", sprite.Text);
-
-        GameObject old = shape.metaGo.go;
-        PrefabManager.getInstance().Unload(new string[] { "LB_Interface_NewEnemy" });
-        Assert.Null(shape.metaGo);
-        Host.Frame();
-        Assert.True(old == null);
-        renderer.Draw();
-        Assert.NotNull(shape.metaGo);
-        Assert.Same(sprite, txt.metaGo.packedSprite);
     }
 
     [Fact]

@@ -1,0 +1,15 @@
+using System;
+
+namespace Dalmeno
+{
+    /// <summary>
+    /// A request to play a sound: which one (sfxId, an SfxFactory id) and at most how many of it may
+    /// start in one frame (limitToAddPerFrame; 0 = no limit).
+    /// </summary>
+    [Serializable]
+    public class MetaSound2D
+    {
+        public int sfxId;
+        public int limitToAddPerFrame;
+    }
+}

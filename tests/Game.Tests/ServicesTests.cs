@@ -1,0 +1,211 @@
+using UnityEngine;
+using Dalmeno;
+
+[Collection("Unity")]
+public class ServicesTests
+{
+    // The game's prefs, with a plain progress (SK_GameProgressFactory waits for SK_GameProgress).
+    class PrefsFactory : GameProgressFactory
+    {
+        public override GamePrefs GetNewGamePrefs(MainGame main) { return new SK_GamePrefs(main); }
+        public override GameProgress GetNewInstance() { return new StatsProgress(); }
+    }
+
+    // A progress whose save is the game's StatsStatic section, kept in its singleton as the game's is.
+    class StatsProgress : GameProgress
+    {
+        public override string Encode() { return StatsStatic.getInstance().Encode(); }
+        public override void Decode(string s) { StatsStatic.getInstance().Decode(s); }
+    }
+
+    static SfxFactory sfx;
+    static int musicUi, musicBoss, flesh;
+
+    static void Start()
+    {
+        Host.Reset();
+        new SK_TextFactory();
+        sfx = new SfxFactory();
+        musicUi = sfx.PushClassLink(typeof(MUSIC_UI));
+        musicBoss = sfx.PushClassLink(typeof(MUSIC_BOSS));
+        flesh = sfx.PushClassLink(typeof(SFX_FLESH_2));
+        new Jukebox(sfx);
+    }
+
+    static SK_GamePrefs Prefs(FileManager fm) { return (SK_GamePrefs)fm.gamePrefs; }
+
+    [Fact]
+    public void PrefsChangedAndSavedAreReadBackByANewFileManager()
+    {
+        Start();
+        SK_GamePrefs prefs = Prefs(new FileManager(new PrefsFactory(), null));
+        Assert.Equal("EN", prefs.language);
+        Assert.Equal(100, prefs.musicVolume);
+
+        prefs.NextLanguage();
+        prefs.musicVolume = 40;
+        prefs.SetSoundOn(false);
+        prefs.SetQuality(GamePrefs.QUALITY_LOW);
+        FileManager.getinstance().SaveToExternalAPI();
+
+        new SK_TextFactory();
+        SK_GamePrefs read = Prefs(new FileManager(new PrefsFactory(), null));
+        Assert.Equal("DE", read.language);
+        Assert.Equal("DE", TextFactory.getinstance().language.code);
+        Assert.Equal(40, read.musicVolume);
+        Assert.False(read.soundOn);
+        Assert.True(read.musicOn);
+        Assert.Equal(GamePrefs.QUALITY_LOW, read.quality);
+    }
+
+    [Fact]
+    public void ALanguageSavedAsNullOrUnknownGivesTheDefault()
+    {
+        Start();
+        PlayerPrefs.SetString(FileManager.PREFS_KEY, new SK_GamePrefs(null).Encode().Replace("|EN|", "|null|"));
+        Assert.Equal("EN", new FileManager(new PrefsFactory(), null).gamePrefs.language);
+
+        PlayerPrefs.SetString(FileManager.PREFS_KEY, new SK_GamePrefs(null).Encode().Replace("|EN|", "|XX|"));
+        Assert.Equal("EN", new FileManager(new PrefsFactory(), null).gamePrefs.language);
+        Assert.Equal("EN", TextFactory.getinstance().language.code);
+    }
+
+    [Fact]
+    public void APlayedSlotIsSavedAndReadBackWhenSelectedAgain()
+    {
+        Start();
+        FileManager fm = new FileManager(new PrefsFactory(), null);
+        Assert.True(fm.GetGameProgress(1).isEmpty);
+        float kills = StatsStatic.getInstance().GetValue(StatsStatic.ID_KILL);
+        fm.SelectGameProgress(1);
+        StatsStatic.getInstance().AddValue(StatsStatic.ID_KILL, 5);
+        fm.SaveToExternalAPI();
+        fm.SelectGameProgress(2);
+        StatsStatic.getInstance().AddValue(StatsStatic.ID_KILL, 4);
+        fm.SaveToExternalAPI();
+
+        fm = new FileManager(new PrefsFactory(), null);
+        Assert.True(fm.GetGameProgress(0).isEmpty);
+        Assert.False(fm.GetGameProgress(1).isEmpty);
+        fm.GetGameProgress(2);
+        Assert.Equal(kills + 9, StatsStatic.getInstance().GetValue(StatsStatic.ID_KILL));
+        // The shared stats hold slot 2, read last; selecting slot 1 reads its own save again.
+        fm.SelectGameProgress(1);
+        Assert.Equal(kills + 5, StatsStatic.getInstance().GetValue(StatsStatic.ID_KILL));
+    }
+
+    [Fact]
+    public void AnErasedSlotLosesItsSaveAtTheNextSave()
+    {
+        Start();
+        FileManager fm = new FileManager(new PrefsFactory(), null);
+        fm.SelectGameProgress(0);
+        fm.SaveToExternalAPI();
+        fm.SelectGameProgress(1);
+        fm.GetGameProgress(0).Clear();
+        fm.SaveToExternalAPI();
+        Assert.True(new FileManager(new PrefsFactory(), null).GetGameProgress(0).isEmpty);
+        Assert.False(FileManager.getinstance().GetGameProgress(1).isEmpty);
+    }
+
+    [Fact]
+    public void PrevAndNextLanguageChangeTheLanguageGetMsgAnswersIn()
+    {
+        Start();
+        GamePrefs prefs = new FileManager(new PrefsFactory(), null).gamePrefs;
+        TextFactory texts = TextFactory.getinstance();
+        Assert.Equal("QUESTION_QUIT", texts.GetMsg(SK_TextFactory.ID_QUESTION_QUIT));
+
+        prefs.PrevLanguage();
+        Assert.Equal("ID", texts.language.code);
+        Assert.Equal("ID", prefs.language);
+        prefs.NextLanguage();
+        prefs.NextLanguage();
+        Assert.Equal("Deutsch", texts.language.fullName);
+        Assert.Equal("QUESTION_QUIT", texts.GetMsg(SK_TextFactory.ID_QUESTION_QUIT));
+        Assert.Equal("QUOTE_2", texts.GetMsg((int)SK_TextFactory.ALL_DUMMY_QUOTE[1]));
+    }
+
+    [Fact]
+    public void StatsSharingAKeyKeepTheirOwnValuesThroughASave()
+    {
+        Start();
+        StatsStatic stats = StatsStatic.getInstance();
+        stats.AddValue(StatsStatic.ID_DMG_DEALT, 250);
+        stats.AddValue(StatsStatic.ID_GRENADE_USED, 3);
+        stats.AddValue(StatsStatic.ID_EMP_USED, 2);
+        float dmg = stats.GetValue(StatsStatic.ID_DMG_DEALT), grenades = stats.GetValue(StatsStatic.ID_GRENADE_USED);
+        string saved = stats.Encode();
+        Assert.DoesNotContain("~", saved);
+        stats.AddValue(StatsStatic.ID_DMG_DEALT, 1);
+        stats.Decode(saved);
+        Assert.Equal(dmg, stats.GetValue(StatsStatic.ID_DMG_DEALT));
+        Assert.Equal(grenades, stats.GetValue(StatsStatic.ID_GRENADE_USED));
+
+        // A save from before the last stat existed: that one starts from its default.
+        stats.Decode(saved.Substring(0, saved.LastIndexOf(StatsGroup.SEPARATOR)));
+        Assert.Equal(0, stats.GetValue(StatsStatic.ID_EMP_USED));
+        Assert.Equal(dmg, stats.GetValue(StatsStatic.ID_DMG_DEALT));
+    }
+
+    [Fact]
+    public void FadeToMusicFadesTheOldMusicOutAndTheNewOneIn()
+    {
+        Start();
+        Jukebox jukebox = Jukebox.getinstance();
+        jukebox.SetMusicVolume(0.5f);
+        Sound2D ui = jukebox.FadeToMusic(musicUi, 0);
+        Assert.True(ui.isPlaying);
+        Assert.True(ui.source.loop);
+
+        Sound2D boss = jukebox.FadeToMusic(musicBoss, 4);
+        jukebox.Update();
+        jukebox.Update();
+        Assert.Equal(0.25f, ui.source.volume, 3);
+        Assert.Equal(0.25f, boss.source.volume, 3);
+        jukebox.Update();
+        jukebox.Update();
+        Assert.False(ui.isPlaying);
+        Assert.Equal(0.5f, boss.source.volume, 3);
+
+        Assert.Same(boss, jukebox.FadeToMusic(musicBoss, 4));
+        jukebox.FadeAllMusicToDestroy(2);
+        jukebox.Update();
+        Assert.True(boss.isPlaying);
+        jukebox.Update();
+        Assert.False(boss.isPlaying);
+    }
+
+    [Fact]
+    public void ASoundLimitedToOnePerFrameStartsOnceAFrameAndOffEffectsAreSilent()
+    {
+        Start();
+        Jukebox jukebox = Jukebox.getinstance();
+        MetaSound2D meta = new MetaSound2D { sfxId = flesh, limitToAddPerFrame = 1 };
+        Sound2D first = jukebox.PlaySoundFromMeta(meta);
+        Assert.NotNull(first);
+        Assert.Null(jukebox.PlaySoundFromMeta(meta));
+        jukebox.Update();
+        FileManager fm = new FileManager(new PrefsFactory(), null);
+        Prefs(fm).soundVolume = 30;
+        Sound2D next = jukebox.PlaySoundFromMeta(meta);
+        Assert.Equal(0.3f, next.source.volume, 3);
+        fm.gamePrefs.SetSoundOn(false);
+        Assert.Equal(0f, jukebox.PlaySound(flesh).source.volume);
+    }
+
+    [Fact]
+    public void AnEndedEffectPlayedAgainAsALoopKeepsPlaying()
+    {
+        Start();
+        Jukebox jukebox = Jukebox.getinstance();
+        Sound2D sound = jukebox.PlaySound(flesh);
+        jukebox.Update();
+        Assert.False(sound.isPlaying);
+        sound.Play(true);
+        jukebox.Update();
+        Assert.True(sound.isPlaying);
+        jukebox.DestroySound(sound);
+        Assert.False(sound.isPlaying);
+    }
+}
