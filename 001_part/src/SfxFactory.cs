@@ -6,6 +6,19 @@ namespace Dalmeno
     [Serializable]
     public class SfxFactory : ObjectFactory
     {
+        [NonSerialized]
+        private static SfxFactory _instance;
+
+        public SfxFactory()
+        {
+            _instance = this;
+        }
+
+        public static SfxFactory getinstance()
+        {
+            return _instance;
+        }
+
         /// <summary>The sound of an OK/confirm click; -1 when the game has none.</summary>
         public virtual int uiOkSoundId
         {
