@@ -71,6 +71,21 @@ public class ServicesTests
     }
 
     [Fact]
+    public void DecodedPrefsReachTheJukeboxAndAnOddQualityIsKept()
+    {
+        Start();
+        PlayerPrefs.SetString(FileManager.PREFS_KEY, "7.9|DE|0|1|1|35|60|");
+        Sound2D music = Jukebox.getinstance().FadeToMusic(musicUi, 0);
+        SK_GamePrefs prefs = Prefs(new FileManager(new PrefsFactory(), null));
+        Assert.Equal(7, prefs.quality);
+        Assert.True(prefs.haveASaveFileOnPremiumAPI);
+        Assert.Equal(0f, music.source.volume);
+        Assert.Equal(0.35f, Jukebox.getinstance().PlaySound(flesh).source.volume, 3);
+        prefs.SetMusicOn(true);
+        Assert.Equal(0.6f, music.source.volume, 3);
+    }
+
+    [Fact]
     public void APlayedSlotIsSavedAndReadBackWhenSelectedAgain()
     {
         Start();
