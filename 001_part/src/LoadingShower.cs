@@ -11,7 +11,7 @@ public class LoadingShower {
     private bool _show;
 
     public LoadingShower() {
-        _loadingScreen = new FlashAnimation();
+        _loadingScreen = new LOADING_SCREEN();
         ((DisplayObject)_loadingScreen).x = (float)0;
         ((DisplayObject)_loadingScreen).y = (float)0;
         ((DisplayObject)_loadingScreen).addEventListener(

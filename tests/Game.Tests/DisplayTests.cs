@@ -105,6 +105,43 @@ public class DisplayTests
     }
 
     [Fact]
+    public void LoadingShowerFadesInOnStageOutOnHideAndStopsOnceRemoved()
+    {
+        Host.Reset();
+        Stage stage = new Stage();
+        MovieClip root = new MovieClip();
+        stage.addChild(root);
+        LoadingShower shower = new LoadingShower();
+        shower.Show(root, 720, 480);
+        MovieClip screen = (MovieClip)root.lastChild;
+        Assert.Equal(360f, shower.centerMc.x);
+        Assert.Equal(720f, shower.back.width);
+
+        for (int i = 0; i < 3; i++)
+            screen.onEnterFrame();
+        Assert.Equal(0.3, screen.alpha, 3);
+        for (int i = 0; i < 10; i++)
+            screen.onEnterFrame();
+        Assert.Equal(1f, screen.alpha);
+
+        shower.Hide();
+        for (int i = 0; i < 5; i++)
+            screen.onEnterFrame();
+        Assert.True(screen.visible);
+        for (int i = 0; i < 5; i++)
+            screen.onEnterFrame();
+        Assert.Equal(0f, screen.alpha);
+        Assert.False(screen.visible);
+
+        shower.Show(root, 720, 480);
+        screen.onEnterFrame();
+        root.removeChild(screen);
+        screen.onEnterFrame();
+        Assert.Equal(0.1, screen.alpha, 3);
+        Assert.False(screen.hasEventListener(FlashEvent.ENTER_FRAME));
+    }
+
+    [Fact]
     public void ListenerRemovedWithANewWrapperNoLongerFires()
     {
         Host.Reset();
