@@ -68,6 +68,24 @@ public class UnityScriptTests
 		Assert.Equal(1, Yaw(pad) - before, 3);
 	}
 
+	[Fact]
+	public void ControllerTestScreenReportsTheAxesAndButtonsItReads()
+	{
+		GameControllerUITest ui = new GameObject("ui").AddComponent<GameControllerUITest>();
+		Host.SetAxis("Axis3", 0.5f);
+		Host.SetButton(KeyManager.A, true);
+		Host.Frame();
+		string text = Host.guiTexts[0];
+		Assert.Contains("Axis Axis1:0\n", text);
+		Assert.Contains("Axis Axis3:0.5\n", text);
+		Assert.Contains("Btn A:true\n", text);
+		Assert.EndsWith("\n1", text);
+
+		// A key that is not a string names the axis by its text.
+		Host.SetAxis("7", 1);
+		Assert.Equal("Axis 7:1\n", ui.AxisToStr(7));
+	}
+
 	public class FlashManagerProbe : MonoBehaviour
 	{
 		public static int awakened;
