@@ -1,0 +1,10 @@
+using System;
+
+namespace Dalmeno
+{
+    /// <summary>The registry of the meta data classes MetaManager makes.</summary>
+    [Serializable]
+    public class MetaFactory : ObjectFactory
+    {
+    }
+}
