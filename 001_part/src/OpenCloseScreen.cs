@@ -134,8 +134,8 @@ namespace Dalmeno
         {
             if (_mouseBlocker != null) return;
             _mouseBlocker = new MovieClip();
-            _mouseBlocker.hitArea.width = MainGame.GAME_WIDTH;
-            _mouseBlocker.hitArea.height = MainGame.GAME_HEIGHT;
+            _mouseBlocker.hitArea.width = 720;
+            _mouseBlocker.hitArea.height = 480;
             _mouseBlocker.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onBlockedPress));
             visual.parent.addChild(_mouseBlocker);
             visual.parent.addChild(visual);

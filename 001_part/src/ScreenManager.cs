@@ -48,7 +48,7 @@ namespace Dalmeno
         {
             MovieClip flash = new MovieClip();
             ShapeObject shape = new ShapeObject();
-            shape.SetSize(MainGame.GAME_WIDTH, MainGame.GAME_HEIGHT);
+            shape.SetSize(720, 480);
             flash.addChild(shape);
             Utils.SetColor(flash, (color >> 16) & 255, (color >> 8) & 255, color & 255, 0, 0, 0, 0, 1);
             screenContainer.addChild(flash);
