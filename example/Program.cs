@@ -5,11 +5,13 @@
 //   up X Y      release it there
 //   click X Y   down, a frame, then up
 //   key CODE    press a key (a KeyCode name or number) for one frame
+//   focus on|off the player comes back to or leaves the game, then a frame
 //   tree        print the visible display tree
 //   quit
 using System;
 using System.IO;
 using UnityEngine;
+using Dalmeno;
 
 public static class Program
 {
@@ -57,8 +59,12 @@ public static class Program
 				Host.SetKey(key, false);
 				Host.Frame();
 				break;
+			case "focus":
+				Host.SetFocus(a[1] == "on");
+				Host.Frame();
+				break;
 			case "tree":
-				Console.WriteLine(Tree == null ? "no display tree yet" : Tree());
+				Console.Write(Tree());
 				break;
 			default:
 				Console.WriteLine("unknown command: " + a[0]);
@@ -66,26 +72,57 @@ public static class Program
 		}
 	}
 
-	// HOOK for the display layer: set to a function printing the visible display tree (names,
-	// frames, texts) once that layer exists.
-	public static Func<string> Tree;
+	// The visible display tree under the game's root clip: one line an object, indented by depth,
+	// with its name, class, frame of a clip and text of a text field.
+	public static string Tree()
+	{
+		StringWriter w = new StringWriter();
+		if (SK_Main.getInstance() != null)
+			Write(w, SK_Main.getInstance(), 0);
+		return w.ToString();
+	}
+
+	static void Write(StringWriter w, DisplayObject d, int depth)
+	{
+		if (!d.visible)
+			return;
+		w.Write(new string(' ', 2 * depth) + (d.name == "" ? "-" : d.name) + " " + d.GetType().Name);
+		MovieClip mc = d as MovieClip;
+		if (mc != null)
+			w.Write(" " + mc.currentFrame + "/" + mc.totalFrames);
+		TextField txt = d as TextField;
+		if (txt != null)
+			w.Write(" \"" + txt.GetText() + "\"");
+		w.WriteLine();
+		DisplayObjectContainer c = d as DisplayObjectContainer;
+		if (c != null)
+			for (int i = 0; i < c.numChildren; i++)
+				Write(w, c.getChildAt(i), depth + 1);
+	}
 
 	// The objects of the game's scene that its code finds by name.
-	static void BuildScene()
+	public static void BuildScene()
 	{
-		new GameObject("iap");
-		new GameObject("RewardAds");
+		new GameObject("iap").AddComponent<NativeIAPBridge>();
+		new GameObject("RewardAds").AddComponent<RewardAds>();
+		// The respawn offer's window (its tween opens and closes it) and its countdown window.
 		GameObject respawn = new GameObject("RespawnAds");
 		GameObject bg = Child(respawn, "bg");
 		Child(bg, "caption1").AddComponent<UnityEngine.UI.Text>();
 		Child(bg, "caption2").AddComponent<UnityEngine.UI.Text>();
 		Child(Child(bg, "watch"), "Text").AddComponent<UnityEngine.UI.Text>();
 		Child(Child(bg, "cancel"), "Text").AddComponent<UnityEngine.UI.Text>();
+		GameObject counter = Child(respawn, "counter");
+		Child(Child(counter, "bg"), "caption").AddComponent<UnityEngine.UI.Text>();
+		RespawnAds respawnAds = respawn.AddComponent<RespawnAds>();
+		respawnAds.EasyTweenStart = respawn.AddComponent<EasyTween>();
+		respawnAds.counterTween = counter.AddComponent<EasyTween>();
 		GameObject cam = new GameObject("Main Camera");
 		cam.tag = "MainCamera";
-		// Looks along +z at the stage, one world unit a pixel of the 960x640 screen.
-		cam.AddComponent<Camera>().orthographicSize = 320;
-		cam.transform.position = new Vector3(0, 0, -100);
+		// Looks along +z at the 720x480 layout, which the renderer puts at world x-480, 320-y, fitted
+		// to the 960x640 screen (KeyManager's ratio 4/3: half of 640 / (4/3) = 240).
+		cam.AddComponent<Camera>().orthographicSize = 240;
+		cam.transform.position = new Vector3(-120, 80, -100);
 		new GameObject("InitGame").AddComponent<InitGame>();
 	}
 

@@ -93,5 +93,7 @@ namespace UnityEngine
 		public static void SetAcceleration(Vector3 a) { acceleration = a; }
 		public static void SetScreen(int width, int height) { screenWidth = width; screenHeight = height; }
 		public static void SetPlatform(RuntimePlatform p) { platform = p; }
+		// The player leaves (false) or comes back to (true) the game: scripts get OnApplicationFocus.
+		public static void SetFocus(bool focus) { Scene.Send("OnApplicationFocus", focus); }
 	}
 }

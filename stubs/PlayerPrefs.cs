@@ -20,7 +20,7 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void Reset() { _values = new Dictionary<string, object>(); }
+		internal static void Reset() { _values = null; }
 
 		static void Load()
 		{

@@ -365,6 +365,26 @@ namespace UnityEngine
 			}
 		}
 
+		// A message with one argument (OnApplicationFocus) to every running script that has it.
+		internal static void Send(string message, object arg)
+		{
+			foreach (MonoBehaviour c in Running())
+			{
+				MethodInfo m = null;
+				for (Type t = c.GetType(); t != null && m == null; t = t.BaseType)
+					m = t.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, new[] { arg.GetType() }, null);
+				try
+				{
+					if (m != null)
+						m.Invoke(c, new[] { arg });
+				}
+				catch (TargetInvocationException e)
+				{
+					Debug.LogException(e.InnerException);
+				}
+			}
+		}
+
 		internal static void Call(Component c, string message)
 		{
 			if (!(c is MonoBehaviour))

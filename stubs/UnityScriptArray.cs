@@ -128,8 +128,8 @@ namespace UnityScript.Lang
 
 	public static class Extensions
 	{
-		public static int get_length(string s) { return s.Length; }
+		public static int get_length(this string s) { return s.Length; }
 
-		public static int get_length(System.Array a) { return a.Length; }
+		public static int get_length(this System.Array a) { return a.Length; }
 	}
 }

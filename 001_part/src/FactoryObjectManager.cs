@@ -47,6 +47,17 @@ namespace Dalmeno
             obj.Destroy();
         }
 
+        /// <summary>An actor made from its meta data, live from now on.</summary>
+        public Actor CreateActor(MetaObject meta)
+        {
+            return (Actor)CreateFactoryObject(meta);
+        }
+
+        public void DestroyActor(Actor actor)
+        {
+            DestroyFactoryObject(actor);
+        }
+
         public int GetNbActiveById(int classId)
         {
             int n = 0;

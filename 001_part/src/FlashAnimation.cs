@@ -117,6 +117,11 @@ namespace Dalmeno
                     asset.clip.gotoAndStop(frame);
         }
 
+        /// <summary>A game object's tick for its animation (NormalAmmo): the clip already plays each frame (onEnterFrame), so nothing more.</summary>
+        public void Update(Game context)
+        {
+        }
+
         /// <summary>Forgets the callbacks and asset groups and stops (AnimationManager.Destroy).</summary>
         public void Clear()
         {

@@ -7,7 +7,7 @@ namespace Dalmeno
     /// start in one frame (limitToAddPerFrame; 0 = no limit).
     /// </summary>
     [Serializable]
-    public class MetaSound2D
+    public class MetaSound2D : MetaObject
     {
         public int sfxId;
         public int limitToAddPerFrame;

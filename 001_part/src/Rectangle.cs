@@ -10,6 +10,11 @@ namespace Dalmeno
         public float width;
         public float height;
 
+        public float right
+        {
+            get { return x + width; }
+        }
+
         public Rectangle(float x = 0, float y = 0, float width = 0, float height = 0)
         {
             this.x = x;

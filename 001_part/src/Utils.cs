@@ -91,5 +91,11 @@ namespace Dalmeno
         {
             txt.size = maxSize;
         }
+
+        /// <summary>Opens the address (the player records it: no browser here).</summary>
+        public static void navigateToURLAndRecord(string url)
+        {
+            Application.OpenURL(url);
+        }
     }
 }

@@ -14,7 +14,7 @@ public class AchievementView : ObjectView
 	/// Bestowed trophies stop on frame 1 and others on frame 10, so the final frame depends only on
 	/// the manager's answer.
 	/// </summary>
-	public override void SetModelTrophy(ModelTrophy m)
+	public void SetModelTrophy(ModelTrophy m)
 	{
 		_modelTrophy = m;
 		visualMc.gotoAndStop(_modelTrophy.frame);
@@ -33,7 +33,7 @@ public class AchievementView : ObjectView
 		base.Refresh();
 	}
 
-	public override TextField moneyTxt
+	public TextField moneyTxt
 	{
 		get { return ((DisplayObjectContainer)visual).getChildByName("moneyTxt") as TextField; }
 	}

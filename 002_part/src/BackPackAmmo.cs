@@ -32,8 +32,8 @@ public class BackPackAmmo : Ammo
 		_cercleCol = null;
 	}
 	
-	public override void SetIsExplosive(bool b) { _bIsExplosive = b; }
-	public override void SetRemoveTargetAfterHit(bool b) { _removeTargetAfterHit = b; }
+	public void SetIsExplosive(bool b) { _bIsExplosive = b; }
+	public void SetRemoveTargetAfterHit(bool b) { _removeTargetAfterHit = b; }
 
 	private void MakeSplashDmgMelee(Game context)
 	{
@@ -62,7 +62,7 @@ public class BackPackAmmo : Ammo
 		}
 	}
 	
-	public override bool IsExplosive() { return _bIsExplosive; }
+	public bool IsExplosive() { return _bIsExplosive; }
 
 	public override void Update( Game context )
 	{

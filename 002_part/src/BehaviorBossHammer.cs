@@ -93,7 +93,7 @@ public class BehaviorBossHammer : Behavior
   /// <summary>
   /// Rewinds still left in the current attack.
   /// </summary>
-  override public int nShot
+  public int nShot
   {
     get { return _nShot; }
   }

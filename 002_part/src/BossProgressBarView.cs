@@ -20,7 +20,7 @@ public class BossProgressBarView : ObjectView
 		_hasBoss = false;
 	}
 
-	public override void Flash()
+	public void Flash()
 	{
 		_flash = 1;
 	}
@@ -68,29 +68,29 @@ public class BossProgressBarView : ObjectView
 		}
 	}
 
-	public override int currentNbOfEnemy
+	public int currentNbOfEnemy
 	{
 		get { return _currentNumberOfEnemy; }
 		set { _currentNumberOfEnemy = value; }
 	}
 
-	public override int nbOfEnemy
+	public int nbOfEnemy
 	{
 		get { return _numberOfEnemy; }
 		set { _numberOfEnemy = value; }
 	}
 
-	public override Dalmeno.DisplayObject bossHead
+	public Dalmeno.DisplayObject bossHead
 	{
 		get { return ((DisplayObjectContainer)visual).getChildByName("bossMc") as Dalmeno.DisplayObject; }
 	}
 
-	public override Dalmeno.MovieClip criticLight
+	public Dalmeno.MovieClip criticLight
 	{
 		get { return ((DisplayObjectContainer)visual).getChildByName("lightMc") as Dalmeno.MovieClip; }
 	}
 
-	public override object hasBoss
+	public object hasBoss
 	{
 		set { _hasBoss = Boo.Lang.Runtime.RuntimeServices.UnboxBoolean(value); }
 	}

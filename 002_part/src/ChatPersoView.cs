@@ -57,7 +57,7 @@ public class ChatPersoView : ObjectView
         if(_uiBlink!= null)_uiBlink.Destroy();
     }
     
-    public override void SetMetaSentence( MetaSentence m )
+    public void SetMetaSentence( MetaSentence m )
     {
         txt.color.r = 255;
         txt.color.b = 255;
@@ -102,7 +102,7 @@ public class ChatPersoView : ObjectView
     /// BIG and BIG_SHAKE use 40, WHISPER uses 12 and everything else uses 16. The size the field
     /// actually gets is kept in _size, so it can be reapplied after each character.
     /// </summary>
-    public override void  SetSize()
+    public void  SetSize()
     {
         if( ((ModelObject)_metaSentence.mood).id == ((ModelObject)ModelDialogMoodEnum.BIG).id || ((ModelObject)_metaSentence.mood).id == ((ModelObject)ModelDialogMoodEnum.BIG_SHAKE).id )
         {
@@ -126,7 +126,7 @@ public class ChatPersoView : ObjectView
     /// <summary>
     /// A first call finishes the typing and a second call shortens the wait after the quote.
     /// </summary>
-    public override void  QuickFinish()
+    public void  QuickFinish()
     {
         if( isLastChar )
         {
@@ -143,19 +143,19 @@ public class ChatPersoView : ObjectView
 
     }
 
-    public override void  ResetMood()
+    public void  ResetMood()
     {
         _shake = 0;
 
     }
 
-    public override void  Shake( int numFrame )
+    public void  Shake( int numFrame )
     {
         _shake = numFrame;
 
     }
 
-    public override void  SetVirus()
+    public void  SetVirus()
     {
         perso.gotoAndStop(2);
         _uiBlink = UIEffectBlinking.Create( perso, 9999, (uint)0xFF0000 );
@@ -195,8 +195,8 @@ public class ChatPersoView : ObjectView
         if( _shake > 0 )
         {
             _shake -= SK_Game.getinstance().speedManager.GetSpeed();
-            ((DisplayObject)txt).x = _startPos.x + (Math.random() * 6 - 3);
-            ((DisplayObject)txt).y = _startPos.y + (Math.random() * 6 - 3);
+            ((DisplayObject)txt).x = (float)(_startPos.x + (Math.random() * 6 - 3));
+            ((DisplayObject)txt).y = (float)(_startPos.y + (Math.random() * 6 - 3));
         }
         else
         {
@@ -274,22 +274,22 @@ public class ChatPersoView : ObjectView
 
     }
     
-    public override TextField txt{ get {
+    public TextField txt{ get {
         return ((MovieClip)txtMc).getChildByName( "txt" ) as TextField;
     }}
 
-    public override MovieClip txtMc{ get {
+    public MovieClip txtMc{ get {
         return ((DisplayObjectContainer)(visual)).getChildByName( "txtMc" ) as MovieClip;
     }}
 
-    public override MovieClip perso{ get {
+    public MovieClip perso{ get {
         return ((DisplayObjectContainer)(visual)).getChildByName( "avatar" ) as MovieClip;
     }}
 
     /// <summary>
     /// False while no sentence is set.
     /// </summary>
-    public override bool isLastChar{ get {
+    public bool isLastChar{ get {
         return !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_metaSentence, null) ? _charIndex >= Extensions.get_length(_textToWrite) : false;
     }}
     

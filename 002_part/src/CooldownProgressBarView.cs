@@ -33,7 +33,7 @@ public class CooldownProgressBarView : ProgressBarView
 		}
 	}
 
-	public override void FlashMode(bool b)
+	public void FlashMode(bool b)
 	{
 		_flashMode = b;
 		Blink();
@@ -53,7 +53,7 @@ public class CooldownProgressBarView : ProgressBarView
 		}
 	}
 
-	public override Dalmeno.MovieClip hpPanel
+	public Dalmeno.MovieClip hpPanel
 	{
 		get { return ((DisplayObjectContainer)visual).getChildByName("cooldownPanel") as Dalmeno.MovieClip; }
 	}
@@ -63,7 +63,7 @@ public class CooldownProgressBarView : ProgressBarView
 		get { return hpPanel.getChildByName("bar") as Dalmeno.MovieClip; }
 	}
 
-	public override Dalmeno.MovieClip criticLight
+	public Dalmeno.MovieClip criticLight
 	{
 		get { return ((DisplayObjectContainer)visual).getChildByName("lightMc") as Dalmeno.MovieClip; }
 	}

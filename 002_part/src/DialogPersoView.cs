@@ -31,7 +31,7 @@ public class DialogPersoView : ObjectView
         ((MovieClip)perso).gotoAndStop( 1 );
     }
 
-    public override void  SetModelPerso( ModelDialogPerso m )
+    public void  SetModelPerso( ModelDialogPerso m )
     {
         _newModelPerso = m;
         // At frame 1 or below the transition is closed, so the new speaker is shown at once.
@@ -44,13 +44,13 @@ public class DialogPersoView : ObjectView
 
     }
 
-    public override void  SetIsTalking( bool b )
+    public void  SetIsTalking( bool b )
     {
         _isTalking = b;
 
     }
 
-    public override void  ResetMood()
+    public void  ResetMood()
     {
         _shake = 0;
 
@@ -59,7 +59,7 @@ public class DialogPersoView : ObjectView
     /// <summary>
     /// The current text position becomes the rest point the jitter returns to.
     /// </summary>
-    public override void  Shake( int numFrame )
+    public void  Shake( int numFrame )
     {
         _startPos.x = ((DisplayObject)txt).x;
         _startPos.y = ((DisplayObject)txt).y;
@@ -81,7 +81,7 @@ public class DialogPersoView : ObjectView
 
     }
 
-    public override void  Talk()
+    public void  Talk()
     {
     }
 
@@ -91,8 +91,8 @@ public class DialogPersoView : ObjectView
         if( _shake > 0 )
         {
             _shake -= SK_Game.getinstance().speedManager.GetSpeed();
-            ((DisplayObject)txt).x = _startPos.x + (Math.random() * 6 - 3);
-            ((DisplayObject)txt).y = _startPos.y + (Math.random() * 6 - 3);
+            ((DisplayObject)txt).x = (float)(_startPos.x + (Math.random() * 6 - 3));
+            ((DisplayObject)txt).y = (float)(_startPos.y + (Math.random() * 6 - 3));
         }
         else
         {
@@ -136,15 +136,15 @@ public class DialogPersoView : ObjectView
 
     }
     
-    public override MovieClip dialog{ get {
+    public MovieClip dialog{ get {
         return ((DisplayObjectContainer)(visual)).getChildByName( "dialog" ) as MovieClip;
     }}
 
-    public override TextField txt{ get {
+    public TextField txt{ get {
         return ((MovieClip)dialog).getChildByName( "txt" ) as TextField;
     }}
 
-    public override MovieClip perso{ get {
+    public MovieClip perso{ get {
         return ((MovieClip)dialog).getChildByName( "avatar" ) as MovieClip;
     }}
 }

@@ -77,7 +77,7 @@ public class DialogView : ObjectView
 
     }
 
-    public override void  StartDialog( MetaDialog m )
+    public void  StartDialog( MetaDialog m )
     {
         _metaDialog = m.CreateProcessedDialog();
         // Starts at -1 so that the increment in NextSentence lands on sentence 0.
@@ -89,7 +89,7 @@ public class DialogView : ObjectView
 
     }
 
-    public override void  NextSentence()
+    public void  NextSentence()
     {
         _waitBetweenSentence = 90;
         // The remaining parts of the current sentence are shown before moving to the next
@@ -154,7 +154,7 @@ public class DialogView : ObjectView
 
     }
 
-    public override string sentencePart{ get {
+    public string sentencePart{ get {
         object part = _textStr[_sentencePartIndex];
         // Array elements are untyped objects, so non-strings are coerced.
         if( !( part is string ) )
@@ -164,39 +164,39 @@ public class DialogView : ObjectView
         return (string)part;
     }}
 
-    public override bool isLastChar{ get {
+    public bool isLastChar{ get {
         // An empty part counts as fully typed at once.
         return _charIndex >= Extensions.get_length(sentencePart);
     }}
 
-    public override bool isLastSentence{ get {
+    public bool isLastSentence{ get {
         return _sentenceIndex >= _metaDialog.numSentences;
     }}
 
-    public override MetaSentence metaSentence{ get {
+    public MetaSentence metaSentence{ get {
         return _metaDialog.GetSentence(_sentenceIndex);
     }}
 
     /// <summary>
     /// Changes with every sentence, so the typed text follows the current speaker.
     /// </summary>
-    public override DialogPersoView talkingView{ get {
+    public DialogPersoView talkingView{ get {
         return !metaSentence.isPerso1Talking ? _perso2view : _perso1view;
     }}
 
-    public override TextField textTxt{ get {
+    public TextField textTxt{ get {
         return talkingView.txt;
     }}
 
-    public override MovieClip perso1{ get {
+    public MovieClip perso1{ get {
         return ((DisplayObjectContainer)(visual)).getChildByName( "dialog1" ) as MovieClip;
     }}
 
-    public override MovieClip perso2{ get {
+    public MovieClip perso2{ get {
         return ((DisplayObjectContainer)(visual)).getChildByName( "dialog2" ) as MovieClip;
     }}
 
-    public override Callback closeCallback{ 
+    public Callback closeCallback{ 
 		get {
         return _closeCallback;
     }
@@ -204,7 +204,7 @@ public class DialogView : ObjectView
         _closeCallback = value;
     }}
 
-    public override Callback nextSentenceCallback{ 
+    public Callback nextSentenceCallback{ 
 		get {
         return _nextSentenceCallback;
     }
@@ -212,11 +212,11 @@ public class DialogView : ObjectView
         _nextSentenceCallback = value;
     }}
 
-    public override int sentenceIndex{ get {
+    public int sentenceIndex{ get {
         return _sentenceIndex;
     }}
 
-    public override int waitBetweenChar{ get {
+    public int waitBetweenChar{ get {
         return 1;
     }}
 }

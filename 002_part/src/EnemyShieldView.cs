@@ -10,4 +10,10 @@ public class EnemyShieldView : EnemyView
 		: base(container)
 	{
 	}
+
+	/// <summary>Shows the shield arm at that frame of its raise.</summary>
+	public void setArmFrame(int frame)
+	{
+		anim.SetFrameOfAssets(frame, SHIELD_ASSET);
+	}
 }

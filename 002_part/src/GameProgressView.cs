@@ -51,7 +51,7 @@ public class GameProgressView : ObjectView
 		Refresh();
 	}
 
-	public override void SetSlot(int slot)
+	public void SetSlot(int slot)
 	{
 		// Kept for Refresh and onConfirmErase; the slot number is also what the play callback
 		// receives.
@@ -81,7 +81,7 @@ public class GameProgressView : ObjectView
 		}
 	}
 
-	public override MovieClip waveLbl
+	public MovieClip waveLbl
 	{
 		get
 		{
@@ -89,7 +89,7 @@ public class GameProgressView : ObjectView
 		}
 	}
 
-	public override MovieClip waveMc
+	public MovieClip waveMc
 	{
 		get
 		{
@@ -97,7 +97,7 @@ public class GameProgressView : ObjectView
 		}
 	}
 
-	public override TextField waveTxt0
+	public TextField waveTxt0
 	{
 		get
 		{
@@ -105,7 +105,7 @@ public class GameProgressView : ObjectView
 		}
 	}
 
-	public override TextField waveTxt1
+	public TextField waveTxt1
 	{
 		get
 		{
@@ -113,7 +113,7 @@ public class GameProgressView : ObjectView
 		}
 	}
 
-	public override MovieClip eraseBtn
+	public MovieClip eraseBtn
 	{
 		get
 		{
@@ -121,7 +121,7 @@ public class GameProgressView : ObjectView
 		}
 	}
 
-	public override MovieClip newGameMc
+	public MovieClip newGameMc
 	{
 		get
 		{
@@ -129,7 +129,7 @@ public class GameProgressView : ObjectView
 		}
 	}
 
-	public override MovieClip playBtn
+	public MovieClip playBtn
 	{
 		get
 		{
@@ -137,7 +137,7 @@ public class GameProgressView : ObjectView
 		}
 	}
 
-	public override int slot
+	public int slot
 	{
 		get
 		{

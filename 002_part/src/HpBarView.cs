@@ -27,7 +27,7 @@ public class HpBarView : ObjectView
 		_progressBarView.Update();
 	}
 
-	public override MovieClip lightMc
+	public MovieClip lightMc
 	{
 		get
 		{
@@ -35,7 +35,7 @@ public class HpBarView : ObjectView
 		}
 	}
 
-	public override MovieClip hpPanel
+	public MovieClip hpPanel
 	{
 		get
 		{
@@ -43,7 +43,7 @@ public class HpBarView : ObjectView
 		}
 	}
 
-	public override MovieClip bar
+	public MovieClip bar
 	{
 		get
 		{

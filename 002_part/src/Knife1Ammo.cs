@@ -33,9 +33,9 @@ public class Knife1Ammo : MK_Ammo
 	}
 	
 	protected override int animId { get { return SK_AnimationFactory.ID_FX_KNIFE; } }
-	protected override int animIdEnd { get { return SK_AnimationFactory.ID_FX_KNIFE_END; } }
+	protected virtual int animIdEnd { get { return SK_AnimationFactory.ID_FX_KNIFE_END; } }
 
-	public override void SetEnd(int x, int y)
+	public void SetEnd(int x, int y)
 	{
 		_end.x = x;
 		_end.y = y;

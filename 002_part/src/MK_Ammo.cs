@@ -23,7 +23,7 @@ public class MK_Ammo : Ammo
 	}
 	
 	protected override int animId { get { return -1; } }
-	public override FlashAnimation anim { get { return _anim; } }
+	public FlashAnimation anim { get { return _anim; } }
 	
 	private void DestroyAnimation()
 	{

@@ -200,7 +200,7 @@ public class MetaHeroProgress
 		if (gold < m.cost)
 		{
 			AchievementManager.getInstance().CheckExpensesAchievement();
-			SK_ScreenManager.ShowMsgBox(SK_TextFactory.ID_QUESTION_NOT_ENOUGH_MONEY, () => onYes(crntScreen), null, QuestionBoxScreen.TYPE_AUTO);
+			SK_ScreenManager.ShowMsgBox(SK_TextFactory.ID_QUESTION_NOT_ENOUGH_MONEY, new Callback(() => onYes(crntScreen)), null, QuestionBoxScreen.TYPE_AUTO);
 			return false;
 		}
 

@@ -30,7 +30,7 @@ public class MetaMKActor : MetaActor
 
 	// HP
 	
-	public override int hp
+	public int hp
 	{
 		get { return _hp; }
 		set { _hp = value; }
@@ -38,7 +38,7 @@ public class MetaMKActor : MetaActor
 
 	// TEAM
 	
-	public override int team
+	public int team
 	{
 		get { return _team; }
 		set { _team = value; }
@@ -46,7 +46,7 @@ public class MetaMKActor : MetaActor
 
 	// TARGET TEAM
 	
-	public override int targetTeam
+	public int targetTeam
 	{
 		get { return _targetTeam; }
 		set { _targetTeam = value; }
@@ -54,7 +54,7 @@ public class MetaMKActor : MetaActor
 
 	// BEHAVIOR
 	
-	public override MetaBehavior metaBehavior
+	public MetaBehavior metaBehavior
 	{
 		get { return _metaBehavior; }
 		set { _metaBehavior = value; }

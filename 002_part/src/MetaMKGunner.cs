@@ -21,7 +21,7 @@ public class MetaMKGunner : MetaMKActor
 
 	// WEAPON
 	
-	public override MetaWeapon metaWeapon
+	public MetaWeapon metaWeapon
 	{
 		get { return _metaWeapon; }
 		set { _metaWeapon = value; }

@@ -28,7 +28,7 @@ public class MetaMKWeapon : MetaWeapon
 		_nShakeCamera = metaMKWeapon.nShakeCamera;
 	}
 
-	public override int nShakeCamera
+	public int nShakeCamera
 	{
 		get { return _nShakeCamera; }
 		set { _nShakeCamera = value; }

@@ -12,13 +12,13 @@ public class MetaMKWeaponCircle : MetaMKWeapon
 
 	private double _NombreBall;
 
-	public override double spreadVelocity
+	public double spreadVelocity
 	{
             get { return _SpreadVelocity; }
             set { _SpreadVelocity = value; }
 	}
 
-	public override double nombreBall
+	public double nombreBall
 	{
             get { return _NombreBall; }
             set { _NombreBall = value; }

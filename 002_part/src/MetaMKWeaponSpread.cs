@@ -12,13 +12,13 @@ public class MetaMKWeaponSpread : MetaMKWeapon
 
 	private double _NombreBall;
 
-	public override double totalAngle
+	public double totalAngle
 	{
             get { return _totalAngle; }
             set { _totalAngle = value; }
         }
 
-	public override double nombreBall
+	public double nombreBall
 	{
             get { return _NombreBall; }
             set { _NombreBall = value; }

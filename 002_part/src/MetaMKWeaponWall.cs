@@ -12,13 +12,13 @@ public class MetaMKWeaponWall : MetaMKWeapon
 
 	private double _NombreBall;
 
-	public override double totalDistance
+	public double totalDistance
 	{
             get { return _totalDistance; }
             set { _totalDistance = value; }
         }
 
-	public override double nombreBall
+	public double nombreBall
 	{
             get { return _NombreBall; }
             set { _NombreBall = value; }

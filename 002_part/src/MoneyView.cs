@@ -41,7 +41,7 @@ public class MoneyView : ObjectView
 		_crntScreen = crntScreen;
 	}
 
-	public override void onPlus(MouseEvent @event)
+	public void onPlus(MouseEvent @event)
 	{
 		SK_ScreenManager.TransitionToMoreGold(_crntScreen);
 	}

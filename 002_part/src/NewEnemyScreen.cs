@@ -67,7 +67,7 @@ public class NewEnemyScreen : SK_Screen
 		BlockMouseInput();
 	}
 
-	public override void onSkip(MouseEvent @event)
+	public void onSkip(MouseEvent @event)
 	{
 		Close(true, null, false);
 	}
@@ -134,7 +134,7 @@ public class NewEnemyScreen : SK_Screen
 		}
 	}
 
-	public override void SetDialog(MetaDialog m)
+	public void SetDialog(MetaDialog m)
 	{
 		_metaDialog = m;
 	}
@@ -180,7 +180,7 @@ public class NewEnemyScreen : SK_Screen
 		}
 	}
 
-	public override void SetNewEnemy(ModelEnemy modelEnemy)
+	public void SetNewEnemy(ModelEnemy modelEnemy)
 	{
 		_modelEnemy = modelEnemy;
 		_newEnemyView.SetAnim(modelEnemy.animIdle);
@@ -191,37 +191,37 @@ public class NewEnemyScreen : SK_Screen
 		return AnimationManager.getinstance().CreateAnimation(SK_AnimationFactory.ID_NEWENEMY_SCREEN);
 	}
 
-	public override MovieClip playBtn
+	public MovieClip playBtn
 	{
 		get { return panelChat.getChildByName("playBtn") as MovieClip; }
 	}
 
-	public override MovieClip nextBtn
+	public MovieClip nextBtn
 	{
 		get { return panelChat.getChildByName("nextBtn") as MovieClip; }
 	}
 
-	public override MovieClip skipBtn
+	public MovieClip skipBtn
 	{
 		get { return panelChat.getChildByName("skipBtn") as MovieClip; }
 	}
 
-	public override MovieClip chatGroup
+	public MovieClip chatGroup
 	{
 		get { return panelChat.getChildByName("chatGroup") as MovieClip; }
 	}
 
-	public override MovieClip newEnemy
+	public MovieClip newEnemy
 	{
 		get { return panelEnemy.getChildByName("newEnemy") as MovieClip; }
 	}
 
-	public override MovieClip panelChat
+	public MovieClip panelChat
 	{
 		get { return panel.getChildByName("panelChat") as MovieClip; }
 	}
 
-	public override MovieClip panelEnemy
+	public MovieClip panelEnemy
 	{
 		get { return panel.getChildByName("panelEnemy") as MovieClip; }
 	}

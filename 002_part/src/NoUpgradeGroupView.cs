@@ -32,7 +32,7 @@ public class NoUpgradeGroupView : ObjectGroupView
 	}
 	}
 	
-	public override void SetUpgrade(int num)
+	public void SetUpgrade(int num)
 	{
 	
 	_num = num;
@@ -90,7 +90,7 @@ public class NoUpgradeGroupView : ObjectGroupView
 	
 	}
 	
-	public override MovieClip GetNumUpgrade(int i)
+	public MovieClip GetNumUpgrade(int i)
 	{
 	
 		return this.visual.getChildByName("numUpgrade"+i) as MovieClip;

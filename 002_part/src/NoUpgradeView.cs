@@ -25,7 +25,7 @@ public class NoUpgradeView : ObjectView
 	
 	}
 	
-	public override void SetOnOff(bool on)
+	public void SetOnOff(bool on)
 	{
 	
 	
@@ -56,12 +56,12 @@ public class NoUpgradeView : ObjectView
 	}
 	}
 	
-	public override TextField noTxt0
+	public TextField noTxt0
 	{
 		get { return this.visual.getChildByName("noTxt0") as TextField; }
 	}
 	
-	public override TextField noTxt1
+	public TextField noTxt1
 	{
 		get { return this.visual.getChildByName("noTxt1") as TextField; }
 	}

@@ -131,7 +131,7 @@ public class OptionsScreen : SK_Screen
         UpdateAll();
     }
 
-    public override void onOpen(MouseEvent event_sender) {
+    public void onOpen(MouseEvent event_sender) {
         // When options are locked, nothing opens or pauses.
         if (SK_Game.getinstance().optionsLocked) return;
         // Refresh runs before Open so the first frame shows the current prefs.
@@ -169,7 +169,7 @@ public class OptionsScreen : SK_Screen
         Close(false, new Callback(new ActionCallable(onClosedByCancel), this, null), false);
     }
 
-    public override void onClosedByCancel() {
+    public virtual void onClosedByCancel() {
         FileManager.getinstance().SaveToExternalAPI();
         SK_Game.getinstance().Pause(false);
         ShowContent(false);
@@ -209,34 +209,34 @@ public class OptionsScreen : SK_Screen
     /// <summary>
     /// openBtn lives on visual, not panel, so it stays visible while the content is hidden.
     /// </summary>
-    public override void ShowContent(bool b) {
+    public virtual void ShowContent(bool b) {
         panel.visible = b;
         cancelBtn.visible = b;
     }
 
-    public override MovieClip qualityView { get { return panel.getChildByName("qualityView") as MovieClip; } }
-    public override MovieClip sfxSlider { get { return panel.getChildByName("sfxSlider") as MovieClip; } }
-    public override MovieClip musicSlider { get { return panel.getChildByName("musicSlider") as MovieClip; } }
+    public MovieClip qualityView { get { return panel.getChildByName("qualityView") as MovieClip; } }
+    public MovieClip sfxSlider { get { return panel.getChildByName("sfxSlider") as MovieClip; } }
+    public MovieClip musicSlider { get { return panel.getChildByName("musicSlider") as MovieClip; } }
 
-    public override MovieClip lessMusicVolume { get { return panel.getChildByName("lessMusicVolume") as MovieClip; } }
-    public override MovieClip moreMusicVolume { get { return panel.getChildByName("moreMusicVolume") as MovieClip; } }
+    public MovieClip lessMusicVolume { get { return panel.getChildByName("lessMusicVolume") as MovieClip; } }
+    public MovieClip moreMusicVolume { get { return panel.getChildByName("moreMusicVolume") as MovieClip; } }
 
-    public override MovieClip lessSFXVolume { get { return panel.getChildByName("lessSFXVolume") as MovieClip; } }
-    public override MovieClip moreSFXVolume { get { return panel.getChildByName("moreSFXVolume") as MovieClip; } }
+    public MovieClip lessSFXVolume { get { return panel.getChildByName("lessSFXVolume") as MovieClip; } }
+    public MovieClip moreSFXVolume { get { return panel.getChildByName("moreSFXVolume") as MovieClip; } }
 
-    public override MovieClip cancelBtn { get { return visual.getChildByName("cancelBtn") as MovieClip; } }
+    public MovieClip cancelBtn { get { return visual.getChildByName("cancelBtn") as MovieClip; } }
 
-    public override MovieClip optionsMc { get { return panel.getChildByName("optionsMc") as MovieClip; } }
+    public MovieClip optionsMc { get { return panel.getChildByName("optionsMc") as MovieClip; } }
 
-    public override TextField langTxt0 { get { return panel.getChildByName("langTxt0") as TextField; } }
-    public override TextField langTxt1{ get { return panel.getChildByName("langTxt1") as TextField; } }
+    public TextField langTxt0 { get { return panel.getChildByName("langTxt0") as TextField; } }
+    public TextField langTxt1{ get { return panel.getChildByName("langTxt1") as TextField; } }
 
-    public override MovieClip nextLanguage { get { return panel.getChildByName("nextLanguage") as MovieClip; } }
-    public override MovieClip prevLanguage { get { return panel.getChildByName("prevLanguage") as MovieClip; } }
+    public MovieClip nextLanguage { get { return panel.getChildByName("nextLanguage") as MovieClip; } }
+    public MovieClip prevLanguage { get { return panel.getChildByName("prevLanguage") as MovieClip; } }
 
-    public override MovieClip openBtn { get { return visual.getChildByName("openBtn") as MovieClip; } }
+    public MovieClip openBtn { get { return visual.getChildByName("openBtn") as MovieClip; } }
 
-    public override MovieClip titleMc { get { return panel.getChildByName("titleMc") as MovieClip; } }
+    public MovieClip titleMc { get { return panel.getChildByName("titleMc") as MovieClip; } }
 
     private SK_GamePrefs gamePrefs { get{ return FileManager.getinstance().gamePrefs as SK_GamePrefs; }}
 

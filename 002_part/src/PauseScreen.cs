@@ -7,7 +7,7 @@ public class PauseScreen : OptionsScreen
 	{
 	}
 
-	public override MovieClip restartBtn
+	public MovieClip restartBtn
 	{
 		get
 		{
@@ -15,7 +15,7 @@ public class PauseScreen : OptionsScreen
 		}
 	}
 
-	public override MovieClip quitBtn
+	public MovieClip quitBtn
 	{
 		get
 		{
@@ -66,7 +66,7 @@ public class PauseScreen : OptionsScreen
 		SK_ScreenManager.ShowMsgBox(SK_TextFactory.ID_QUESTION_RESTART, new Callback(new ActionCallable(onRestartYes), this, null), null, QuestionBoxScreen.TYPE_AUTO);
 	}
 
-	public override void onQuit(MouseEvent @event)
+	public void onQuit(MouseEvent @event)
 	{
 		SK_ScreenManager.ShowMsgBox(SK_TextFactory.ID_QUESTION_QUIT, new Callback(new ActionCallable(onQuitYes), this, null), null, QuestionBoxScreen.TYPE_AUTO);
 	}
@@ -77,7 +77,7 @@ public class PauseScreen : OptionsScreen
 		Close(false, new Callback(new ActionCallable(onClosedRestart), this, null), false);
 	}
 
-	public override void onClosedRestart()
+	public void onClosedRestart()
 	{
 		SK_Game.getinstance().Pause(false);
 		SK_ScreenManager.TransitionIngame(null);
@@ -92,7 +92,7 @@ public class PauseScreen : OptionsScreen
 		Close(false, new Callback(new ActionCallable(onClosedQuit), this, null), false);
 	}
 
-	public override void onClosedQuit()
+	public void onClosedQuit()
 	{
 		SK_Game.getinstance().CallLose(false);
 		Jukebox.getinstance().FadeAllMusicToDestroy(36);

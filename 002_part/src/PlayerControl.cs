@@ -77,7 +77,7 @@ public class PlayerControl : Behavior {
 	/// Beams are tried from narrow to wide (10, 20, 30, 100) so the closest match to the stick
 	/// direction wins.
 	/// </summary>
-	public override void AutoAim() {
+	public void AutoAim() {
 		bool flag;
 		var local_PlayerControl = this;
 		flag = local_PlayerControl.AutoAimBeam(10);

@@ -54,7 +54,7 @@ public class PowerView : ObjectView
 	
 	}
 	
-	public override void InitCooldown ()
+	public void InitCooldown()
 	{
 	float f = 0;
 	
@@ -108,7 +108,7 @@ public class PowerView : ObjectView
 		btn.removeEventListener(MouseEvent.MOUSE_DOWN, new CallableDelegate(new Action<MouseEvent>(onBtn)));
 	}
 	
-	public override void SetPrct(double p)
+	public void SetPrct(double p)
 	{
 	_prct = p;
 	}
@@ -118,7 +118,7 @@ public class PowerView : ObjectView
 	activate();
 	}
 	
-	public override void activate ()
+	public void activate()
 	{
 	if (btn.visible == true && _callback!=null)
 	{
@@ -197,62 +197,62 @@ public class PowerView : ObjectView
 		Refresh();
 	}
 	
-	public override ButtonSelect btn
+	public ButtonSelect btn
 	{
 		get { return this.visual.getChildByName("btn") as ButtonSelect; }
 	}
 	
-	public override MovieClip meterMc
+	public MovieClip meterMc
 	{
 		get { return this.visual.getChildByName("meterMc") as MovieClip; }
 	}
 	
-	public override MovieClip quart0
+	public MovieClip quart0
 	{
 		get { return meterMc.getChildByName("quart0") as MovieClip; }
 	}
 	
-	public override MovieClip quart1
+	public MovieClip quart1
 	{
 		get { return meterMc.getChildByName("quart1") as MovieClip; }
 	}
 	
-	public override MovieClip quart2
+	public MovieClip quart2
 	{
 		get { return meterMc.getChildByName("quart2") as MovieClip; }
 	}
 	
-	public override MovieClip quart3
+	public MovieClip quart3
 	{
 		get { return meterMc.getChildByName("quart3") as MovieClip; }
 	}
 	
-	public override MovieClip quart4
+	public MovieClip quart4
 	{
 		get { return meterMc.getChildByName("quart4") as MovieClip; }
 	}
 	
-	public override MovieClip quart5
+	public MovieClip quart5
 	{
 		get { return meterMc.getChildByName("quart5") as MovieClip; }
 	}
 	
-	public override MovieClip quart6
+	public MovieClip quart6
 	{
 		get { return meterMc.getChildByName("quart6") as MovieClip; }
 	}
 	
-	public override MovieClip quart7
+	public MovieClip quart7
 	{
 		get { return meterMc.getChildByName("quart7") as MovieClip; }
 	}
 	
-	public override MovieClip GetQuart(int i)
+	public MovieClip GetQuart(int i)
 	{
 		return _quarts[i];
 	}
 	
-	public override double prct
+	public double prct
 	{
 		get { return _prct; }
 	}

@@ -26,12 +26,12 @@ public class ProgressBarView : ObjectView
 	/// <summary>
 	/// Only stores the target; Update animates toward it and Refresh jumps straight to it.
 	/// </summary>
-	public override void SetPrct(double n)
+	public virtual void SetPrct(double n)
 	{
 		_goto = n;
 	}
 
-	public override void Flash()
+	public void Flash()
 	{
 		UIEffectBlinking.Create(bar, 30, 16777215u);
 	}

@@ -107,14 +107,14 @@ public class QualityWidget : ObjectView
 	/// <summary>
 	/// Moves the selection one step, saves it, then redraws from the saved value.
 	/// </summary>
-	public override void onPrevQuality()
+	public void onPrevQuality()
 	{
 		_btnGroup.SelectPrev();
 		UpdateQuality();
 		Refresh();
 	}
 
-	public override void onNextQuality()
+	public void onNextQuality()
 	{
 		_btnGroup.SelectNext();
 		UpdateQuality();

@@ -27,7 +27,7 @@ public class QuestionBoxScreen : SK_Screen
 	{
 	}
 
-	public override MovieClip descMc
+	public MovieClip descMc
 	{
 		get
 		{
@@ -51,7 +51,7 @@ public class QuestionBoxScreen : SK_Screen
 		}
 	}
 
-	public override TextField descTxt2
+	public TextField descTxt2
 	{
 		get
 		{
@@ -59,7 +59,7 @@ public class QuestionBoxScreen : SK_Screen
 		}
 	}
 
-	public override TextField descTxt3
+	public TextField descTxt3
 	{
 		get
 		{
@@ -125,7 +125,7 @@ public class QuestionBoxScreen : SK_Screen
 		Close(true, _yesCallback, false);
 	}
 
-	public override void onYes(FlashEvent e)
+	public void onYes(FlashEvent e)
 	{
 		Close(true, _yesCallback, false);
 	}
@@ -166,7 +166,7 @@ public class QuestionBoxScreen : SK_Screen
 		}
 	}
 
-	public override void InitMsgBox(int msgId, Callback yesCallback, Callback noCallback, int typeMsg)
+	public void InitMsgBox(int msgId, Callback yesCallback, Callback noCallback, int typeMsg)
 	{
 		// Text goes to two fields with the same content, and both are capped at size 24. The
 		// second line is cleared so an earlier message does not remain.
@@ -193,7 +193,7 @@ public class QuestionBoxScreen : SK_Screen
 		}
 	}
 
-	public override void InitMsgBoxWithString(string msgText, Callback yesCallback, Callback noCallback, int typeMsg)
+	public void InitMsgBoxWithString(string msgText, Callback yesCallback, Callback noCallback, int typeMsg)
 	{
 		descTxt0.text = (descTxt1.text = msgText);
 		descTxt2.text = (descTxt3.text = string.Empty);
@@ -216,7 +216,7 @@ public class QuestionBoxScreen : SK_Screen
 	/// <summary>
 	/// Plain notice. Clearing both callbacks makes OK just close the box.
 	/// </summary>
-	public override void ShowMsgOKMsgBox(string msgText)
+	public void ShowMsgOKMsgBox(string msgText)
 	{
 		descTxt0.text = (descTxt1.text = msgText);
 		descTxt2.text = (descTxt3.text = string.Empty);
@@ -246,18 +246,18 @@ public class QuestionBoxScreen : SK_Screen
 		_noCallback = n;
 	}
 
-	public override void SetText2(string msgText)
+	public void SetText2(string msgText)
 	{
 		descTxt2.text = (descTxt3.text = msgText);
 	}
 
-	public override void SetSize2(int size)
+	public void SetSize2(int size)
 	{
 		descTxt2.size = size;
 		descTxt3.size = size;
 	}
 
-	public override void SetSize(int size)
+	public void SetSize(int size)
 	{
 		descTxt0.size = size;
 		descTxt1.size = size;

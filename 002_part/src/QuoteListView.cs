@@ -36,7 +36,7 @@ public class QuoteListView : ObjectGroupView
 	/// <summary>
 	/// Restarts from the first sentence; the first quote is shown at once.
 	/// </summary>
-	public override void StartDialog (MetaDialog m)
+	public void StartDialog (MetaDialog m)
 	{
 		 _metaDialog = m;
 		_sentenceIndex = 0;
@@ -48,7 +48,7 @@ public class QuoteListView : ObjectGroupView
 	/// <summary>
 	/// Only the newest quote is hurried along; older ones have already finished.
 	/// </summary>
-	public override  void QuickNext()
+	public void QuickNext()
 	{
 		if (_hasFinishedDialog)
 		{
@@ -229,17 +229,17 @@ public class QuoteListView : ObjectGroupView
 		RemoveView(q);
 	}
 	
-	public override bool hasFinishedDialog{
+	public bool hasFinishedDialog{
 		get {return  _hasFinishedDialog;}
 	}
 	
-	public override MovieClip  dummyDialog0{
+	public MovieClip  dummyDialog0{
 		get { return this.visual.getChildByName("dummyDialog0") as MovieClip;}
 	}
-	public override MovieClip  dummyDialog1{
+	public MovieClip  dummyDialog1{
 		get { return this.visual.getChildByName("dummyDialog1") as MovieClip;}
 	}
-	public override MovieClip  dummyDialog2{
+	public MovieClip  dummyDialog2{
 		get { return this.visual.getChildByName("dummyDialog2") as MovieClip;}
 	}
 }

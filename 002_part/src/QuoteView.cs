@@ -53,13 +53,13 @@ public class QuoteView : ObjectView
 		
 	}
 	
-	public override void AddQuoteTextToVisual()
+	public void AddQuoteTextToVisual()
 	{
 	visual.addChild(quoteTxt);
 	
 	}
 	
-	public override void QuickFinish ()
+	public void QuickFinish ()
 	{
 	
 	
@@ -81,7 +81,7 @@ public class QuoteView : ObjectView
 	/// <summary>
 	/// A second request is ignored, so the first callback stays in place.
 	/// </summary>
-	public override void AnimToDestroy(Callback c)
+	public void AnimToDestroy(Callback c)
 	{
 	if (_animToDestroy)
 	{
@@ -92,19 +92,19 @@ public class QuoteView : ObjectView
 	_animToDestroyCallback = c;
 	}
 	
-	public override void AnimToShow()
+	public void AnimToShow()
 	{
 	_animToShow = true;
 	}
 	
-	public override void SetMetaQuote(MetaSentence m,Callback endCalback)
+	public void SetMetaQuote(MetaSentence m,Callback endCalback)
 	{
 	_metaQuote = m;
 	_dialogPersoView.SetMetaSentence(m);
 	_dialogPersoView.callbackOnEndQuote = endCalback;
 	}
 	
-	public override void SetVirused ()
+	public void SetVirused ()
 	{
 	_dialogPersoView.SetVirus();
 	}
@@ -181,30 +181,30 @@ public class QuoteView : ObjectView
 	
 	}
 	
-	public override TextField  quoteTxt {
+	public TextField  quoteTxt {
 		get { return  _dialogPersoView.txt;}
 	}
-	public override MovieClip  avatar {
+	public MovieClip  avatar {
 		get {return this.visual.getChildByName("avatar") as MovieClip;}
 	}
-	public override int myHeight{
+	public int myHeight{
 		// CUT quotes take 35 px and every other mood 62 px; the list uses this for spacing and the
 		// in-sight test.
 		get { return _metaQuote.mood.id != ModelDialogMoodEnum.CUT.id ? 62 : 35;}
 	}
-	public override MetaSentence  metaQuote{
+	public MetaSentence  metaQuote{
 		get { return _metaQuote;}
 	}
 	
-	public override bool  isInSight{
+	public bool  isInSight{
 		get { return visual.y+myHeight<MAX_HEIGHT;}
 	}
 	
-	public override bool animToDestroy {
+	public bool animToDestroy {
 		get { return _animToDestroy; }
 	}
 	
-	public override ChatPersoView  dialogPersoView{
+	public ChatPersoView  dialogPersoView{
 		get { return _dialogPersoView ;}
 	}
 	

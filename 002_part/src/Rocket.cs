@@ -109,7 +109,7 @@ public class Rocket : EnemyGunnerStanding
     }
 
     // + CUSTOM
-    public override WeaponRocketWithNotice weaponAsRocket
+    public WeaponRocketWithNotice weaponAsRocket
     {
         get
         {

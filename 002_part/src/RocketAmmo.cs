@@ -82,7 +82,7 @@ public class RocketAmmo : MK_Ammo {
     /// <param name='yDest'>
     /// Y dest.
     /// </param>
-    public override void InitSpot( int xDest, int yDest ) {
+    public void InitSpot( int xDest, int yDest ) {
         this._end.x = xDest;
         this._end.y = yDest;
         this._start.x = this.px;
@@ -136,7 +136,7 @@ public class RocketAmmo : MK_Ammo {
     /// <summary>
     /// Dos the dmg.
     /// </summary>
-    protected override void DoDmg() {
+    protected void DoDmg() {
         int xPos = (int)( this.px + ( Math.random() * 20 ) - 10 );
         // The explosion sprite is jittered by up to 10 units each way; the damage still uses the
         // exact position.

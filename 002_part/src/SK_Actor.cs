@@ -66,12 +66,12 @@ public class SK_Actor : Actor, IHeurtableContainer
         SwitchBehavior(metaMKActor.metaBehavior);
     }
 
-    public override void SetMaxHp(int n)
+    public virtual void SetMaxHp(int n)
     {
         _hpMax.value = _hp.value = n;
     }
 
-    public override void SetBoss()
+    public virtual void SetBoss()
     {
         // Boss doubles the current maximum and refills health to it, e.g. a max of 40 becomes 80
         // with hp at 80.
@@ -93,7 +93,7 @@ public class SK_Actor : Actor, IHeurtableContainer
         DestroyShadow();
     }
 
-    public override void DestroyShadow()
+    public void DestroyShadow()
     {
         if (_shadow != null)
         {
@@ -123,7 +123,7 @@ public class SK_Actor : Actor, IHeurtableContainer
             _behavior = context.behaviorManager.CreateBehavior(metaBehavior);
     }
 
-    protected override void RemoveCol()
+    protected void RemoveCol()
     {
         if (_circleCol != null)
         {
@@ -178,7 +178,7 @@ public class SK_Actor : Actor, IHeurtableContainer
         }
     }
 
-    public override void BlinkAction()
+    public void BlinkAction()
     {
         if (_blinkWhite)
             SetTint(255, 255, 255);
@@ -186,16 +186,16 @@ public class SK_Actor : Actor, IHeurtableContainer
             SetTint(0, 0, 0);
     }
 
-    public override void Blink(double time, Callback c)
+    public void Blink(double time, Callback c)
     {
         this._blinkTime = time;
         this._blinkCallback = c;
     }
 
-    public override bool isBlinking { get { return _blinkTime > 0; } }
+    public bool isBlinking { get { return _blinkTime > 0; } }
 
-    public override void Behave() { _behavior.Control(context, this); }
-    public override void Move()
+    public void Behave() { _behavior.Control(context, this); }
+    public virtual void Move()
     {
         if (_isEnemy == false || _thisAsEnemy.firstHitFrame == false)
         {
@@ -223,17 +223,17 @@ public class SK_Actor : Actor, IHeurtableContainer
             px += adjustedPushback; // Move the object back by the adjusted pushback value
         }
     }
-    protected override void Shoot(){}
-    protected override void Unshoot(){}
+    protected virtual void Shoot(){}
+    protected virtual void Unshoot(){}
 
-    public override void Die(Ammo ammo) { _isDead = true; }
-    public override void respawn() { _isDead = false; }
+    public virtual void Die(Ammo ammo) { _isDead = true; }
+    public virtual void respawn() { _isDead = false; }
     /// <summary>
     /// Zero or negative health counts as dead, independent of _isDead.
     /// </summary>
-    public override bool IsDead() { return !(_hp.value > 0); }
+    public virtual bool IsDead() { return !(_hp.value > 0); }
 
-    public override void OnOwnerHit(IHeurtable victimCol, IHeurtable attackerCol, CollisionFlash2D oCol)
+    public void OnOwnerHit(IHeurtable victimCol, IHeurtable attackerCol, CollisionFlash2D oCol)
     {
         // Only hits on this actor's own circle by ammunition deal damage.
         if (canBeHit && victimCol == _circleCol && attackerCol as Ammo != null)
@@ -241,7 +241,7 @@ public class SK_Actor : Actor, IHeurtableContainer
     }
 
 
-    protected override void Hit(Ammo ammo)
+    protected virtual void Hit(Ammo ammo)
     {
         hp -= ammo.dmg;
 
@@ -256,25 +256,25 @@ public class SK_Actor : Actor, IHeurtableContainer
     }
 
     // ------------------GETTERS-------------------------
-    public override int blinkTime { get { return (int)_blinkTime; } }
-    public override bool canBehave { get { return true; } }
-    public override bool canMove { get { return true; } }
-    public override bool canShoot { get { return true; } }
-    public override bool canBeHit { get { return true; } }
+    public int blinkTime { get { return (int)_blinkTime; } }
+    public virtual bool canBehave { get { return true; } }
+    public virtual bool canMove { get { return true; } }
+    public virtual bool canShoot { get { return true; } }
+    public virtual bool canBeHit { get { return true; } }
 
-    public override MetaMKActor metaMKActor { get { return this.metaInfo as MetaMKActor; } }
-    public override Point handleMove { get { return _handleMove; } }
-    public override Point handleAim { get { return _handleAim; } }
-    public override bool handleShoot { get { return _handleShoot; } set { _handleShoot = value; } }
-    public override double hp { get { return _hp.value; } set { _hp.value = (float)value; } }
+    public MetaMKActor metaMKActor { get { return this.metaInfo as MetaMKActor; } }
+    public Point handleMove { get { return _handleMove; } }
+    public Point handleAim { get { return _handleAim; } }
+    public bool handleShoot { get { return _handleShoot; } set { _handleShoot = value; } }
+    public double hp { get { return _hp.value; } set { _hp.value = (float)value; } }
     /// <summary>
     /// With hp 30 and max 120 this gives 0.25; a max of zero divides by zero.
     /// </summary>
-    public override float hpPrct { get { return (float)(hp / (_hpMax.value + 0)); } }
-    public override CircleCollision circleCol { get { return _circleCol; } }
+    public float hpPrct { get { return (float)(hp / (_hpMax.value + 0)); } }
+    public CircleCollision circleCol { get { return _circleCol; } }
     /// <summary>
     /// With a right border of 800, any px above 750 counts as too far right.
     /// </summary>
-    public override bool isTooFarOnRight { get { return this.px > SK_Game.getinstance().camera.GetXRightBorder(layer) - 50; } }
-    public override Behavior behavior { get { return _behavior; } }
+    public bool isTooFarOnRight { get { return this.px > SK_Game.getinstance().camera.GetXRightBorder(layer) - 50; } }
+    public Behavior behavior { get { return _behavior; } }
 }

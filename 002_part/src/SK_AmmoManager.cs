@@ -5,7 +5,7 @@ public class SK_AmmoManager : AmmoManager {
 	public SK_AmmoManager(Game context,AmmoFactory ammoFactory) : base(context,ammoFactory) {
 	}
 
-	public override Knife1Ammo CreateKnife(Enemy owner) {
+	public Knife1Ammo CreateKnife(Enemy owner) {
 		MetaAmmo metaOwner = ((MetaAmmo)MetaManager.getinstance().CreateMetaAmmo(MK_AmmoFactory.ID_KNIFE_AMMO,owner.layer.metaLayer,(owner as SK_Actor).metaMKActor.targetTeam,owner));
 		// Enemy knives and hammers start 32 px left of the thrower, at its height, and carry its
 		// damage data.
@@ -15,7 +15,7 @@ public class SK_AmmoManager : AmmoManager {
 		return this.context.ammoManager.CreateAmmo(metaOwner) as Knife1Ammo;
 	}
 
-	public override HammerAmmo CreateHammer(Enemy owner,int xEnd,int yEnd) {
+	public HammerAmmo CreateHammer(Enemy owner,int xEnd,int yEnd) {
 		MetaAmmo metaOwner = ((MetaAmmo)MetaManager.getinstance().CreateMetaAmmo(MK_AmmoFactory.ID_HAMMER_AMMO,owner.layer.metaLayer,(owner as SK_Actor).metaMKActor.targetTeam,owner));
 		metaOwner.x = owner.px - 32;
 		metaOwner.y = owner.py;
@@ -27,7 +27,7 @@ public class SK_AmmoManager : AmmoManager {
 		return hammerAmmo;
 	}
 
-	public override bool HasNoEnemyAmmoLeft() {
+	public bool HasNoEnemyAmmoLeft() {
 		// Melee ammo is skipped, so only flying ammo on ALLY1_TEAM makes this return false; no
 		// active ammo gives true.
 		for (int num = 0; num < this.GetNumActive(); num++) {
@@ -44,7 +44,7 @@ public class SK_AmmoManager : AmmoManager {
 	}
 
 
-	public override int GetNumActive() {
+	public int GetNumActive() {
 		return this.numActive;
 	}
 }

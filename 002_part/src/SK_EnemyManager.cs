@@ -19,7 +19,7 @@ public class SK_EnemyManager : EnemyManager
     #endregion INIT
 
     #region PUBLIC METHODS
-    public override MetaMKActor CreateMetaEnemy(int instanceType, int x, int y, int vx, int vy, int hp, MetaBehavior metaBehavior, int type)
+    public MetaMKActor CreateMetaEnemy(int instanceType, int x, int y, int vx, int vy, int hp, MetaBehavior metaBehavior, int type)
     {
         // Every enemy joins the first enemy team and targets the first ally team on the action
         // layer's meta layer.
@@ -27,14 +27,14 @@ public class SK_EnemyManager : EnemyManager
             context.teamFactory.ALLY1_TEAM,  context.actionLayer.metaLayer, metaBehavior);
     }
 
-    public override MetaMKActor CreateMetaGunner(int instanceType, int x, int y, int vx, int vy, int hp, MetaBehavior metaBehavior)
+    public MetaMKActor CreateMetaGunner(int instanceType, int x, int y, int vx, int vy, int hp, MetaBehavior metaBehavior)
     {
         return  CreateMetaEnemy(instanceType,x,y,vx,vy,hp,metaBehavior,SK_MetaFactory.ID_META_MK_GUNNER) as MetaMKGunner;
     }
 
 
 
-    public override MetaMKActor CreateMetaBlade(int x, int y, int wave)
+    public MetaMKActor CreateMetaBlade(int x, int y, int wave)
     {
        // Example with constant 2, base 10, wave 3: 2 * 6 + 10 = 22 hp.
        int hp = EnemyHp(MiscConstants.HP_CONSTANT_BLADE, (int)MiscConstants.HP_BASE_BLADE, wave);
@@ -43,7 +43,7 @@ public class SK_EnemyManager : EnemyManager
         return CreateMetaEnemy(SK_EnemyFactory.ID_BLADE, x, y, 0, 0, hp, bhv, SK_MetaFactory.ID_META_MK_ACTOR);
     }
 
-    public override MetaMKActor CreateMetaSoldier(int x, int y, int wave)
+    public MetaMKActor CreateMetaSoldier(int x, int y, int wave)
     {
         int hp = EnemyHp(MiscConstants.HP_CONSTANT_SOLDIER, (int)MiscConstants.HP_BASE_SOLDIER, wave);
         MetaBehavior bhv = SK_MetaManager.getTypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_SOLDIER,  new float[] {this.context.camera.GetX(),this.context.camera.GetY()});
@@ -54,7 +54,7 @@ public class SK_EnemyManager : EnemyManager
         return  metaMK;
     }
 
-    public override MetaMKActor CreateMetaRocket(int x, int y, int wave)
+    public MetaMKActor CreateMetaRocket(int x, int y, int wave)
     {
         int hp =  EnemyHp(MiscConstants.HP_CONSTANT_ROCKET, (int)MiscConstants.HP_BASE_ROCKET, wave);
         MetaBehavior bhv = SK_MetaManager.getTypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_ROCKET,  new float[] {this.context.camera.GetX(),this.context.camera.GetY()});
@@ -65,7 +65,7 @@ public class SK_EnemyManager : EnemyManager
         return  metaMK;
     }
 
-    public override MetaMKActor CreateMetaKamikaze(int x, int y, int wave)
+    public MetaMKActor CreateMetaKamikaze(int x, int y, int wave)
     {
         int hp =  EnemyHp(MiscConstants.HP_CONSTANT_KAMIKAZE, (int)MiscConstants.HP_BASE_KAMIKAZE, wave);
         MetaBehavior bhv = SK_MetaManager.getTypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_KAMIKAZE, new float[] { this.context.camera.GetX(), this.context.camera.GetY() });
@@ -73,7 +73,7 @@ public class SK_EnemyManager : EnemyManager
         return CreateMetaGunner(SK_EnemyFactory.ID_KAMIKAZE, x, y, 0, 0, hp, bhv) as MetaMKGunner;
     }
 
-    public override MetaMKActor CreateMetaFlamer(int x, int y, int wave)
+    public MetaMKActor CreateMetaFlamer(int x, int y, int wave)
     {
         int hp = EnemyHp(MiscConstants.HP_CONSTANT_FLAMER, (int)MiscConstants.HP_BASE_FLAMER, wave);
         MetaBehavior bhv = SK_MetaManager.getTypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_FLAMER, new float[] { this.context.camera.GetX(), this.context.camera.GetY() });
@@ -84,7 +84,7 @@ public class SK_EnemyManager : EnemyManager
         return metaMK;
     }
 
-    public override MetaMKActor CreateMetaSoldier2(int x, int y, int wave)
+    public MetaMKActor CreateMetaSoldier2(int x, int y, int wave)
     {
         // Soldier2 grows with the soldier constant but starts from its own base hp.
         int hp = EnemyHp(MiscConstants.HP_CONSTANT_SOLDIER, (int)MiscConstants.HP_BASE_SOLDIER2, wave);
@@ -96,7 +96,7 @@ public class SK_EnemyManager : EnemyManager
         return metaMK;
     }
 
-    public override MetaMKActor CreateMetaShield(int x, int y, int wave)
+    public MetaMKActor CreateMetaShield(int x, int y, int wave)
     {
         int hp = EnemyHp(MiscConstants.HP_CONSTANT_SHIELD, (int)MiscConstants.HP_BASE_SHIELD, wave);
         MetaBehavior bhv = SK_MetaManager.getTypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_SHIELD, new float[] { this.context.camera.GetX(), this.context.camera.GetY() });
@@ -107,7 +107,7 @@ public class SK_EnemyManager : EnemyManager
         return metaMK;
     }
 
-    public override MetaMKActor CreateMetaRunner(int x, int y, int wave)
+    public MetaMKActor CreateMetaRunner(int x, int y, int wave)
     {
         int hp = EnemyHp(MiscConstants.HP_CONSTANT_RUNNER, (int)MiscConstants.HP_BASE_RUNNER, wave);
         MetaBehavior bhv = SK_MetaManager.getTypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_RUNNER, new float[] { this.context.camera.GetX(), this.context.camera.GetY() });
@@ -118,7 +118,7 @@ public class SK_EnemyManager : EnemyManager
         return metaMK;
     }
 
-    public override MetaMKActor CreateMetaBossHammer(int x, int y, int wave)
+    public MetaMKActor CreateMetaBossHammer(int x, int y, int wave)
     {
         int hp = HammerBossHp(wave);
         MetaBehavior bhv = SK_MetaManager.getTypedInstance().CreateMetaBehavior(SK_BehaviorFactory.ID_BEHAVIOR_BOSS_HAMMER, new float[] { this.context.camera.GetX(), this.context.camera.GetY() });
@@ -127,7 +127,7 @@ public class SK_EnemyManager : EnemyManager
         return CreateMetaEnemy(SK_EnemyFactory.ID_BOSS_HAMMER, x, y, 0, 0, hp, bhv, SK_MetaFactory.ID_META_MK_ACTOR);
     }
 
-    public override MetaMKActor CreateMetaBossShield(int x, int y, int wave)
+    public MetaMKActor CreateMetaBossShield(int x, int y, int wave)
     {
         int hp = ShieldBossHp(wave);
         // The boss shield uses the ordinary shield behavior ID.
@@ -140,7 +140,7 @@ public class SK_EnemyManager : EnemyManager
         return metaMK;
     }
 
-    public override MetaMKActor CreateMetaBossShooter(int x, int y, int wave)
+    public MetaMKActor CreateMetaBossShooter(int x, int y, int wave)
     {
         int hp = ShootingBossHp(wave);
         // The shooter boss uses the rocket behavior ID.
@@ -155,7 +155,7 @@ public class SK_EnemyManager : EnemyManager
 
     // ------- CRATE ---------------
 
-    public override Crate CreateCrate(int x, int y)
+    public Crate CreateCrate(int x, int y)
     {
         // A crate is created as a gunner with a fixed 40 hp, no behavior and no weapon.
         MetaMKGunner metaActor = CreateMetaGunner(SK_EnemyFactory.ID_CRATE, x, y, 0, 0, 40, null) as MetaMKGunner; 
@@ -163,14 +163,14 @@ public class SK_EnemyManager : EnemyManager
     }
     // ------- HP ---------------
 
-    public override int EnemyHp(double hpConstant, int baseValue, int wave)
+    public int EnemyHp(double hpConstant, int baseValue, int wave)
     {
         // Hp grows with the wave's triangular number: constant * wave(wave+1)/2 + base; the
         // integer division is exact because wave(wave+1) is always even.
         return (int)Math.round((float)(hpConstant * ((wave * (wave + 1)) / 2) + baseValue));
     }
 
-    public override int HammerBossHp(int wave)
+    public int HammerBossHp(int wave)
     {
         int i = 0;
         // Steps i forward while the next wave threshold is below the wave, so i indexes the
@@ -185,14 +185,14 @@ public class SK_EnemyManager : EnemyManager
         return (int)Math.round((MiscConstants.HP_BASE_HAMMER_BOSS + Math.pow((float)wave, RuntimeServices.UnboxSingle(MiscConstants.WAVE_HAMMER_BOSS_HP_CONST_ARRAY[i]))) / 2);
     }
 
-    public override int ShieldBossHp(int wave)
+    public int ShieldBossHp(int wave)
     {
         // Linear in wave, then halved; example with base 100, constant 20, wave 5: (100 + 100) / 2
         // = 100.
         return (int)Math.round((float)((MiscConstants.HP_BASE_SHIELD_BOSS + wave*MiscConstants.HP_CONSTANT_SHIELD_BOSS)/2));
     }
  
-    public override int ShootingBossHp(int wave)
+    public int ShootingBossHp(int wave)
     {
         // Same halved power form as the hammer boss, with one fixed exponent.
         return (int)Math.round((MiscConstants.HP_BASE_SHOOTER_BOSS + Math.pow((float)wave, (float)MiscConstants.HP_CONSTANT_SHOOTER_BOSS)) / 2);
@@ -203,7 +203,7 @@ public class SK_EnemyManager : EnemyManager
     // --- ENEMY MANAGEMENT ---
     // ----------------------------------
 
-    public override void Update()
+    public void Update()
     {
         // The sort runs once the counter exceeds the threshold, so it happens every threshold + 2
         // frames.
@@ -218,7 +218,7 @@ public class SK_EnemyManager : EnemyManager
     /// <summary>
     /// Returns null when no enemy is active; ties keep the first one found.
     /// </summary>
-    public override Actor GetNearestEnemy(int x, int y)
+    public Actor GetNearestEnemy(int x, int y)
     {
         int dist            = System.Int32.MaxValue;
         Actor nearestEnemy  = null;
@@ -250,7 +250,7 @@ public class SK_EnemyManager : EnemyManager
     // ------- FACTORIES ------
     // ------------------------
 
-    public override MetaMKActor CreateEnemyFromId(ModelEnemy modelEnemy, int x, int y, int wave)
+    public MetaMKActor CreateEnemyFromId(ModelEnemy modelEnemy, int x, int y, int wave)
     {
         int id = modelEnemy.enemyFactoryInstance;
         // An ID matching no branch falls back to a blade.
@@ -273,7 +273,7 @@ public class SK_EnemyManager : EnemyManager
     // --------------------------
 
     // + CUSTOM
-    public override int GetSpotYForEnemy(ModelEnemy modelEnemy)
+    public int GetSpotYForEnemy(ModelEnemy modelEnemy)
     {
         // Candidate lanes are the hero's three Y spots; a lane is removed once an active enemy of
         // the same type is heading for it.
@@ -341,7 +341,7 @@ public class SK_EnemyManager : EnemyManager
             return 0;
     }
 
-    public override void SortActor()
+    public void SortActor()
     {
         // The array is emptied in place so the same instance is reused every sort.
         while (_allEnemiesArray.length > 0)
@@ -366,7 +366,7 @@ public class SK_EnemyManager : EnemyManager
 
 
     // + CUSTOM
-    public override void DieAllEnemy()
+    public void DieAllEnemy()
     {
         // i-- then i++ leaves i unchanged, so the loop keeps taking index 0 and stops only when
         // numActive reaches zero, which relies on Die removing the enemy from the active list.
@@ -377,7 +377,7 @@ public class SK_EnemyManager : EnemyManager
         }
     }
     // + CUSTOM
-    public override void FreezeAllEnemy()
+    public void FreezeAllEnemy()
     {
         // Disabling does not remove enemies, so a plain forward loop covers every active one.
         for (int i = 0; i < this.numActive; i++)
@@ -387,7 +387,7 @@ public class SK_EnemyManager : EnemyManager
         }
     }
     // + CUSTOM
-    public override void UnFreezeAllEnemy()
+    public void UnFreezeAllEnemy()
     {
         for (int i = 0; i < this.numActive; i++)
         {
@@ -396,7 +396,7 @@ public class SK_EnemyManager : EnemyManager
         }
     }
     // + CUSTOM
-    public override int GetNumEnemyActiveByModel(ModelEnemy model)
+    public int GetNumEnemyActiveByModel(ModelEnemy model)
     {
         int sum = 0;
         for (int i = 0; i < this.numActive; i++)

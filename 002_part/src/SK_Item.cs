@@ -60,7 +60,7 @@ public class SK_Item : SK_Actor {
 		}
 	}
 
-	protected override void Collect(Hero hero) {
+	protected virtual void Collect(Hero hero) {
 	}
 
 	protected override int animId {

@@ -146,7 +146,7 @@ public class MetaUpgrade
 	/// Builds an actor from metaDataFactoryId and tags it with logicInstanceFactoryId as its
 	/// instance type; the int position and velocity are stored as floats.
 	/// </summary>
-	public override MetaMKActor CreateCustomMetaMKActor(int metaDataFactoryId, int logicInstanceFactoryId, int px, int py, int hp, int vx, int vy, int team, int targetTeam, MetaLayer metaLayer, MetaBehavior metaBehavior)
+	public MetaMKActor CreateCustomMetaMKActor(int metaDataFactoryId, int logicInstanceFactoryId, int px, int py, int hp, int vx, int vy, int team, int targetTeam, MetaLayer metaLayer, MetaBehavior metaBehavior)
 	{
 		// An id whose registered type is not a MetaMKActor gives null here, and the next line then
 		// fails.
@@ -164,22 +164,22 @@ public class MetaUpgrade
 		return _mk;
 	}
 
-	public override MetaMKWeapon CreateMetaMKWeapon()
+	public MetaMKWeapon CreateMetaMKWeapon()
 	{
 		return (CreateMetaData(SK_MetaFactory.ID_META_MK_WEAPON) as MetaMKWeapon);
 	}
 
-	public override MetaMKWeaponSpread CreateMetaMKWeaponSpread()
+	public MetaMKWeaponSpread CreateMetaMKWeaponSpread()
 	{
 		return (CreateMetaData(SK_MetaFactory.ID_META_MK_WEAPON_SPREAD) as MetaMKWeaponSpread);
 	}
 
-	public override MetaMKWeaponCircle CreateMetaMKWeaponCircle()
+	public MetaMKWeaponCircle CreateMetaMKWeaponCircle()
 	{
 		return (CreateMetaData(SK_MetaFactory.ID_META_MK_WEAPON_CIRCLE) as MetaMKWeaponCircle);
 	}
 
-	public override MetaMKWeaponWall CreateMetaMKWeaponWall()
+	public MetaMKWeaponWall CreateMetaMKWeaponWall()
 	{
 		return (CreateMetaData(SK_MetaFactory.ID_META_MK_WEAPON_WALL) as MetaMKWeaponWall);
 	}

@@ -13,7 +13,7 @@ public class SK_Screen : OpenCloseScreen
 	/// Listeners come off before the close animation so input cannot start a second close while it
 	/// plays.
 	/// </summary>
-	public override void CloseToScreen(int i, Callback c)
+	public void CloseToScreen(int i, Callback c)
 	{
 		RemoveListeners();
 		_closeCall = c;

@@ -116,7 +116,7 @@ public class SK_ScreenManager : ScreenManager
 	/// Overlays such as the new-enemy and tutorial screens come first, so they are closed before
 	/// the screens beneath them.
 	/// </summary>
-	public override void AndroidBack()
+	public void AndroidBack()
 	{
 		Debug.Log("AndroidBack");
 		if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_NEW_ENEMY_SCREEN) > 0)

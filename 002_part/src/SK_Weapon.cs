@@ -48,7 +48,7 @@ public class SK_Weapon : Weapon
         base.Destroy();
     }
 
-    public override void UpdateWait()
+    public void UpdateWait()
     {
         if (!this.frameBetweenShotWaited)
         {
@@ -57,7 +57,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override void UpdateCoolDown()
+    public void UpdateCoolDown()
     {
         // Cooldown regenerates by speed times regen and is capped at 1, e.g. 0.9 plus 0.2 becomes
         // 1.
@@ -68,7 +68,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override void Shoot(SK_Actor owner, int px, int py, double vx, double vy)
+    public void Shoot(SK_Actor owner, int px, int py, double vx, double vy)
     {
         // The ammo template is filled before checking canShoot, so its position and velocity are
         // updated even on frames with no shot.
@@ -97,7 +97,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    protected override void ShootAmmo()
+    protected virtual void ShootAmmo()
     {
         this._isShooting = true;
         this.waitTime = (double)this.metaWeapon.waitBetweenShot;
@@ -148,7 +148,7 @@ public class SK_Weapon : Weapon
     /// Any update without a shot since the previous one stops firing, so holding fire requires
     /// Shoot on every frame.
     /// </summary>
-    public override void Update()
+    public virtual void Update()
     {
         this.UpdateWait();
         if (this._hasShot)
@@ -161,7 +161,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override void Unshoot(bool stopSound)
+    public virtual void Unshoot(bool stopSound)
     {
         if (stopSound)
         {
@@ -175,7 +175,7 @@ public class SK_Weapon : Weapon
         this.DestroyLoopFx();
     }
 
-    public override void PlaySoundLoop(Actor emetteur)
+    public void PlaySoundLoop(Actor emetteur)
     {
         // The looping sound is created on first use and restarted if it has stopped, never
         // duplicated.
@@ -189,7 +189,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override void DestroySound()
+    public void DestroySound()
     {
         if (!RuntimeServices.EqualityOperator((object)this._loopSound, null))
         {
@@ -217,7 +217,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override bool canShoot
+    public bool canShoot
     {
         get
         {
@@ -227,7 +227,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override bool frameBetweenShotWaited
+    public bool frameBetweenShotWaited
     {
         get
         {
@@ -235,7 +235,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override bool enoughCoolDown
+    public bool enoughCoolDown
     {
         get
         {
@@ -243,7 +243,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override bool canStartShooting
+    public bool canStartShooting
     {
         get
         {
@@ -256,7 +256,7 @@ public class SK_Weapon : Weapon
     /// <summary>
     /// Cooldown and wait are stored on the meta weapon as floats, so values set here are narrowed.
     /// </summary>
-    public override double coolDown
+    public double coolDown
     {
         get
         {
@@ -268,7 +268,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override double waitTime
+    public double waitTime
     {
         get
         {
@@ -280,7 +280,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override Game context
+    public Game context
     {
         get
         {
@@ -288,7 +288,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override MetaWeapon metaWeapon
+    public MetaWeapon metaWeapon
     {
         get
         {
@@ -296,7 +296,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override MetaMKWeapon metaMKWeapon
+    public MetaMKWeapon metaMKWeapon
     {
         get
         {
@@ -304,7 +304,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override MovieClip gunVisuel
+    public MovieClip gunVisuel
     {
         get
         {
@@ -316,7 +316,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override bool isShooting
+    public bool isShooting
     {
         get
         {
@@ -328,7 +328,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override float numFrameBeforeShoot
+    public float numFrameBeforeShoot
     {
         get
         {
@@ -346,7 +346,7 @@ public class SK_Weapon : Weapon
         }
     }
 
-    public override bool hasHitTarget
+    public bool hasHitTarget
     {
         get
         {

@@ -7,7 +7,7 @@ public class SK_WeaponManager : WeaponManager {
 	public SK_WeaponManager(Game context, WeaponFactory objFactory) : base(context,objFactory) {
 	}
 	
-	override public MetaMKWeapon CreateMetaWeapon1() {		
+	public MetaMKWeapon CreateMetaWeapon1() {		
 		
 		MetaMKWeaponSpread metaweapon = SK_MetaManager.getTypedInstance().CreateMetaMKWeaponSpread();
 
@@ -43,7 +43,7 @@ public class SK_WeaponManager : WeaponManager {
 		return metaweapon;
 	}
 	
-	override public MetaMKWeapon CreateMetaWeaponSoldierRifle(int dmg) {
+	public MetaMKWeapon CreateMetaWeaponSoldierRifle(int dmg) {
 	
 		MetaMKWeapon metaweapon = SK_MetaManager.getTypedInstance().CreateMetaMKWeapon();
 		
@@ -59,7 +59,7 @@ public class SK_WeaponManager : WeaponManager {
 		return metaweapon;
 	}
 	
-	override public MetaMKWeapon CreateMetaWeaponRocketHero() {
+	public MetaMKWeapon CreateMetaWeaponRocketHero() {
 	
 		MetaMKWeapon metaweapon = SK_MetaManager.getTypedInstance().CreateMetaMKWeapon();
 		
@@ -76,7 +76,7 @@ public class SK_WeaponManager : WeaponManager {
 		return metaweapon;
 	}
 	
-	override public MetaMKWeapon CreateMetaWeaponRocket(int dmg) {
+	public MetaMKWeapon CreateMetaWeaponRocket(int dmg) {
 	
 		MetaMKWeapon metaweapon = SK_MetaManager.getTypedInstance().CreateMetaMKWeapon();
 		
@@ -94,7 +94,7 @@ public class SK_WeaponManager : WeaponManager {
 		return metaweapon;
 	}
 	
-	override public MetaMKWeapon CreateMetaWeaponFlamer(int dmg) {
+	public MetaMKWeapon CreateMetaWeaponFlamer(int dmg) {
 	
 		MetaMKWeapon metaweapon = SK_MetaManager.getTypedInstance().CreateMetaMKWeapon();
 		
@@ -113,7 +113,7 @@ public class SK_WeaponManager : WeaponManager {
 		return metaweapon;
 	}
 	
-	override public MetaMKWeapon CreateMetaWeaponSoldier2Rifle(int dmg) {
+	public MetaMKWeapon CreateMetaWeaponSoldier2Rifle(int dmg) {
 	
 		MetaMKWeapon metaweapon = SK_MetaManager.getTypedInstance().CreateMetaMKWeapon();
 		
@@ -129,7 +129,7 @@ public class SK_WeaponManager : WeaponManager {
 		return metaweapon;
 	}
 	
-	override public MetaMKWeapon CreateMetaWeaponBossShooterRifle(int dmg) {
+	public MetaMKWeapon CreateMetaWeaponBossShooterRifle(int dmg) {
 	
 		MetaMKWeapon metaweapon = SK_MetaManager.getTypedInstance().CreateMetaMKWeapon();
 		
@@ -146,7 +146,7 @@ public class SK_WeaponManager : WeaponManager {
 		return metaweapon;
 	}
 	
-	override public MetaMKWeapon CreateMetaWeaponEnemyShotgun(int dmg) {
+	public MetaMKWeapon CreateMetaWeaponEnemyShotgun(int dmg) {
 		
 		MetaMKWeaponSpread metaweapon = SK_MetaManager.getTypedInstance().CreateMetaMKWeaponSpread();
 
@@ -164,7 +164,7 @@ public class SK_WeaponManager : WeaponManager {
 		return metaweapon;
 	}
 	
-	override public MetaMKWeapon CreateMetaWeaponEnemyPistol(int dmg) {
+	public MetaMKWeapon CreateMetaWeaponEnemyPistol(int dmg) {
 		
 		MetaMKWeapon metaweapon = SK_MetaManager.getTypedInstance().CreateMetaMKWeapon();
 
@@ -180,7 +180,7 @@ public class SK_WeaponManager : WeaponManager {
 		return metaweapon;
 	}
 	
-	override public MetaMKWeapon CreateMetaWeaponBossShield(int dmg) {
+	public MetaMKWeapon CreateMetaWeaponBossShield(int dmg) {
 		
 		MetaMKWeaponSpread metaweapon = SK_MetaManager.getTypedInstance().CreateMetaMKWeaponSpread();
 

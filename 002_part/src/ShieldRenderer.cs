@@ -8,7 +8,7 @@ public class ShieldRenderer : EnemyRenderer
 	{
 	}
 
-	public override void FinishingAttack()
+	public void FinishingAttack()
 	{
 		// Hit mode, Soldier and BossShooter keep their current mode and animation when an attack
 		// finishes.

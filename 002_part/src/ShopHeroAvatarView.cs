@@ -36,7 +36,7 @@ public class ShopHeroAvatarView : AnimationView
 	/// <summary>
 	/// Shoot this instance.
 	/// </summary>
-	public override void Shoot()
+	public void Shoot()
 	{
 		this._inShoot = true;
 	}
@@ -55,7 +55,7 @@ public class ShopHeroAvatarView : AnimationView
     /// <param name='rot'>
     /// Rot.
     /// </param>
-    public override void SetRotation(double rot)
+    public void SetRotation(double rot)
     {
         // The expression reduces to (int)rot, so the rotation value is used directly as the torso
         // frame; fractions are truncated, e.g. 90.7 gives frame 90.
@@ -111,7 +111,7 @@ public class ShopHeroAvatarView : AnimationView
 	/// <param name='idAnimAfter'>
 	/// Identifier animation after.
 	/// </param>
-	public override void SetTransitionAnim(int idAnimTransition, int idAnimAfter)
+	public void SetTransitionAnim(int idAnimTransition, int idAnimAfter)
 	{
 		// The transition plays first; when it ends, the callback switches to idAnimAfter through
 		// SetLegAnim.
@@ -122,7 +122,7 @@ public class ShopHeroAvatarView : AnimationView
 	/// <summary>
 	/// Sets the leg anim.
 	/// </summary>
-	public override void SetLegAnim(int idAnim)
+	public void SetLegAnim(int idAnim)
 	{
 		this.SetAnim(idAnim);
 		// Every leg animation resets the torso to frame 90 and reapplies the equipment frames,
@@ -137,7 +137,7 @@ public class ShopHeroAvatarView : AnimationView
 	/// <param name='metaUpgrade'>
 	/// Meta upgrade.
 	/// </param>
-	public override void Select(MetaUpgrade metaUpgrade)
+	public void Select(MetaUpgrade metaUpgrade)
 	{
 		this._selectedMetaUpgrade = metaUpgrade;
 	}
@@ -244,7 +244,7 @@ public class ShopHeroAvatarView : AnimationView
 	/// <param name='assetID'>
 	/// Asset ID.
 	/// </param>
-	public override void FlashGroup(int assetID)
+	public void FlashGroup(int assetID)
 	{
 		// Each asset id from the constants above picks the group that blinks; an id with no match
 		// flashes nothing.
@@ -288,7 +288,7 @@ public class ShopHeroAvatarView : AnimationView
 	/// <value>
 	/// The gun cannon end.
 	/// </value>
-	public override MovieClip gunCanonEnd
+	public MovieClip gunCanonEnd
 	{
     	get {
 			// Only the torso layout carries a gun end point; other layouts return null.

@@ -77,7 +77,7 @@ public class ShopView : ObjectGroupView
         this.Refresh();
     }
 
-    public override void SelectLeft()
+    public void SelectLeft()
     {
         // Assumes a button is always selected; the constructor guarantees one.
         UpgradeBtnView viewSelected = (UpgradeBtnView)this.GetViewFromVisual((MovieClip)this._buttonSelectGroup.selectedButton);
@@ -96,7 +96,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override void SelectRight()
+    public void SelectRight()
     {
         UpgradeBtnView viewSelected = (UpgradeBtnView)this.GetViewFromVisual((MovieClip)this._buttonSelectGroup.selectedButton);
         if (viewSelected.right == null)
@@ -111,7 +111,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override void SelectUp()
+    public void SelectUp()
     {
         UpgradeBtnView viewSelected = (UpgradeBtnView)this.GetViewFromVisual((MovieClip)this._buttonSelectGroup.selectedButton);
         if (viewSelected.up == null)
@@ -126,7 +126,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override void SelectDown()
+    public void SelectDown()
     {
         UpgradeBtnView viewSelected = (UpgradeBtnView)this.GetViewFromVisual((MovieClip)this._buttonSelectGroup.selectedButton);
         if (viewSelected.down == null)
@@ -141,7 +141,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override void onBuy(MouseEvent @event)
+    public void onBuy(MouseEvent @event)
     {
         // Maxed or locked upgrades are ignored before any purchase is attempted.
         if (this._upgradeDetails.metaUpgrade.isMaxed)
@@ -248,7 +248,7 @@ public class ShopView : ObjectGroupView
         this._shopHeroAvatarView.Update();
     }
 
-    public override MovieClip buyBtn
+    public MovieClip buyBtn
     {
         get
         {
@@ -256,7 +256,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override MovieClip costMc
+    public MovieClip costMc
     {
         get
         {
@@ -264,7 +264,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override TextField costTxt
+    public TextField costTxt
     {
         get
         {
@@ -272,7 +272,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override MovieClip unlockableMC
+    public MovieClip unlockableMC
     {
         get
         {
@@ -280,7 +280,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override TextField unlockableTxt
+    public TextField unlockableTxt
     {
         get
         {
@@ -288,7 +288,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override TextField waveTxt
+    public TextField waveTxt
     {
         get
         {
@@ -296,7 +296,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override ButtonSelect gunCanonBtn
+    public ButtonSelect gunCanonBtn
     {
         get
         {
@@ -304,7 +304,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override ButtonSelect gunBodyBtn
+    public ButtonSelect gunBodyBtn
     {
         get
         {
@@ -312,7 +312,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override ButtonSelect gunMagsBtn
+    public ButtonSelect gunMagsBtn
     {
         get
         {
@@ -320,7 +320,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override ButtonSelect ammoDmgBtn
+    public ButtonSelect ammoDmgBtn
     {
         get
         {
@@ -328,7 +328,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override ButtonSelect backpackBtn
+    public ButtonSelect backpackBtn
     {
         get
         {
@@ -336,7 +336,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override ButtonSelect armorBtn
+    public ButtonSelect armorBtn
     {
         get
         {
@@ -344,7 +344,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override ButtonSelect consHealthBtn
+    public ButtonSelect consHealthBtn
     {
         get
         {
@@ -352,7 +352,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override ButtonSelect consGrenadeBtn
+    public ButtonSelect consGrenadeBtn
     {
         get
         {
@@ -360,7 +360,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override ButtonSelect consFreezeBtn
+    public ButtonSelect consFreezeBtn
     {
         get
         {
@@ -368,7 +368,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override MovieClip avatarPanel
+    public MovieClip avatarPanel
     {
         get
         {
@@ -376,7 +376,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override MovieClip avatarPreview
+    public MovieClip avatarPreview
     {
         get
         {
@@ -384,7 +384,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override MovieClip dummy
+    public MovieClip dummy
     {
         get
         {
@@ -392,7 +392,7 @@ public class ShopView : ObjectGroupView
         }
     }
 
-    public override ShopHeroAvatarView shopHeroAvatarView
+    public ShopHeroAvatarView shopHeroAvatarView
     {
         get
         {

@@ -78,7 +78,7 @@ public class SocialShareView : ObjectView
 	
 	}
 	
-	public override void Hide ()
+	public void Hide ()
 	{
 	
 	this.visual.visible = false;
@@ -86,7 +86,7 @@ public class SocialShareView : ObjectView
 	
 	}
 	
-	public override void Show()
+	public void Show()
 	{
 	
 	this.visual.visible = true;
@@ -94,17 +94,17 @@ public class SocialShareView : ObjectView
 	
 	}
 	
-	public override Button eldemex
+	public Button eldemex
 	{
 		get { return this.visual.getChildByName("eldemex") as Button; }
 	}
 	
-	public override Button twitter
+	public Button twitter
 	{
 		get { return this.visual.getChildByName("twitter") as Button; }
 	}
 	
-	public override Button facebook
+	public Button facebook
 	{
 		get { return this.visual.getChildByName("facebook") as Button; }
 	}

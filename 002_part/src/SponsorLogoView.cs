@@ -57,7 +57,7 @@ public class SponsorLogoView : ObjectView
 	base.Refresh();
 	}
 	
-	public override bool linkToGame
+	public bool linkToGame
 	{
 		get { return _linkToGame; }
 		set { _linkToGame = value; }

@@ -31,7 +31,7 @@ public class StandingEnemyRenderer : EnemyRenderer
     /// <summary>
     /// Finishings the attack.
     /// </summary>
-    public override void FinishingAttack()
+    public void FinishingAttack()
 	{
 		// Runs when the attack animation ends; a hit that arrived in the meantime keeps its mode.
 		if(((this._enemy.mode != Enemy.ENEMY_HIT_MODE) && this._enemy.backToRunAfterAtkAnim))
@@ -90,7 +90,7 @@ public class StandingEnemyRenderer : EnemyRenderer
 	/// <value>
 	/// The knife.
 	/// </value>
-	public override MovieClip knife
+	public MovieClip knife
 	{
 		get {
     		return base.enemyView.anim.getChildByName("knife") as MovieClip;

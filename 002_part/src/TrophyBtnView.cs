@@ -13,7 +13,7 @@ public class TrophyBtnView : ObjectView
     {
     }
 
-    public override void SetMetaTrophy(ModelTrophy metaTrophy)
+    public void SetMetaTrophy(ModelTrophy metaTrophy)
     {
         this._metaTrophy = metaTrophy;
     }
@@ -33,7 +33,7 @@ public class TrophyBtnView : ObjectView
         }
     }
 
-    public override Button buttonVisual
+    public Button buttonVisual
     {
         get
         {
@@ -41,7 +41,7 @@ public class TrophyBtnView : ObjectView
         }
     }
 
-    public override MovieClip achUnlockMc
+    public MovieClip achUnlockMc
     {
         get
         {
@@ -49,7 +49,7 @@ public class TrophyBtnView : ObjectView
         }
     }
 
-    public override ModelTrophy metaTrophy
+    public ModelTrophy metaTrophy
     {
         get
         {

@@ -88,12 +88,12 @@ public class TrophySelectorView : ObjectGroupView
         }
     }
 
-    public override ButtonSelect GetAchVisual(int i)
+    public ButtonSelect GetAchVisual(int i)
     {
         return this.visual.getChildByName(RuntimeServices.op_Addition("ach", i)) as ButtonSelect;
     }
 
-    public override int numViews
+    public int numViews
     {
         get
         {
@@ -101,7 +101,7 @@ public class TrophySelectorView : ObjectGroupView
         }
     }
 
-    public override TextField achTitleTxt
+    public TextField achTitleTxt
     {
         get
         {
@@ -109,7 +109,7 @@ public class TrophySelectorView : ObjectGroupView
         }
     }
 
-    public override TextField achDescTxt
+    public TextField achDescTxt
     {
         get
         {

@@ -32,7 +32,7 @@ public class UpgradeBtnView : ObjectView
     /// The unlock animation only runs when the upgrade was flagged newly unlocked at assignment
     /// time; the 15 units of wait delay it after the screen opens.
     /// </summary>
-    public override void SetMetaUpgrade(MetaUpgrade m)
+    public void SetMetaUpgrade(MetaUpgrade m)
     {
         this._metaUpgrade = m;
         this._newlyUnlocked = this._metaUpgrade.modelUpgrade.isNewlyUnlocked;
@@ -96,7 +96,7 @@ public class UpgradeBtnView : ObjectView
         }
     }
 
-    public override ButtonSelect visualBtn
+    public ButtonSelect visualBtn
     {
         get
         {
@@ -104,7 +104,7 @@ public class UpgradeBtnView : ObjectView
         }
     }
 
-    public override MetaUpgrade metaUpgrade
+    public MetaUpgrade metaUpgrade
     {
         get
         {
@@ -112,7 +112,7 @@ public class UpgradeBtnView : ObjectView
         }
     }
 
-    public override MovieClip headLock
+    public MovieClip headLock
     {
         get
         {
@@ -120,7 +120,7 @@ public class UpgradeBtnView : ObjectView
         }
     }
 
-    public override MovieClip light
+    public MovieClip light
     {
         get
         {
@@ -128,7 +128,7 @@ public class UpgradeBtnView : ObjectView
         }
     }
 
-    public override MovieClip lvlMc
+    public MovieClip lvlMc
     {
         get
         {
@@ -136,7 +136,7 @@ public class UpgradeBtnView : ObjectView
         }
     }
 
-    public override TextField lvlTxt
+    public TextField lvlTxt
     {
         get
         {

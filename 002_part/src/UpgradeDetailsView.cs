@@ -16,7 +16,7 @@ public class UpgradeDetailsView : ObjectView
         this._noUpgradeGroupView = new NoUpgradeGroupView(this.noUpgradeGroupMc);
     }
 
-    public override void SetMetaUpgrade(MetaUpgrade m)
+    public void SetMetaUpgrade(MetaUpgrade m)
     {
         this._metaUpgrade = m;
     }
@@ -48,7 +48,7 @@ public class UpgradeDetailsView : ObjectView
         this.descTxt.text = this._metaUpgrade.modelUpgrade.descStr;
     }
 
-    public override MovieClip noUpgradeGroupMc
+    public MovieClip noUpgradeGroupMc
     {
         get
         {
@@ -56,7 +56,7 @@ public class UpgradeDetailsView : ObjectView
         }
     }
 
-    public override MovieClip logoUpgrade
+    public MovieClip logoUpgrade
     {
         get
         {
@@ -64,7 +64,7 @@ public class UpgradeDetailsView : ObjectView
         }
     }
 
-    public override MovieClip unlockableMC
+    public MovieClip unlockableMC
     {
         get
         {
@@ -72,7 +72,7 @@ public class UpgradeDetailsView : ObjectView
         }
     }
 
-    public override TextField unlockableDesc
+    public TextField unlockableDesc
     {
         get
         {
@@ -80,7 +80,7 @@ public class UpgradeDetailsView : ObjectView
         }
     }
 
-    public override MovieClip textMc
+    public MovieClip textMc
     {
         get
         {
@@ -88,7 +88,7 @@ public class UpgradeDetailsView : ObjectView
         }
     }
 
-    public override TextField titleTxt0
+    public TextField titleTxt0
     {
         get
         {
@@ -96,7 +96,7 @@ public class UpgradeDetailsView : ObjectView
         }
     }
 
-    public override TextField titleTxt1
+    public TextField titleTxt1
     {
         get
         {
@@ -104,7 +104,7 @@ public class UpgradeDetailsView : ObjectView
         }
     }
 
-    public override TextField descTxt
+    public TextField descTxt
     {
         get
         {
@@ -112,7 +112,7 @@ public class UpgradeDetailsView : ObjectView
         }
     }
 
-    public override MetaUpgrade metaUpgrade
+    public MetaUpgrade metaUpgrade
     {
         get
         {

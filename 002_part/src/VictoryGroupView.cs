@@ -7,7 +7,7 @@ public class VictoryGroupView : ObjectGroupView
 {
 	private int _num;
 
-	public override VictoryWaveView lastWaveCompleted
+	public VictoryWaveView lastWaveCompleted
 	{
 		get
 		{
@@ -27,7 +27,7 @@ public class VictoryGroupView : ObjectGroupView
 		}
 	}
 
-	public override void SetUpgrade(int num)
+	public void SetUpgrade(int num)
 	{
 		_num = num;
 	}
@@ -45,7 +45,7 @@ public class VictoryGroupView : ObjectGroupView
 		}
 	}
 
-	public override MovieClip GetNumUpgrade(int i)
+	public MovieClip GetNumUpgrade(int i)
 	{
 		return visual.getChildByName(RuntimeServices.op_Addition("numWave", i)) as MovieClip;
 	}

@@ -16,7 +16,7 @@ public class VictoryWaveView : ObjectView
 		visualMc.gotoAndStop(1);
 	}
 
-	public override void SetOnOff(bool on)
+	public void SetOnOff(bool on)
 	{
 		_on = on;
 	}
@@ -24,7 +24,7 @@ public class VictoryWaveView : ObjectView
 	/// <summary>
 	/// Shows the marker and plays its clip forward one frame per Update until the end.
 	/// </summary>
-	public override void PlayAnim(Callback c)
+	public void PlayAnim(Callback c)
 	{
 		_playAnim = true;
 		_playAnimCallback = c;

@@ -36,17 +36,17 @@ public class WaveView : ObjectView
 		base.Update();
 	}
 	
-	public override TextField waveTxt
+	public TextField waveTxt
 	{
 		get { return this.visual.getChildByName("waveTxt") as TextField; }
 	}
 	
-	public override MovieClip bossMc
+	public MovieClip bossMc
 	{
 		get { return this.visual.getChildByName("bossMc") as MovieClip; }
 	}
 	
-	public override MovieClip meterMc
+	public MovieClip meterMc
 	{
 		get { return this.visual.getChildByName("meterMc") as MovieClip; }
 	}

@@ -26,7 +26,7 @@ public class WeaponFlameThrower : SK_Weapon {
 		StopFire();
 	}
 	
-	public override void StopFire() {
+	public void StopFire() {
 		// Only effects that still hold metaInfo are destroyed, to avoid destroying one that is
 		// already gone.
 		while(_vAmmo.length > 0) {
@@ -50,7 +50,7 @@ public class WeaponFlameThrower : SK_Weapon {
 				GameEffect ammo = SK_Game.getinstance().gameEffectManager.CreateStaticFx(SK_AnimationFactory.ID_FX_WEAPON_AMMO_FLAME, GameEffectContainerId.ABOVE, (int)(metaWeapon.metaAmmo.x-i*10), (int)metaWeapon.metaAmmo.y, 
 					SK_Game.getinstance().actionLayer.metaLayer, -1, true);	
 				_vAmmo.push(ammo);
-				ammo.animation.speed = Math.random()*0.5f+0.5f;
+				ammo.animation.speed = (float)(Math.random()*0.5f+0.5f);
 			}
 			
 			// Offsets are fixed at burst start so the flames keep their place relative to the

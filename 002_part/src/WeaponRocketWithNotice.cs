@@ -30,7 +30,7 @@ public class WeaponRocketWithNotice : SK_Weapon
 		_numMissile = 1;
 	}
 	
-	public override void SetMissile(int n) {
+	public void SetMissile(int n) {
 		_numMissile = n;
 	}
 	
@@ -51,7 +51,7 @@ public class WeaponRocketWithNotice : SK_Weapon
 	/// Picks distinct lanes out of three, so more than three missiles would draw from an empty
 	/// list.
 	/// </summary>
-	public override void PickSpot() {
+	public void PickSpot() {
 		DestroyWarning();
 		
 		while(_spotsAvailable.length > 0) _spotsAvailable.pop();
@@ -135,7 +135,7 @@ public class WeaponRocketWithNotice : SK_Weapon
 		}
 	}
 		//Dirty fast
-	override public int spotAimedY {
+	public int spotAimedY {
 		get {
 			int py;
 			if(_spotAimed.length <= 0) {

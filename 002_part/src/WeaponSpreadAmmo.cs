@@ -16,7 +16,7 @@ public class WeaponSpreadAmmo : SK_Weapon {
 		base.Init(metaInfo, context);
 		Reset();
 	}
-	public override void Reset() {
+	public void Reset() {
 		_ammoNbr = (metaInfo as MetaMKWeaponSpread).nombreBall;
 		_totalAngle = (metaInfo as MetaMKWeaponSpread).totalAngle;
 	}	
@@ -24,7 +24,7 @@ public class WeaponSpreadAmmo : SK_Weapon {
 	/// Removes one bullet and takes the angle for the new count from the canon table; it never goes
 	/// below one bullet.
 	/// </summary>
-	public override void DecreaseSpreadFromHero()
+	public void DecreaseSpreadFromHero()
 	{
 		if(_ammoNbr > 1)
 		{

@@ -50,7 +50,7 @@ public class WeaponWallAmmo : SK_Weapon {
 		}
 	}
 	
-	override public double ammoNbr {
+	public double ammoNbr {
 		get {
 			return _ammoNbr;
 		}
@@ -59,7 +59,7 @@ public class WeaponWallAmmo : SK_Weapon {
 		}
 	}
 	
-	override public double totalDistance {
+	public double totalDistance {
 		get {
 			return _totalDistance;
 		}

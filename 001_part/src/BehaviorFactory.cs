@@ -1,0 +1,10 @@
+using System;
+
+namespace Dalmeno
+{
+    /// <summary>The registry of the behaviour classes.</summary>
+    [Serializable]
+    public class BehaviorFactory : ObjectFactory
+    {
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+
+/// <summary>
+/// After a lost battle (the progress is saved): continue, or back, leads on to the shop.
+/// </summary>
+[Serializable]
+public class EndLoseScreen : SK_Screen
+{
+	private SocialShareView _socialShareView;
+
+	public override void Init(MetaObject metaObject, Game context)
+	{
+		base.Init(metaObject, context);
+		continueBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onBack));
+		InitOkBtn(continueBtn);
+		_socialShareView = new SocialShareView(visual.getChildByName("socialShareView") as MovieClip);
+		AddViews(_socialShareView);
+		FileManager.getinstance().SaveToExternalAPI();
+	}
+
+	public override FlashAnimation CreateVisual()
+	{
+		return AnimationManager.getinstance().CreateAnimation(SK_AnimationFactory.ID_ENDLOSE_SCREEN);
+	}
+
+	private MovieClip continueBtn
+	{
+		get { return visual.getChildByName("continueBtn") as MovieClip; }
+	}
+
+	public void onBack(MouseEvent e)
+	{
+		SK_ScreenManager.Transition(this, SK_ScreenFactory.ID_SHOP_SCREEN, null);
+	}
+
+	public override void RemoveListeners()
+	{
+		base.RemoveListeners();
+		continueBtn.removeEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onBack));
+	}
+}

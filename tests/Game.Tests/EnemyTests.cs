@@ -1,0 +1,335 @@
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Dalmeno;
+
+[Collection("Unity")]
+public class EnemyTests
+{
+	/// <summary>Starts the game, takes slot 0 with that many waves completed, and presses play in the shop; returns once the battle shows.</summary>
+	static SK_Game Play(int waveCompleted)
+	{
+		GameStart.Boot();
+		FileManager.getinstance().SelectGameProgress(0);
+		SK_GameProgress.getGameProgess().metaHeroProgress.waveCompleted = waveCompleted;
+		SK_ScreenManager.ShowScreenAndSetCrnt(SK_ScreenFactory.ID_SHOP_SCREEN);
+		Host.Frame();
+		Press(GameStart.Find<ShopScreen>().visual.getChildByName("playBtn"));
+		for (int i = 0; i < 100 && (GameStart.Find<IngameScreen>() == null || GameStart.Find<ToIngameScreen>() != null); i++)
+			Host.Frame();
+		return SK_Game.getinstance();
+	}
+
+	/// <summary>A battle of that wave whose schedule is dropped: only what the test spawns is there.</summary>
+	static SK_Game Quiet(int wave)
+	{
+		SK_Game game = Play(wave - 1);
+		game.levelEvent1.waveManager.Stop(true);
+		return game;
+	}
+
+	static void Press(DisplayObject d)
+	{
+		d.dispatchEvent(new MouseEvent(MouseEvent.MOUSE_DOWN));
+	}
+
+	static T WaitFor<T>(int frames) where T : FlashScreen
+	{
+		for (int i = 0; i < frames && GameStart.Find<T>() == null; i++)
+			Host.Frame();
+		return GameStart.Find<T>();
+	}
+
+	static T[] Live<T>(FactoryObjectManager manager)
+	{
+		return manager.activeFactoryObjects.OfType<T>().ToArray();
+	}
+
+	static bool IsLive(FactoryObjectManager manager, FactoryObject o)
+	{
+		return System.Array.IndexOf(manager.activeFactoryObjects, o) >= 0;
+	}
+
+	static SK_EnemyManager Enemies(SK_Game game)
+	{
+		return (SK_EnemyManager)game.enemyManager;
+	}
+
+	/// <summary>A hero bullet of that damage, flying right from (x, y).</summary>
+	static Ammo HeroShot(SK_Game game, float x, float y, float dmg)
+	{
+		return Shot(game, game.hero, game.teamFactory.ENEMY1_TEAM, x, y, dmg);
+	}
+
+	static Ammo Shot(SK_Game game, SK_Actor owner, int team, float x, float y, float dmg)
+	{
+		MetaAmmo meta = MetaManager.getinstance().CreateMetaAmmo(MK_AmmoFactory.ID_NORMAL_AMMO, game.actionLayer.metaLayer, team, owner);
+		meta.x = x;
+		meta.y = y;
+		meta.vx = 5;
+		meta.dmg = dmg;
+		return game.ammoManager.CreateAmmo(meta);
+	}
+
+	static int Frames(System.Func<bool> until, int max)
+	{
+		for (int i = 0; i < max; i++)
+		{
+			if (until()) return i;
+			Host.Frame();
+		}
+		return until() ? max : -1;
+	}
+
+	/// <summary>The effects playing an animation of that id.</summary>
+	static int CountFx(SK_Game game, int animId)
+	{
+		System.Type type = AnimationManager.getinstance().factory.GetClassLink(animId);
+		int n = 0;
+		foreach (bool above in new[] { true, false })
+		{
+			DisplayObjectContainer fx = game.actionLayer.GetFxContainer(above);
+			for (int i = 0; i < fx.numChildren; i++)
+			{
+				DisplayObjectContainer c = fx.getChildAt(i) as DisplayObjectContainer;
+				if (c != null && c.numChildren > 0 && c.getChildAt(0).GetType() == type) n++;
+			}
+		}
+		return n;
+	}
+
+	// ---- C6, C7: an enemy's life ----
+
+	[Fact]
+	public void ASoldierRunsToItsLaneShootsThereIsPushedBackByAHitAndDiesWithItsAnimationGoldAndKill()
+	{
+		Host.Reset();
+		SK_Game game = Quiet(3);
+		Enemy soldier = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.SOLDIER, 770, Hero.GetSpotY(1));
+		Assert.IsType<StandingEnemyRenderer>(soldier.enemyRenderer);
+		Assert.Equal(SK_AnimationFactory.ID_SOLDIER_RUN, soldier.enemyRenderer.enemyView.animId);
+		Assert.True(Frames(() => soldier.mode == Enemy.ENEMY_ATTACKING_MODE, 600) > 0);
+		Assert.True(soldier.px < 700 && soldier.atDestination);
+		Assert.Contains((float)soldier.py, new[] { 220f, 300f, 380f });
+		Assert.True(Frames(() => Live<RifleAmmo>(game.ammoManager).Any(a => a.owner == soldier), 120) >= 0);
+
+		double hp = soldier.hp;
+		float x = soldier.px;
+		HeroShot(game, soldier.px - 10, soldier.py, 1);
+		Assert.True(Frames(() => soldier.mode == Enemy.ENEMY_HIT_MODE, 10) >= 0);
+		Host.Frame();
+		Assert.Equal(hp - 1, soldier.hp);
+		Assert.True(soldier.px > x);
+		Assert.Equal(SK_AnimationFactory.ID_FX_SOLDIER_HIT, soldier.enemyRenderer.enemyView.animId);
+		Assert.True(Frames(() => soldier.mode == Enemy.ENEMY_ATTACKING_MODE, 300) > 0);
+
+		HeroShot(game, soldier.px - 10, soldier.py, (float)soldier.hp);
+		Assert.True(Frames(() => !IsLive(game.enemyManager, soldier), 10) >= 0);
+		Assert.Equal(1, CountFx(game, SK_AnimationFactory.ID_FX_SOLDIER_DIE));
+		Assert.Equal(1f, game.battleResult.soldierKilled.value);
+		Assert.Equal((int)MiscConstants.GOLD_DROP_SOLDIER, game.battleResult.moneyForKill);
+		Assert.Single(Live<CashBonus1>(game.itemManager));
+	}
+
+	// ---- C8: a wave ----
+
+	[Fact]
+	public void AWaveSpawnsItsKindsAtItsPaceAndIsWonOnceTheyAreAllDead()
+	{
+		Host.Reset();
+		SK_Game game = Play(2);
+		int[] kinds = ModelEnemyEnum.GetRandomFromLvl(3).Cast<ModelEnemy>().Select(m => m.enemyFactoryInstance).ToArray();
+		// The first enemy comes 40 ticks in; with no enemy on the field the schedule runs twice a frame.
+		Host.Frames(18);
+		Assert.Equal(0, game.enemyManager.numActive);
+		int spawned = 0;
+		for (int i = 0; i < 2000 && GameStart.Find<VictoryScreen>() == null; i++)
+		{
+			Host.Frame();
+			foreach (Enemy e in Live<Enemy>(game.enemyManager))
+			{
+				Assert.Contains(e.metaInfo.instanceType, kinds);
+				spawned++;
+			}
+			Enemies(game).DieAllEnemy();
+			if (i == 3) Assert.Equal(1, spawned);
+		}
+		Assert.NotNull(GameStart.Find<VictoryScreen>());
+		// Nine enemies, and a burst of three after the fourth and the seventh.
+		Assert.Equal(9 + 2 * WaveCreator.MEDIUM_BURST_SIZE, spawned);
+		Assert.Equal(spawned, game.battleResult.killCountForWave);
+	}
+
+	// ---- B7, B13: the new-enemy screen and its chat ----
+
+	[Fact]
+	public void TheNewEnemyScreenPausesWithTheMusicHalvedChatsOnNextAndPlayClosesItAndRestoresThem()
+	{
+		Host.Reset();
+		SK_Game game = Play(5);
+		float volume = (float)(((SK_GamePrefs)FileManager.getinstance().gamePrefs).musicVolume * 0.01);
+		AudioSource music = GameObject.Find("Jukebox").GetComponent<AudioSource>();
+		NewEnemyScreen screen = WaitFor<NewEnemyScreen>(60);
+		Assert.NotNull(screen);
+		Assert.True(game.isPaused);
+		Assert.Equal(volume * 0.5f, music.volume, 3);
+		// Wave 6 brings the runner, shown mirrored beside the chat.
+		Assert.Equal(SK_AnimationFactory.ID_FX_RUNNER_STAND, ((AnimationView)typeof(NewEnemyScreen).GetField("_newEnemyView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen)).animId);
+		MovieClip chatGroup = (MovieClip)((MovieClip)screen.panel.getChildByName("panelChat")).getChildByName("chatGroup");
+		Assert.Equal(0, chatGroup.numChildren - 3);
+		// Next in the first wait starts the chat at the next tick.
+		Press(screen.nextBtn);
+		Host.Frame();
+		Assert.Equal(1, chatGroup.numChildren - 3);
+		for (int i = 0; i < 2000 && !screen.playBtn.visible; i++)
+		{
+			Press(screen.nextBtn);
+			Host.Frame();
+		}
+		Assert.True(screen.playBtn.visible);
+		Assert.False(screen.nextBtn.visible || screen.skipBtn.visible);
+		Press(screen.playBtn);
+		Assert.True(Frames(() => GameStart.Find<NewEnemyScreen>() == null, 60) >= 0);
+		Assert.False(game.isPaused);
+		Assert.Equal(volume, music.volume, 3);
+	}
+
+	// ---- C9: bosses ----
+
+	static SK_Game BossWave(int wave)
+	{
+		SK_Game game = Play(wave - 1);
+		// The wave's enemies are dropped, so the boss comes at once.
+		game.levelEvent1.waveManager.Stop(false);
+		Host.Frame();
+		return game;
+	}
+
+	[Fact]
+	public void WaveTenBringsTheShieldBossWithItsDialogThenItsNameBoxMusicAndBarAndItsDeathEndsTheWave()
+	{
+		Host.Reset();
+		SK_Game game = BossWave(10);
+		WaveManager waves = game.levelEvent1.waveManager;
+		BossShield boss = Assert.IsType<BossShield>(waves.boss);
+		Assert.True(boss.isBoss);
+		Assert.Equal(2 * Enemies(game).ShieldBossHp(10), boss.hp);
+		Assert.Equal(-1.5f, boss.animationContainer.scaleX);
+		Assert.True(game.isPaused);
+		NewEnemyScreen dialog = WaitFor<NewEnemyScreen>(5);
+		Assert.NotNull(dialog);
+		Assert.Null(GameStart.Find<QuestionBoxScreen>());
+		dialog.onSkip(null);
+		QuestionBoxScreen box = WaitFor<QuestionBoxScreen>(60);
+		Assert.Equal(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_BOSS_NAME_1), box.descTxt2.text);
+		Host.Frames(20);
+		Assert.Equal("MUSIC_BOSS", GameObject.Find("Jukebox").GetComponent<AudioSource>().clip.name);
+		box.onYes(null);
+		Assert.False(game.isPaused);
+		Assert.True(waves.bossDieAnimFinished == false && GameStart.Find<VictoryScreen>() == null);
+		boss.Die(null);
+		Assert.Equal(1f, game.battleResult.shieldBossKilled.value);
+		Assert.Single(Live<CashBonus2>(game.itemManager));
+		Assert.NotNull(WaitFor<VictoryScreen>(200));
+		Assert.True(waves.bossDieAnimFinished);
+	}
+
+	[Fact]
+	public void AFifthWaveWithNoBossBringsAHugeWaveBoxAndAWallOfEnemies()
+	{
+		Host.Reset();
+		SK_Game game = BossWave(15);
+		QuestionBoxScreen box = WaitFor<QuestionBoxScreen>(5);
+		Assert.Equal(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_HUGE_WAVE), box.descTxt2.text);
+		Assert.Null(game.levelEvent1.waveManager.boss);
+		box.onYes(null);
+		Host.Frames(2);
+		Assert.Equal(5, game.enemyManager.numActive);
+	}
+
+	[Fact]
+	public void WaveThirtysHammerBossDeathBringsTheThreeBossesOnTheThreeLanesWithTheBigBossDialog()
+	{
+		Host.Reset();
+		SK_Game game = BossWave(30);
+		WaveManager waves = game.levelEvent1.waveManager;
+		Enemy hammer = Assert.IsType<BossHammer>(waves.boss);
+		WaitFor<NewEnemyScreen>(5).onSkip(null);
+		WaitFor<QuestionBoxScreen>(60).onYes(null);
+		hammer.Die(null);
+		NewEnemyScreen bigBoss = WaitFor<NewEnemyScreen>(200);
+		Assert.NotNull(bigBoss);
+		Assert.True(waves.massiveBossWave30);
+		Enemy[] bosses = Live<Enemy>(game.enemyManager).Where(e => e.isBoss).ToArray();
+		Assert.Equal(new[] { typeof(BossHammer), typeof(BossShield), typeof(BossShooter) }, bosses.Select(b => b.GetType()).ToArray());
+		Assert.Equal(new[] { 220f, 300f, 380f }, bosses.Select(b => b.destination.y).ToArray());
+		Assert.False(waves.bossDieAnimFinished);
+	}
+
+	// ---- C11: crates ----
+
+	[Fact]
+	public void WaveTwosScheduleSpawnsACrateAndBreakingItShowsTheCrateScreenWithTheBigCash()
+	{
+		Host.Reset();
+		SK_Game game = Play(1);
+		Crate crate = null;
+		for (int i = 0; i < 3000 && crate == null; i++)
+		{
+			NewEnemyScreen intro = GameStart.Find<NewEnemyScreen>();
+			if (intro != null) intro.onSkip(null);
+			Host.Frame();
+			crate = Live<Crate>(game.enemyManager).FirstOrDefault();
+			foreach (Enemy e in Live<Enemy>(game.enemyManager))
+				if (!(e is Crate)) e.Die(null);
+		}
+		Assert.NotNull(crate);
+		Assert.Equal(40, crate.hp);
+		Assert.InRange(crate.px, 300, 650);
+		Assert.InRange(crate.py, 200, 350);
+		HeroShot(game, crate.px - 10, crate.py, 40);
+		Assert.NotNull(WaitFor<GotCrateScreen>(10));
+		Assert.True(game.isPaused);
+		Assert.Single(Live<CashBonus2>(game.itemManager));
+	}
+
+	// ---- C10: cash items ----
+
+	[Fact]
+	public void CashDriftsFadesAwayAndOnlyAHeroBulletThatHitNothingYetCollectsIt()
+	{
+		Host.Reset();
+		SK_Game game = Quiet(3);
+		MetaHeroProgress progress = SK_GameProgress.getGameProgess().metaHeroProgress;
+		SK_ItemManager items = (SK_ItemManager)game.itemManager;
+		items.SpawnCashBonus1(300, 300);
+		CashBonus1 cash = Live<CashBonus1>(items).Single();
+		Host.Frames(5);
+		Assert.True(cash.px != 300 || cash.py != 300);
+		int gold = progress.gold;
+		// An enemy's bullet passes it by.
+		Enemy soldier = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.SOLDIER, 700, 300);
+		Shot(game, soldier, game.teamFactory.ENEMY1_TEAM, cash.px - 10, cash.py, 1);
+		Host.Frames(5);
+		Assert.True(IsLive(items, cash));
+		// A hero bullet that went through an enemy first collects nothing.
+		soldier.px = cash.px - 5;
+		soldier.py = cash.py;
+		soldier.SetEnable(false);
+		HeroShot(game, cash.px - 10, cash.py, 1);
+		Host.Frames(3);
+		Assert.True(IsLive(items, cash));
+		Assert.Equal(gold, progress.gold);
+		soldier.Die(null);
+		// A fresh hero bullet takes it for its gold.
+		HeroShot(game, cash.px - 10, cash.py, 1);
+		Assert.True(Frames(() => !IsLive(items, cash), 5) >= 0);
+		Assert.Equal(gold + MiscConstants.CASH1_BONUS, progress.gold);
+
+		items.SpawnCashBonus1(300, 300);
+		cash = Live<CashBonus1>(items).Single();
+		Host.Frames(180);
+		Assert.True(IsLive(items, cash) && cash.animationContainer.alpha < 1);
+		Assert.True(Frames(() => !IsLive(items, cash), 25) > 0);
+	}
+}
