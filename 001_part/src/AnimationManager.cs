@@ -20,8 +20,11 @@ namespace Dalmeno
             return _instance;
         }
 
+        /// <summary>The animation registered under id; null for an id with none (a model's -1).</summary>
         public FlashAnimation CreateAnimation(int id)
         {
+            if (factory.GetClassLink(id) == null)
+                return null;
             return (FlashAnimation)factory.CreateInstance(id);
         }
 

@@ -25,7 +25,8 @@ namespace Dalmeno
                 AnimationManager.getinstance().Destroy(anim);
             animId = idAnim;
             anim = AnimationManager.getinstance().CreateAnimation(idAnim);
-            container.addChild(anim);
+            if (anim != null)
+                container.addChild(anim);
         }
 
         public virtual void Update()

@@ -54,12 +54,16 @@ namespace Dalmeno
 
         /// <summary>
         /// Makes the slot the one being played. Its save is read again: a progress may keep parts
-        /// of itself in shared objects, which hold whichever slot was read last.
+        /// of itself in shared objects, which hold whichever slot was read last. An empty slot (new,
+        /// or erased since its save was read) starts cleared.
         /// </summary>
         public void SelectGameProgress(int slot)
         {
             crntGameProgress = GetGameProgress(slot);
-            Load(slot);
+            if (crntGameProgress.isEmpty)
+                crntGameProgress.Clear();
+            else
+                Load(slot);
         }
 
         private void Load(int slot)

@@ -11,8 +11,8 @@ namespace Dalmeno
     {
         public Layer actionLayer;
         public GameCamera camera;
-        public SpeedManager speedManager;
-        public TeamFactory teamFactory;
+        public SpeedManager speedManager = new SpeedManager();
+        public TeamFactory teamFactory = new TeamFactory();
         public AmmoManager ammoManager;
         public BehaviorManager behaviorManager;
         public ItemManager itemManager;

@@ -17,6 +17,8 @@ namespace Dalmeno
         public int totalFrames = 1;
         /// <summary>Frame label to its frame, 1-based.</summary>
         public Dictionary<string, int> labels = new Dictionary<string, int>();
+        /// <summary>Frames whose script stops the timeline (Flash's stop()), as a button's states have.</summary>
+        public List<int> stops = new List<int>();
         public List<MetaDisplayObject> children = new List<MetaDisplayObject>();
         /// <summary>Place in the parent and size of the box (hit area, text box).</summary>
         public float x;

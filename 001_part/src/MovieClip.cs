@@ -144,9 +144,14 @@ namespace Dalmeno
             get { return globalToLocal(new Point(stage.mouseX, stage.mouseY)).y; }
         }
 
-        /// <summary>Advances the timeline (while playing), then sends ENTER_FRAME.</summary>
+        /// <summary>
+        /// Advances the timeline (while playing; a frame whose script stops it holds it there), then
+        /// sends ENTER_FRAME.
+        /// </summary>
         public override void onEnterFrame()
         {
+            if (_isPlaying && meta != null && meta.stops.Contains(currentFrame))
+                _isPlaying = false;
             if (_isPlaying && totalFrames > 1)
                 currentFrame = currentFrame % totalFrames + 1;
             base.onEnterFrame();

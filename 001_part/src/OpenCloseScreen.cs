@@ -133,11 +133,19 @@ namespace Dalmeno
         public void BlockMouseInput()
         {
             if (_mouseBlocker != null) return;
+            // An unseen full-screen shape first: drawn, it puts the catcher's box in front of the
+            // boxes of the screens below even where they draw nothing.
+            MovieClip blocker = new MovieClip();
+            ShapeObject back = new ShapeObject();
+            back.SetSize(720, 480);
+            back.alpha = 0;
+            blocker.addChild(back);
             _mouseBlocker = new MovieClip();
             _mouseBlocker.hitArea.width = 720;
             _mouseBlocker.hitArea.height = 480;
             _mouseBlocker.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onBlockedPress));
-            visual.parent.addChild(_mouseBlocker);
+            blocker.addChild(_mouseBlocker);
+            visual.parent.addChild(blocker);
             visual.parent.addChild(visual);
         }
 
@@ -149,7 +157,7 @@ namespace Dalmeno
         {
             if (_mouseBlocker == null) return;
             _mouseBlocker.removeEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onBlockedPress));
-            Utils.LazyRemoveFromParent(_mouseBlocker);
+            Utils.LazyRemoveFromParent(_mouseBlocker.parent);
             _mouseBlocker = null;
         }
 

@@ -108,6 +108,9 @@ namespace Dalmeno
                     string[] pair = label.Split(':');
                     meta.labels[pair[0]] = int.Parse(pair[1]);
                 }
+            else if (key == "stops")
+                foreach (string frame in values)
+                    meta.stops.Add(int.Parse(frame));
             else if (key == "at")
             {
                 meta.x = float.Parse(values[0], CultureInfo.InvariantCulture);
@@ -141,6 +144,8 @@ namespace Dalmeno
                 meta.totalFrames = source.totalFrames;
             if (meta.labels.Count == 0)
                 meta.labels = source.labels;
+            if (meta.stops.Count == 0)
+                meta.stops = source.stops;
             if (meta.children.Count == 0)
                 meta.children = source.children;
             else

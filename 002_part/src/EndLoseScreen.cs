@@ -11,6 +11,8 @@ public class EndLoseScreen : SK_Screen
 	public override void Init(MetaObject metaObject, Game context)
 	{
 		base.Init(metaObject, context);
+		// Back among the menus: their music, as on the title.
+		Jukebox.getinstance().FadeToMusic(SK_SfxFactory.ID_MUSIC_UI);
 		continueBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onBack));
 		InitOkBtn(continueBtn);
 		_socialShareView = new SocialShareView(visual.getChildByName("socialShareView") as MovieClip);

@@ -185,7 +185,11 @@ public class Enemy : SK_Actor
 		fx.animationContainer.scaleX = animationContainer.scaleX;
 		fx.animationContainer.scaleY = animationContainer.scaleY;
 		if (_isBoss)
+		{
+			// The boss fight is over: no more enemies come to help it.
+			SK_Game.getinstance().levelEvent1.waveManager.Stop(false);
 			fx.animation.AddEndCallback(new Callback(OnBossDieAnimFinished));
+		}
 		SK_Game.getinstance().enemyManager.DestroyActor(this);
 	}
 

@@ -29,8 +29,8 @@ namespace Dalmeno
             _wait -= SK_Game.getinstance().speedManager.GetSpeed();
             if (_wait > 0) return;
             _hasStartedWave = true;
-            _action();
             _hasFinishedWave = true;
+            _action();
         }
 
         public void onDestroy()

@@ -9,7 +9,7 @@ public class HammerAmmo : Knife1Ammo {
     public override void Init( MetaObject metaObject, Game context ) {
 		base.Init(metaObject, context);
 		// Set after base.Init so this slow speed replaces whatever the base assigned.
-		this.speed = 0.02f;
+		this.speed = 0.02;
 	}
 
     protected override int animId {

@@ -44,7 +44,6 @@ namespace Dalmeno
             _weapon = (SK_Weapon)context.weaponManager.CreateFactoryObject(((SK_WeaponManager)context.weaponManager).CreateMetaWeapon1());
             _grenade = (SK_Weapon)context.weaponManager.CreateFactoryObject(((SK_WeaponManager)context.weaponManager).CreateMetaWeaponRocketHero());
             _freezeTime = 0;
-            Update(context);
         }
 
         public override void Destroy()
@@ -165,6 +164,8 @@ namespace Dalmeno
         {
             canHeroShoot = false;
             _renderer.GrenadePower();
+            // The power's charge paces the throws, not the launcher's wait.
+            _grenade.waitTime = 0;
             _grenade.Shoot(this, (int)(px + 11), (int)py, 1, 0);
             UsePower(StatsStatic.ID_GRENADE_USED);
         }

@@ -27,7 +27,7 @@ public class Knife1Ammo : MK_Ammo
 			( SK_AnimationFactory.ID_SHADOW, GameEffectContainerId.BELOW, (int)px, (int)py, layer.metaLayer, -1, true );
 		_prct = 0;
 		anim.y = -65;
-		speed = .02f;
+		speed = .02;
 		// The target is read once here, so the knife flies to where the hero was.
 		SetEnd( (int)SK_Game.getinstance().hero.px, (int)SK_Game.getinstance().hero.py );
 	}

@@ -2,12 +2,12 @@ using System;
 
 /// <summary>
 /// The first screen: shown while the game starts, it hands over to the title screen once it has
-/// opened.
+/// opened and been drawn.
 /// </summary>
 [Serializable]
 public class LoadingScreen : SK_Screen
 {
-	private bool _leaving;
+	private int _idleFrames;
 
 	public override FlashAnimation CreateVisual()
 	{
@@ -17,8 +17,8 @@ public class LoadingScreen : SK_Screen
 	public override void ShowIdle(MainGame context)
 	{
 		base.ShowIdle(context);
-		if (_leaving) return;
-		_leaving = true;
+		// The first idle frame is the one it is drawn on; the second leaves.
+		if (++_idleFrames != 2) return;
 		CloseToScreen(SK_ScreenFactory.ID_TITLE_SCREEN, null);
 	}
 }

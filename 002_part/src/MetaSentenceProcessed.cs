@@ -7,7 +7,8 @@ using System;
 [Serializable]
 public class MetaSentenceProcessed : MetaSentence
 {
-	public string text;
+	// Empty, not null, while MetaSentence's constructor reads textStr for the hold time.
+	public string text = string.Empty;
 
 	public MetaSentenceProcessed(MetaDialog metaDialog, int textId, ModelDialogPerso perso1, ModelDialogPerso perso2, ModelDialogPerso persoTalking, ModelDialogMood mood):base(metaDialog, textId, perso1, perso2, persoTalking, mood, null){}
 

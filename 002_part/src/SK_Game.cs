@@ -53,12 +53,10 @@ public class SK_Game : Game
 		return hero;
 	}
 
-	/// <summary>What every battle shares, built with the first: teams, time scale, the managers, the level.</summary>
+	/// <summary>What every battle shares, built with the first: the managers and the level.</summary>
 	private void BuildBattle()
 	{
 		_battleBuilt = true;
-		teamFactory = new TeamFactory();
-		speedManager = new SpeedManager();
 		behaviorManager = new SK_BehaviorManager(this, new SK_BehaviorFactory());
 		weaponManager = new SK_WeaponManager(this, new SK_WeaponFactory());
 		ammoManager = new SK_AmmoManager(this, new MK_AmmoFactory());

@@ -12,7 +12,6 @@ public class BattleTests
 	/// <summary>Starts the game, takes slot 0 with that many waves completed, and presses play in the shop; returns once the battle shows.</summary>
 	static SK_Game Play(int waveCompleted)
 	{
-		System.IO.StreamWriter dbg = new System.IO.StreamWriter("/tmp/art-battle/err.log", true); dbg.AutoFlush = true; System.Console.SetError(dbg); //DBG
 		GameStart.Boot();
 		FileManager.getinstance().SelectGameProgress(0);
 		SK_GameProgress.getGameProgess().metaHeroProgress.waveCompleted = waveCompleted;
@@ -246,5 +245,20 @@ public class BattleTests
 		float dy = col.pointOfCollision.y - col.pFirstCollision.y;
 		Assert.Equal(30f, (float)System.Math.Sqrt(dx * dx + dy * dy), 2);
 		Assert.Null(EquationVecto.CheckCollision(probe, null, new Circle[] { off }, 1));
+	}
+
+	[Fact]
+	public void AShakeJoltsTheBattleForItsFramesThenPutsItBackWhereItWas()
+	{
+		Host.Reset();
+		SK_Game game = Play(2);
+		MovieClip world = game.actionLayer.container;
+		game.camera.ShakeCamera(3);
+		Assert.True(game.camera.isShaking);
+		Host.Frames(3);
+		Assert.False(game.camera.isShaking);
+		Host.Frame();
+		Assert.Equal(0f, world.x);
+		Assert.Equal(0f, world.y);
 	}
 }

@@ -151,13 +151,14 @@ public class EndingTests
 		game.CallWin();
 		GameStart.Find<VictoryScreen>().FinishScreen();
 		MenuTests.Until(Shown<EndGameScreen>);
-		EndGameScreen end = GameStart.Find<EndGameScreen>();
+		// The dialog types its sentences one after the other; the message waits for its end.
+		Host.Frames(100);
 		Assert.Null(GameStart.Find<QuestionBoxScreen>());
 		for (int i = 0; i < 2000 && GameStart.Find<QuestionBoxScreen>() == null; i++)
 			Host.Frame();
 		QuestionBoxScreen msg = GameStart.Find<QuestionBoxScreen>();
-		Assert.NotNull(msg);
-		msg.onYes(null);
+		Assert.Equal(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MSG_END_GAME), ((TextField)MenuTests.Child(msg.visual, "panel/descMc/descTxt0")).text);
+		MenuTests.Press(MenuTests.Child(msg.visual, "panel/ok"));
 		MenuTests.Until(Shown<EndWinScreen>);
 	}
 

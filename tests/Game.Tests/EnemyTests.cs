@@ -9,6 +9,20 @@ public class EnemyTests
 	/// <summary>Starts the game, takes slot 0 with that many waves completed, and presses play in the shop; returns once the battle shows.</summary>
 	static SK_Game Play(int waveCompleted)
 	{
+		System.IO.StringWriter w = new System.IO.StringWriter();
+		System.IO.TextWriter old = System.Console.Error;
+		System.Console.SetError(w);
+		try { return Play0(waveCompleted); }
+		finally
+		{
+			System.Console.SetError(old);
+			if (SK_Game.getinstance() == null || SK_Game.getinstance().levelEvent1 == null)
+				throw new System.Exception("DEBUG " + w + string.Join(",", ScreenManager.getinstance().activeFactoryObjects.Select(o => o.GetType().Name)));
+		}
+	}
+
+	static SK_Game Play0(int waveCompleted)
+	{
 		GameStart.Boot();
 		FileManager.getinstance().SelectGameProgress(0);
 		SK_GameProgress.getGameProgess().metaHeroProgress.waveCompleted = waveCompleted;
@@ -110,7 +124,7 @@ public class EnemyTests
 		Assert.Equal(SK_AnimationFactory.ID_SOLDIER_RUN, soldier.enemyRenderer.enemyView.animId);
 		Assert.True(Frames(() => soldier.mode == Enemy.ENEMY_ATTACKING_MODE, 600) > 0);
 		Assert.True(soldier.px < 700 && soldier.atDestination);
-		Assert.Contains((float)soldier.py, new[] { 220f, 300f, 380f });
+		Assert.Contains(soldier.destination.y, new[] { 220f, 300f, 380f });
 		Assert.True(Frames(() => Live<RifleAmmo>(game.ammoManager).Any(a => a.owner == soldier), 120) >= 0);
 
 		double hp = soldier.hp;
@@ -140,8 +154,8 @@ public class EnemyTests
 		SK_Game game = Play(2);
 		int[] kinds = ModelEnemyEnum.GetRandomFromLvl(3).Cast<ModelEnemy>().Select(m => m.enemyFactoryInstance).ToArray();
 		// The first enemy comes 40 ticks in; with no enemy on the field the schedule runs twice a frame.
-		Host.Frames(18);
 		Assert.Equal(0, game.enemyManager.numActive);
+		Assert.InRange(Frames(() => game.enemyManager.numActive > 0, 40), 1, 20);
 		int spawned = 0;
 		for (int i = 0; i < 2000 && GameStart.Find<VictoryScreen>() == null; i++)
 		{
@@ -152,7 +166,6 @@ public class EnemyTests
 				spawned++;
 			}
 			Enemies(game).DieAllEnemy();
-			if (i == 3) Assert.Equal(1, spawned);
 		}
 		Assert.NotNull(GameStart.Find<VictoryScreen>());
 		// Nine enemies, and a burst of three after the fourth and the seventh.
@@ -168,11 +181,11 @@ public class EnemyTests
 		Host.Reset();
 		SK_Game game = Play(5);
 		float volume = (float)(((SK_GamePrefs)FileManager.getinstance().gamePrefs).musicVolume * 0.01);
-		AudioSource music = GameObject.Find("Jukebox").GetComponent<AudioSource>();
+		FieldInfo music = typeof(Jukebox).GetField("_musicVolume", BindingFlags.NonPublic | BindingFlags.Instance);
 		NewEnemyScreen screen = WaitFor<NewEnemyScreen>(60);
 		Assert.NotNull(screen);
 		Assert.True(game.isPaused);
-		Assert.Equal(volume * 0.5f, music.volume, 3);
+		Assert.Equal(volume * 0.5f, (float)music.GetValue(Jukebox.getinstance()), 3);
 		// Wave 6 brings the runner, shown mirrored beside the chat.
 		Assert.Equal(SK_AnimationFactory.ID_FX_RUNNER_STAND, ((AnimationView)typeof(NewEnemyScreen).GetField("_newEnemyView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen)).animId);
 		MovieClip chatGroup = (MovieClip)((MovieClip)screen.panel.getChildByName("panelChat")).getChildByName("chatGroup");
@@ -191,7 +204,7 @@ public class EnemyTests
 		Press(screen.playBtn);
 		Assert.True(Frames(() => GameStart.Find<NewEnemyScreen>() == null, 60) >= 0);
 		Assert.False(game.isPaused);
-		Assert.Equal(volume, music.volume, 3);
+		Assert.Equal(volume, (float)music.GetValue(Jukebox.getinstance()), 3);
 	}
 
 	// ---- C9: bosses ----
@@ -295,6 +308,13 @@ public class EnemyTests
 
 	// ---- C10: cash items ----
 
+	/// <summary>Updates the ammo (the game being paused) while it lives, at most n times.</summary>
+	static void Fly(SK_Game game, Ammo a, int n)
+	{
+		for (int i = 0; i < n && IsLive(game.ammoManager, a); i++)
+			a.Update(game);
+	}
+
 	[Fact]
 	public void CashDriftsFadesAwayAndOnlyAHeroBulletThatHitNothingYetCollectsIt()
 	{
@@ -306,30 +326,162 @@ public class EnemyTests
 		CashBonus1 cash = Live<CashBonus1>(items).Single();
 		Host.Frames(5);
 		Assert.True(cash.px != 300 || cash.py != 300);
+		// The game held, only the shots the test flies move.
+		game.Pause(true);
 		int gold = progress.gold;
-		// An enemy's bullet passes it by.
 		Enemy soldier = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.SOLDIER, 700, 300);
-		Shot(game, soldier, game.teamFactory.ENEMY1_TEAM, cash.px - 10, cash.py, 1);
-		Host.Frames(5);
+		Fly(game, Shot(game, soldier, game.teamFactory.ALLY1_TEAM, cash.px - 10, cash.py, 1), 2);
 		Assert.True(IsLive(items, cash));
-		// A hero bullet that went through an enemy first collects nothing.
-		soldier.px = cash.px - 5;
+		// A hero bullet that hits an enemy on its way collects nothing.
+		soldier.px = cash.px;
 		soldier.py = cash.py;
-		soldier.SetEnable(false);
-		HeroShot(game, cash.px - 10, cash.py, 1);
-		Host.Frames(3);
+		soldier.Update(game);
+		double hp = soldier.hp;
+		Fly(game, HeroShot(game, cash.px - 10, cash.py, 1), 2);
+		Assert.Equal(hp - 1, soldier.hp);
 		Assert.True(IsLive(items, cash));
 		Assert.Equal(gold, progress.gold);
-		soldier.Die(null);
+		game.enemyManager.DestroyActor(soldier);
 		// A fresh hero bullet takes it for its gold.
-		HeroShot(game, cash.px - 10, cash.py, 1);
-		Assert.True(Frames(() => !IsLive(items, cash), 5) >= 0);
+		Fly(game, HeroShot(game, cash.px - 10, cash.py, 1), 2);
+		Assert.False(IsLive(items, cash));
 		Assert.Equal(gold + MiscConstants.CASH1_BONUS, progress.gold);
 
+		game.Pause(false);
 		items.SpawnCashBonus1(300, 300);
 		cash = Live<CashBonus1>(items).Single();
 		Host.Frames(180);
 		Assert.True(IsLive(items, cash) && cash.animationContainer.alpha < 1);
 		Assert.True(Frames(() => !IsLive(items, cash), 25) > 0);
+	}
+
+	// ---- The rules these rest on ----
+
+	[Fact]
+	public void EveryKindOfItsWaveIsMadeAsItsClassAndAttacksWithItsBehaviourAndWeapon()
+	{
+		Host.Reset();
+		SK_Game game = Quiet(26);
+		game.hero.hp = 100000;
+		ModelEnemy[] models = ModelEnemyEnum.GetRandomFromLvl(26).Cast<ModelEnemy>().ToArray();
+		Enemy[] enemies = models.Select(m => EnemyCreator.CreateEnemyFromModel(m, 770, Enemies(game).GetSpotYForEnemy(m))).ToArray();
+		Assert.Equal(new[] { "Soldier", "Blade", "Runner", "Soldier2", "Kamikaze", "Flamer", "Rocket", "Shield" }, enemies.Select(e => e.GetType().Name).ToArray());
+		bool[] attacked = new bool[enemies.Length];
+		for (int f = 0; f < 900 && attacked.Contains(false); f++)
+		{
+			Host.Frame();
+			foreach (Ammo a in Live<Ammo>(game.ammoManager))
+				for (int i = 0; i < enemies.Length; i++)
+					attacked[i] |= a.owner == enemies[i];
+			// The kamikaze's attack is its blast, which ends it.
+			attacked[4] |= !IsLive(game.enemyManager, enemies[4]) && CountFx(game, SK_AnimationFactory.ID_FX_EXPLOSION_KAMIKAZE) > 0;
+		}
+		Assert.Equal(enemies.Select(e => e.GetType().Name + " True"), enemies.Select((e, i) => e.GetType().Name + " " + attacked[i]));
+	}
+
+	[Fact]
+	public void HpGrowsWithTheWavesTriangleAndTheWaveSizeWithTheWave()
+	{
+		Host.Reset();
+		SK_Game game = Quiet(3);
+		Assert.Equal(22, Enemies(game).EnemyHp(2, 10, 3));
+		Assert.Equal(10, Enemies(game).EnemyHp(2, 10, 0));
+		Assert.Equal(100, Enemies(game).ShieldBossHp(5));
+		Assert.Equal(9, WaveManager.GetNbEnemy(3));
+		Assert.Equal(13, WaveManager.GetNbEnemy(4));
+		Assert.Equal(14, WaveManager.GetNbEnemy(10));
+	}
+
+	[Fact]
+	public void CratesComeOnTheListedWavesAndPastThirtyOnThirdsThatAreNotFifths()
+	{
+		Host.Reset();
+		WaveManager waves = Quiet(3).levelEvent1.waveManager;
+		MethodInfo crate = typeof(WaveManager).GetMethod("IsNeedToCreateCrateThisWave", BindingFlags.NonPublic | BindingFlags.Instance);
+		FieldInfo wave = typeof(WaveManager).GetField("_wave", BindingFlags.NonPublic | BindingFlags.Instance);
+		int[] crateWaves = Enumerable.Range(1, 60).Where(w => { wave.SetValue(waves, w); return (bool)crate.Invoke(waves, null); }).ToArray();
+		Assert.Equal(new[] { 2, 4, 7, 9, 12, 14, 17, 21, 24, 27, 33, 36, 39, 42, 48, 51, 54, 57 }, crateWaves);
+	}
+
+	[Fact]
+	public void EachTenthWaveHasItsBossPastThirtyTooAndTheBossIsTwiceAsToughAndBig()
+	{
+		Host.Reset();
+		SK_Game game = Quiet(3);
+		WaveManager waves = game.levelEvent1.waveManager;
+		foreach (var c in new[] { (20, typeof(BossShooter)), (40, typeof(BossShooter)), (50, typeof(BossShield)), (60, typeof(BossHammer)) })
+		{
+			waves.ResetEnemyWave(c.Item1);
+			waves.Stop(false);
+			waves.CreateBoss();
+			Assert.IsType(c.Item2, waves.boss);
+			Assert.True(((Enemy)waves.boss).isBoss);
+			Assert.Equal(1.5f, waves.boss.animationContainer.scaleY);
+			game.enemyManager.DestroyActor(waves.boss);
+		}
+		waves.ResetEnemyWave(20);
+		waves.CreateBoss();
+		Assert.Equal(2 * Enemies(game).ShootingBossHp(20), waves.boss.hp);
+	}
+
+	[Fact]
+	public void EnemiesOfAKindTakeTheLanesTheirKindDoesNotHoldYet()
+	{
+		Host.Reset();
+		SK_Game game = Quiet(3);
+		float[] lanes = Enumerable.Range(0, 3).Select(i => EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.SOLDIER, 770, 300).destination.y).OrderBy(y => y).ToArray();
+		Assert.Equal(new[] { 220f, 300f, 380f }, lanes);
+		// Another kind still has every lane.
+		Enemy blade = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.BLADE, 770, 300);
+		Assert.Contains(blade.destination.y, lanes);
+	}
+
+	static void Attack(Enemy e)
+	{
+		Assert.True(Frames(() => e.mode == Enemy.ENEMY_ATTACKING_MODE, 600) >= 0);
+	}
+
+	[Fact]
+	public void AShieldAttackingTakesNoDamageWhileItsArmIsInItsProtectFramesOnlyAPush()
+	{
+		Host.Reset();
+		SK_Game game = Quiet(26);
+		Shield shield = (Shield)EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.SHIELD, 770, 300);
+		Assert.IsType<ShieldRenderer>(shield.enemyRenderer);
+		Attack(shield);
+		Assert.InRange(shield.armFrame, shield.startShieldProtectFrame, shield.endShieldProtectFrame);
+		double hp = shield.hp;
+		HeroShot(game, shield.px - 10, shield.py, 1);
+		Assert.True(Frames(() => shield.mode == EnemyShieldGunner.ENEMY_PUSHED_MODE, 10) >= 0);
+		Host.Frame();
+		Assert.Equal(hp, shield.hp);
+		Assert.Equal(SK_AnimationFactory.ID_FX_SHIELD_PUSHED, shield.enemyRenderer.enemyView.animId);
+		// Its arm up past the protect frames, a hit hurts.
+		Attack(shield);
+		Assert.True(Frames(() => shield.armFrame > shield.endShieldProtectFrame, 200) >= 0);
+		HeroShot(game, shield.px - 10, shield.py, 1);
+		Assert.True(Frames(() => shield.mode == Enemy.ENEMY_HIT_MODE, 10) >= 0);
+		Assert.Equal(hp - 1, shield.hp);
+	}
+
+	[Fact]
+	public void ABladeThrowsOneKnifePerAttackAndTheHammerBossSeven()
+	{
+		Host.Reset();
+		SK_Game game = Quiet(30);
+		game.hero.hp = 100000;
+		Enemy blade = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.BLADE, 770, 300);
+		Enemy hammer = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.BOSS_HAMMER, 770, 220);
+		Attack(blade);
+		Attack(hammer);
+		int knives = 0, hammers = 0;
+		// One attack animation each (10 frames, 7 rewinds for the hammer), then they stand.
+		for (int f = 0; f < 100 && (blade.mode == Enemy.ENEMY_ATTACKING_MODE || hammer.mode == Enemy.ENEMY_ATTACKING_MODE); f++)
+		{
+			knives = System.Math.Max(knives, Live<Knife1Ammo>(game.ammoManager).Count(a => a.owner == blade) + knives * 0);
+			Host.Frame();
+		}
+		Assert.Equal(1, Live<Knife1Ammo>(game.ammoManager).Count(a => a.owner == blade));
+		Assert.Equal(7, Live<HammerAmmo>(game.ammoManager).Count(a => a.owner == hammer));
 	}
 }

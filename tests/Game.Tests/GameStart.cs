@@ -14,8 +14,22 @@ public static class GameStart
 			typeof(SK_ScreenManager).GetField(f, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		foreach (string f in new[] { "_lastScreenId", "_crntScreenId" })
 			typeof(SK_ScreenManager).GetField(f, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, -1);
-		Program.BuildScene();
+		// An achievement popup left open by the last start would hold back every later one.
+		typeof(AchievementManager).GetField("_popup", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		((UnityScript.Lang.Array)typeof(AchievementManager).GetField("_nextAch", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+		// The last start's screen manager still holds its title screen until the new one is built.
+		typeof(ScreenManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		Begin();
 		for (int i = 0; i < 300 && Find<TitleScreen>() == null; i++)
+			Host.Frame();
+	}
+
+	/// <summary>Builds the scene and runs frames until the new game's screen manager is up.</summary>
+	public static void Begin()
+	{
+		ScreenManager old = ScreenManager.getinstance();
+		Program.BuildScene();
+		for (int i = 0; i < 10 && ScreenManager.getinstance() == old; i++)
 			Host.Frame();
 	}
 

@@ -8,12 +8,12 @@ using Dalmeno;
 [Collection("Unity")]
 public class MenuTests
 {
-	public static void Press(DisplayObject b)
+	internal static void Press(DisplayObject b)
 	{
 		b.dispatchEvent(new MouseEvent(MouseEvent.MOUSE_DOWN));
 	}
 
-	public static DisplayObject Child(DisplayObjectContainer c, string path)
+	internal static DisplayObject Child(DisplayObjectContainer c, string path)
 	{
 		DisplayObject d = c;
 		foreach (string name in path.Split('/'))
@@ -21,7 +21,7 @@ public class MenuTests
 		return d;
 	}
 
-	public static void Until(Func<bool> done)
+	internal static void Until(Func<bool> done)
 	{
 		for (int i = 0; i < 300 && !done(); i++)
 			Host.Frame();
@@ -34,7 +34,7 @@ public class MenuTests
 	}
 
 	/// <summary>From the start through the title's play to the save slots.</summary>
-	public static GameSelectionScreen ToSlots()
+	internal static GameSelectionScreen ToSlots()
 	{
 		GameStart.Boot();
 		Press(Child(GameStart.Find<TitleScreen>().visual, "playBtn"));
@@ -70,8 +70,10 @@ public class MenuTests
 		Assert.False(Child(v, "slot1/newGameMc").visible);
 		Assert.Equal("5", ((TextField)Child(v, "slot1/waveMc/txt0")).GetText());
 
-		// Slot 1's play button, at (300, 200) in the layout.
+		// Slot 1's play button, at (300, 200) in the layout; slot 0's, pressed during the
+		// transition, changes nothing.
 		GameStart.Click(310, 210);
+		Press(Child(v, "slot0/playBtn"));
 		Until(Shown<ShopScreen>);
 		Assert.Same(FileManager.getinstance().GetGameProgress(1), FileManager.getinstance().crntGameProgress);
 		Assert.Null(GameStart.Find<GameSelectionScreen>());
@@ -104,6 +106,11 @@ public class MenuTests
 		Assert.True(FileManager.getinstance().GetGameProgress(1).isEmpty);
 		Assert.True(Child(v, "slot1/newGameMc").visible);
 		Assert.False(Child(v, "slot1/eraseBtn").visible);
+		// Played now, the slot is a new game, though its old save is only dropped at the next save.
+		Press(Child(v, "slot1/playBtn"));
+		Until(Shown<ShopScreen>);
+		Assert.Equal(0, SK_GameProgress.getGameProgess().metaHeroProgress.waveCompleted);
+		Assert.Equal(1000, SK_GameProgress.getGameProgess().metaHeroProgress.gold);
 	}
 
 	[Fact]

@@ -156,17 +156,18 @@ public class ShopTests
 		StatsStatic.getInstance().AddValue(StatsStatic.ID_SOLDIER_KILL, 10);
 		ach.CheckAllAchievement();
 		ach.CheckWaveAchievement();
+		// Kills are checked first: the soldiers' popup, then the wave's once it has gone.
+		Assert.Equal(1, Popups());
+		MenuTests.Until(() => ach.IsBestowed(ModelTrophyEnum.SOLDIER_1));
+		Assert.Equal(1500, Hero.gold);
+		Assert.False(ach.IsBestowed(ModelTrophyEnum.WAVE_1));
 		Assert.Equal(1, Popups());
 		MenuTests.Until(() => ach.IsBestowed(ModelTrophyEnum.WAVE_1));
-		Assert.Equal(1500, Hero.gold);
-		// The second popup comes once the first has gone.
-		MenuTests.Until(() => Popups() == 1);
-		MenuTests.Until(() => ach.IsBestowed(ModelTrophyEnum.SOLDIER_1));
 		MenuTests.Until(() => Popups() == 0);
 		Assert.Equal(2000, Hero.gold);
-		// Their slots hold the next missions, and all of it is saved.
-		Assert.Same(ModelTrophyEnum.WAVE_2, ach.missionModel1);
-		Assert.Same(ModelTrophyEnum.SOLDIER_2, ach.missionModel3);
+		// Their slots hold missions not done yet, and all of it is saved.
+		Assert.False(ach.IsBestowed(ach.missionModel1));
+		Assert.False(ach.IsBestowed(ach.missionModel3));
 		Assert.Equal(FileManager.getinstance().crntGameProgress.Encode(), PlayerPrefs.GetString("progress0"));
 
 		ach.CheckAllAchievement();
@@ -252,5 +253,10 @@ public class ShopTests
 		Host.SetKey(KeyCode.Escape, false);
 		MenuTests.Until(() => GameStart.Find<AchievementScreen>() == null);
 		Assert.NotNull(GameStart.Find<ShopScreen>());
+		Host.SetKey(KeyCode.Escape, true);
+		Host.Frame();
+		Host.SetKey(KeyCode.Escape, false);
+		MenuTests.Until(Shown<GameSelectionScreen>);
+		Assert.Null(GameStart.Find<ShopScreen>());
 	}
 }

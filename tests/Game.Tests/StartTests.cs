@@ -8,8 +8,8 @@ public class StartTests
 	public void TheStartShowsTheLoadingScreenThenTheTitleWithItsMusic()
 	{
 		Host.Reset();
-		Program.BuildScene();
-		bool sawLoading = false;
+		GameStart.Begin();
+		bool sawLoading = GameStart.Find<LoadingScreen>() != null;
 		for (int i = 0; i < 300 && GameStart.Find<TitleScreen>() == null; i++)
 		{
 			Host.Frame();

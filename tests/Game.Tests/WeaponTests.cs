@@ -19,9 +19,9 @@ public class WeaponTests
 	}
 
 	/// <summary>The battle held still (paused): only what the test drives moves.</summary>
-	static SK_Game StillBattle()
+	static SK_Game StillBattle(int canon = 1)
 	{
-		SK_Game game = Battle();
+		SK_Game game = Battle(canon);
 		game.Pause(true);
 		return game;
 	}
@@ -107,7 +107,7 @@ public class WeaponTests
 		Assert.Equal(20, angles[2] - angles[0], 1);
 		Assert.Equal(1 - cost + regen, gun.coolDown, 4);
 		// Past its heat, the shot empties it and the next one comes 3 x 3 frames later instead of 3.
-		gun.coolDown = cost / 2;
+		gun.coolDown = 0;
 		FramesToShot(gun);
 		Assert.Equal(regen, gun.coolDown, 4);
 		Assert.Equal(9, FramesToShot(gun));
@@ -124,6 +124,7 @@ public class WeaponTests
 		SK_Game game = StillBattle();
 		Enemy soldier = Spawn(game, Enemies(game).CreateMetaSoldier(600, 300, 3));
 		SK_Weapon rifle = Assert.IsType<WeaponThrowAmmo>(soldier.weapon);
+		Load(rifle);
 		rifle.Shoot(soldier, 600, 270, -1, 0);
 		rifle.Shoot(soldier, 600, 270, -1, 0);
 		RifleAmmo bullet = Assert.Single(Live<RifleAmmo>(game.ammoManager));
@@ -131,6 +132,14 @@ public class WeaponTests
 		Assert.Equal(MiscConstants.DMG_SOLDIER, bullet.dmg);
 		Assert.Equal(game.teamFactory.ALLY1_TEAM, bullet.nTeam);
 		Assert.Equal(MiscConstants.SOLDIER_RIFLE_COOLDOWN, rifle.waitTime, 4);
+	}
+
+	/// <summary>A new weapon first waits its time between shots: its owner's updates count it down.</summary>
+	static SK_Weapon Load(SK_Weapon weapon)
+	{
+		Assert.False(weapon.canShoot);
+		while (!weapon.canShoot) weapon.Update();
+		return weapon;
 	}
 
 	static float[] Angles(Ammo[] ammo)
@@ -144,12 +153,12 @@ public class WeaponTests
 		Host.Reset();
 		SK_Game game = StillBattle();
 		Enemy runner = Spawn(game, Enemies(game).CreateMetaRunner(600, 300, 3));
-		Assert.IsType<WeaponSpreadAmmo>(runner.weapon).Shoot(runner, 600, 270, -1, 0);
+		Load(Assert.IsType<WeaponSpreadAmmo>(runner.weapon)).Shoot(runner, 600, 270, -1, 0);
 		RifleAmmo[] fan = Live<RifleAmmo>(game.ammoManager);
 		Assert.Equal(new[] { 165f, 180f, 195f }, Angles(fan));
 		Assert.All(fan, a => Assert.Equal(MiscConstants.AMMO_SPEED_SHOTGUN, new Point(a.vx, a.vy).length, 3));
 		Enemy boss = Spawn(game, Enemies(game).CreateMetaBossShield(600, 300, 10));
-		((SK_Weapon)boss.weapon).Shoot(boss, 600, 270, -1, 0);
+		Load((SK_Weapon)boss.weapon).Shoot(boss, 600, 270, -1, 0);
 		Assert.Equal(new[] { 157.5f, 168.75f, 180f, 191.25f, 202.5f }, Angles(Live<Rifle2Ammo>(game.ammoManager)));
 	}
 
@@ -208,6 +217,11 @@ public class WeaponTests
 		Assert.False(launcher.hasShot);
 		for (int i = 0; i < 20 && Live<RocketAmmo>(game.ammoManager).Length > 0; i++) shell.Update(game);
 		Assert.Equal(new[] { game.hero.px, lane }, new[] { shell.px, shell.py }, new FloatNear());
+		// The next warning comes 60 shots after the volley.
+		for (int i = 0; i < 59; i++) launcher.Shoot(rocket, 600, 270, -1, 0);
+		Assert.Equal(0, CountFx<FX_ROCKET_WARNING>(game));
+		launcher.Shoot(rocket, 600, 270, -1, 0);
+		Assert.Equal(1, CountFx<FX_ROCKET_WARNING>(game));
 	}
 
 	[Fact]
@@ -289,13 +303,14 @@ public class WeaponTests
 		double hp = hero.hp;
 		for (int i = 0; i < 49; i++) knife.Update(game);
 		Assert.Equal(hp, hero.hp);
-		for (int i = 0; i < 5 && Live<Ammo>(game.ammoManager).Contains(knife); i++) knife.Update(game);
+		Assert.Contains(knife, Live<Knife1Ammo>(game.ammoManager));
+		knife.Update(game);
 		Assert.Equal(new[] { hero.px, hero.py }, new[] { knife.px, knife.py }, new FloatNear());
 		Assert.Equal(hp - blade.damageData, hero.hp);
 		Assert.Empty(Live<Knife1Ammo>(game.ammoManager));
 		// A hammer sent 100 px above the hero lands there: no hit, its impact shows instead.
 		HammerAmmo hammer = ((SK_AmmoManager)game.ammoManager).CreateHammer(blade, (int)hero.px, (int)hero.py - 100);
-		for (int i = 0; i < 55 && Live<Ammo>(game.ammoManager).Contains(hammer); i++) hammer.Update(game);
+		for (int i = 0; i < 50; i++) hammer.Update(game);
 		Assert.Equal(hp - blade.damageData, hero.hp);
 		Assert.Equal(1, CountFx<FX_HAMMER_END>(game));
 		Assert.Empty(Live<Knife1Ammo>(game.ammoManager));
@@ -412,5 +427,103 @@ public class WeaponTests
 		for (int i = 0; i < 20 && Live<Ammo>(game.ammoManager).Contains(rocket); i++) rocket.Update(game);
 		Assert.DoesNotContain(soldier, Live<Enemy>(game.enemyManager));
 		Assert.Equal(1, CountFx<FX_EXPLOSION_KAMIKAZE_BURST>(game));
+	}
+
+	// ---- The rules the jobs rest on ----
+
+	static void ClearAmmo(SK_Game game)
+	{
+		foreach (Ammo a in Live<Ammo>(game.ammoManager)) game.ammoManager.DestroyAmmo(a);
+	}
+
+	[Fact]
+	public void TheHerosFanLosesOneBulletAtATimeWithTheCanonTablesAngleAndKeepsTheLast()
+	{
+		Host.Reset();
+		SK_Game game = StillBattle(3);
+		WeaponSpreadAmmo gun = Assert.IsType<WeaponSpreadAmmo>(game.hero.weapon);
+		ClearAmmo(game);
+		gun.DecreaseSpreadFromHero();
+		gun.waitTime = 0;
+		gun.Shoot(game.hero, 100, 240, 1, 0);
+		Assert.Equal(new[] { 5f, 355f }, Angles(Live<NormalAmmo>(game.ammoManager)));
+		ClearAmmo(game);
+		gun.DecreaseSpreadFromHero();
+		gun.DecreaseSpreadFromHero();
+		gun.waitTime = 0;
+		gun.Shoot(game.hero, 100, 240, 1, 0);
+		Assert.Equal(new[] { 0f }, Angles(Live<NormalAmmo>(game.ammoManager)));
+	}
+
+	[Fact]
+	public void ABlastAlongALineHitsWithinItsRadiusOfTheLineAndNoFurther()
+	{
+		Host.Reset();
+		SK_Game game = StillBattle();
+		SK_EnemyManager enemies = Enemies(game);
+		Crate[] inside = { enemies.CreateCrate(450, 300), enemies.CreateCrate(450, 330), enemies.CreateCrate(530, 300) };
+		Crate[] outside = { enemies.CreateCrate(450, 340), enemies.CreateCrate(540, 300), enemies.CreateCrate(200, 380) };
+		game.ammoManager.DoDamageAt(game, 0, 300, 500, 0, 30, 5, game.teamFactory.ENEMY1_TEAM, game.hero, game.actionLayer.metaLayer);
+		Assert.All(inside, c => Assert.Equal(35, c.hp));
+		Assert.All(outside, c => Assert.Equal(40, c.hp));
+	}
+
+	[Fact]
+	public void TheWaveWaitsForEnemyShotsStillFlyingButNotTheHeros()
+	{
+		Host.Reset();
+		SK_Game game = StillBattle();
+		SK_AmmoManager ammo = (SK_AmmoManager)game.ammoManager;
+		Fire(game, MK_AmmoFactory.ID_NORMAL_AMMO, game.hero, game.teamFactory.ENEMY1_TEAM, 300, 100, 5, 1);
+		Assert.True(ammo.HasNoEnemyAmmoLeft());
+		Enemy soldier = Spawn(game, Enemies(game).CreateMetaSoldier(600, 300, 3));
+		Ammo shot = Fire(game, MK_AmmoFactory.ID_ENEMY_RIFLE_AMMO, soldier, game.teamFactory.ALLY1_TEAM, 500, 100, -5, 1);
+		Assert.False(ammo.HasNoEnemyAmmoLeft());
+		ammo.DestroyAmmo(shot);
+		Assert.True(ammo.HasNoEnemyAmmoLeft());
+	}
+
+	[Fact]
+	public void APowersMeterFillsItsEighthsAndAPowerAtLevelZeroNeverRecharges()
+	{
+		Host.Reset();
+		SK_Game game = StillBattle();
+		PowerView grenade = Power(game, "_grenadePower");
+		grenade.SetPrct(0.3);
+		grenade.Refresh();
+		MovieClip[] parts = Enumerable.Range(0, 8).Select(i => grenade.GetQuart(i)).ToArray();
+		Assert.Equal(new[] { 10, 10, 4 }, parts.Take(3).Select(q => q.currentFrame));
+		Assert.Equal(new[] { true, true, true, false, false, false, false, false }, parts.Select(q => q.visible));
+		Assert.False(grenade.btn.visible);
+		SK_GameProgress.getGameProgess().metaHeroProgress.metaConsGrenade.value = 0;
+		grenade.InitCooldown();
+		grenade.SetPrct(0);
+		for (int i = 0; i < 200; i++) grenade.Update();
+		Assert.Equal(0, grenade.prct);
+	}
+
+	[Fact]
+	public void TheRingAndWallKindsSpreadTheirBulletsAroundAndAcrossTheShot()
+	{
+		Host.Reset();
+		SK_Game game = StillBattle();
+		MetaMKWeaponCircle ringMeta = SK_MetaManager.getTypedInstance().CreateMetaMKWeaponCircle();
+		ringMeta.instanceType = SK_WeaponFactory.ID_META_MK_WEAPON_CIRCLE;
+		ringMeta.nombreBall = 4;
+		ringMeta.metaAmmo = MetaManager.getinstance().CreateMetaAmmo(MK_AmmoFactory.ID_NORMAL_AMMO, null, -1, null);
+		SK_Weapon ring = Assert.IsType<WeaponCircleAmmo>(game.weaponManager.CreateFactoryObject(ringMeta));
+		ring.Shoot(game.hero, 300, 200, 0, 0);
+		Assert.Equal(new[] { 280f, 300f, 300f, 320f }, Live<NormalAmmo>(game.ammoManager).Select(a => (float)System.Math.Round(a.px)).OrderBy(x => x));
+		ClearAmmo(game);
+		MetaMKWeaponWall wallMeta = SK_MetaManager.getTypedInstance().CreateMetaMKWeaponWall();
+		wallMeta.instanceType = SK_WeaponFactory.ID_META_MK_WEAPON_WALL;
+		wallMeta.nombreBall = 4;
+		wallMeta.totalDistance = 100;
+		wallMeta.metaAmmo = MetaManager.getinstance().CreateMetaAmmo(MK_AmmoFactory.ID_NORMAL_AMMO, null, -1, null);
+		wallMeta.metaAmmo.speed = 10;
+		SK_Weapon wall = Assert.IsType<WeaponWallAmmo>(game.weaponManager.CreateFactoryObject(wallMeta));
+		wall.Shoot(game.hero, 300, 200, 1, 0);
+		// Across a shot going right: 4 bullets 25 px apart from 50 px above the muzzle.
+		Assert.Equal(new[] { 150f, 175f, 200f, 225f }, Live<NormalAmmo>(game.ammoManager).Select(a => (float)System.Math.Round(a.py)).OrderBy(y => y));
 	}
 }
