@@ -145,6 +145,11 @@ namespace Dalmeno
             _mouseBlocker.hitArea.height = 480;
             _mouseBlocker.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onBlockedPress));
             blocker.addChild(_mouseBlocker);
+            // And one after it: the boxes of the screen's own buttons come in front of the catcher's.
+            ShapeObject front = new ShapeObject();
+            front.SetSize(720, 480);
+            front.alpha = 0;
+            blocker.addChild(front);
             visual.parent.addChild(blocker);
             visual.parent.addChild(visual);
         }

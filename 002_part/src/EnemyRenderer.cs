@@ -32,15 +32,15 @@ public class EnemyRenderer
 	}
 
 	/// <summary>
-	/// Turns the torso and the gun toward handleAim: one frame per degree, 90 straight ahead (the
-	/// enemies face left, so the aim is mirrored).
+	/// Turns the torso and the aiming arm and gun toward handleAim: one frame per degree, 90
+	/// straight ahead (the enemies face left, so the aim is mirrored).
 	/// </summary>
 	public void SetTorseOrientation()
 	{
 		float angle = EquationVecto.GetRotation(-_enemy.handleAim.x, 0f, _enemy.handleAim.y, 0f) + 90f;
 		int frame = (int)Math.max(1, Math.min(180, Math.round(angle)));
 		_enemyView.anim.SetFrameOfAssets(frame, EnemyGunnerView.TORSO_ASSET);
-		_enemyView.anim.SetFrameOfAssets(frame, EnemyGunnerView.GUN_ASSET);
+		_enemyView.anim.SetFrameOfAssets(frame, EnemyGunnerView.GUNANIM_ASSET);
 	}
 
 	public EnemyView enemyView

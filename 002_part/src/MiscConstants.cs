@@ -120,8 +120,8 @@ namespace Dalmeno
         public static Array HP_POWER_TIME_ARRAY = new Array(36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f);
         public static Array MAGAZINE_RATE_OF_FIRE_ARRAY = new Array(3f, 4f, 5f, 6f, 7f, 8f, 9f, 10f, 11f, 12f);
         /// <summary>
-        /// The hero's bullet speed. NormalAmmo tests its hit every 2 frames within 7 px (+ the
-        /// target's 13), so a bullet covers at most 2 x 14 px between tests and can't pass an enemy.
+        /// The hero's bullet speed. NormalAmmo tests its hit every 2 frames and hits an enemy within
+        /// sqrt(7² + 13²) = 14.8 px, so at most 2 x 14 px between tests it can't pass one (plainest, noted).
         /// </summary>
         public static Array MAGAZINE_SPEED_ARRAY = new Array(10, 10, 11, 11, 12, 12, 13, 13, 14, 14);
         public static Array MISSION_SKIP_COST_ARRAY = new Array(100, 200, 300, 400, 500, 600, 700, 800, 900, 1000);

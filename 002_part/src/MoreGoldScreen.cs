@@ -76,7 +76,7 @@ public class MoreGoldScreen : SK_Screen
 		_premiumAPI.ShowItem(MetaExternalPremiumItemEnum.COINS_DOUBLER);
 	}
 
-	public void onRestore(MouseEvent e)
+	private void onRestore(MouseEvent e)
 	{
 		_premiumAPI.RestorePurchases();
 	}

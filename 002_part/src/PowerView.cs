@@ -54,7 +54,7 @@ public class PowerView : ObjectView
 	
 	}
 	
-	public void InitCooldown()
+	public void InitCooldown ()
 	{
 	float f = 0;
 	
@@ -118,7 +118,7 @@ public class PowerView : ObjectView
 	activate();
 	}
 	
-	public void activate()
+	public void activate ()
 	{
 	if (btn.visible == true && _callback!=null)
 	{

@@ -178,7 +178,7 @@ public class SK_EnemyManager : EnemyManager
         // at least two entries.
         for (float w = RuntimeServices.UnboxSingle(MiscConstants.WAVE_NUMBER_FOR_HAMMER_BOSS_HP_CONST_UPDATE_ARRAY[i+1]);
             i+1 < MiscConstants.WAVE_NUMBER_FOR_HAMMER_BOSS_HP_CONST_UPDATE_ARRAY.length && w < wave; 
-            i++, w = RuntimeServices.UnboxSingle(MiscConstants.WAVE_NUMBER_FOR_HAMMER_BOSS_HP_CONST_UPDATE_ARRAY[i+1])) 
+            i++, w = RuntimeServices.UnboxSingle(MiscConstants.WAVE_NUMBER_FOR_HAMMER_BOSS_HP_CONST_UPDATE_ARRAY[Math.min(i+1, MiscConstants.WAVE_NUMBER_FOR_HAMMER_BOSS_HP_CONST_UPDATE_ARRAY.length-1)])) 
         { }
         
         // Hp is (base + wave^exponent) / 2, rounded.

@@ -261,4 +261,24 @@ public class BattleTests
 		Assert.Equal(0f, world.x);
 		Assert.Equal(0f, world.y);
 	}
+
+	[Fact]
+	public void OnlyAShotOnTheHerosOwnCircleHurtsHimAndOnlyWhileHeStandsToShoot()
+	{
+		Host.Reset();
+		SK_Game game = Play(2);
+		game.levelEvent1.waveManager.Hold(true);
+		Hero hero = game.hero;
+		Ammo shot = new Ammo { dmg = 10 };
+		double full = hero.hp;
+		hero.circleCol.OnHit(shot, null);
+		Assert.Equal(full, hero.hp);
+		Hold(500, 100, true);
+		Host.Frames(20);
+		hero.circleCol.OnHit(shot, null);
+		Assert.Equal(full - 10, hero.hp);
+		hero.OnOwnerHit(new CircleCollision(hero.px, hero.py, 13, hero), shot, null);
+		hero.OnOwnerHit(hero.circleCol, new CircleCollision(0, 0, 13, null), null);
+		Assert.Equal(full - 10, hero.hp);
+	}
 }

@@ -13,6 +13,7 @@ public class DisplayTests
             name = name,
             totalFrames = 5,
             labels = new Dictionary<string, int> { { "up", 1 }, { "over", 2 }, { "down", 3 }, { "out", 4 }, { "selected", 5 } },
+            stops = new List<int> { 1, 2, 3, 4, 5 },
         };
     }
 
@@ -33,6 +34,9 @@ public class DisplayTests
         Host.Reset();
         Button b = Loaded(new Button(), ButtonMeta());
         Send(b, MouseEvent.MOUSE_OVER);
+        Assert.Equal(2, b.currentFrame);
+        b.onEnterFrame();
+        b.onEnterFrame();
         Assert.Equal(2, b.currentFrame);
         Send(b, MouseEvent.MOUSE_DOWN);
         Assert.Equal(3, b.currentFrame);

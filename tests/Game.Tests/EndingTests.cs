@@ -119,13 +119,17 @@ public class EndingTests
 		Assert.True(game.isPaused);
 		respawnAds.onOk();
 		respawnAds.onOk();
-		// One play: the window closed once and the countdown runs (0 to 4, a second each).
+		// One play: the window closed once and the countdown runs (0 to 4, a second each); a late
+		// second completion of the same video starts no second countdown.
 		Assert.False(respawnAds.EasyTweenStart.isOpen);
+		respawnAds.onVideoDone();
 		Host.Frames(36);
 		Assert.True(game.hero.IsDead());
 		MenuTests.Until(() => !game.hero.IsDead());
 		Assert.False(game.isPaused);
 		Assert.Equal(1f, game.hero.hpPrct);
+		// The countdown's window flipped once a number: five times, so open.
+		Assert.True(respawnAds.counterTween.isOpen);
 		Host.Frames(60);
 		Assert.Null(GameStart.Find<EndLoseScreen>());
 	}

@@ -9,20 +9,6 @@ public class EnemyTests
 	/// <summary>Starts the game, takes slot 0 with that many waves completed, and presses play in the shop; returns once the battle shows.</summary>
 	static SK_Game Play(int waveCompleted)
 	{
-		System.IO.StringWriter w = new System.IO.StringWriter();
-		System.IO.TextWriter old = System.Console.Error;
-		System.Console.SetError(w);
-		try { return Play0(waveCompleted); }
-		finally
-		{
-			System.Console.SetError(old);
-			if (SK_Game.getinstance() == null || SK_Game.getinstance().levelEvent1 == null)
-				throw new System.Exception("DEBUG " + w + string.Join(",", ScreenManager.getinstance().activeFactoryObjects.Select(o => o.GetType().Name)));
-		}
-	}
-
-	static SK_Game Play0(int waveCompleted)
-	{
 		GameStart.Boot();
 		FileManager.getinstance().SelectGameProgress(0);
 		SK_GameProgress.getGameProgess().metaHeroProgress.waveCompleted = waveCompleted;
@@ -190,18 +176,15 @@ public class EnemyTests
 		Assert.Equal(SK_AnimationFactory.ID_FX_RUNNER_STAND, ((AnimationView)typeof(NewEnemyScreen).GetField("_newEnemyView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen)).animId);
 		MovieClip chatGroup = (MovieClip)((MovieClip)screen.panel.getChildByName("panelChat")).getChildByName("chatGroup");
 		Assert.Equal(0, chatGroup.numChildren - 3);
-		// Next in the first wait starts the chat at the next tick.
-		Press(screen.nextBtn);
-		Host.Frame();
+		// Next (clicked at its place, over the screen's catcher of presses) in the first wait starts
+		// the chat at the next tick.
+		GameStart.Click(650, 440);
 		Assert.Equal(1, chatGroup.numChildren - 3);
 		for (int i = 0; i < 2000 && !screen.playBtn.visible; i++)
-		{
-			Press(screen.nextBtn);
-			Host.Frame();
-		}
+			GameStart.Click(650, 440);
 		Assert.True(screen.playBtn.visible);
 		Assert.False(screen.nextBtn.visible || screen.skipBtn.visible);
-		Press(screen.playBtn);
+		GameStart.Click(410, 440);
 		Assert.True(Frames(() => GameStart.Find<NewEnemyScreen>() == null, 60) >= 0);
 		Assert.False(game.isPaused);
 		Assert.Equal(volume, (float)music.GetValue(Jukebox.getinstance()), 3);
@@ -301,9 +284,12 @@ public class EnemyTests
 		Assert.InRange(crate.px, 300, 650);
 		Assert.InRange(crate.py, 200, 350);
 		HeroShot(game, crate.px - 10, crate.py, 40);
-		Assert.NotNull(WaitFor<GotCrateScreen>(10));
+		GotCrateScreen screen = WaitFor<GotCrateScreen>(10);
 		Assert.True(game.isPaused);
 		Assert.Single(Live<CashBonus2>(game.itemManager));
+		Press(screen.visual.getChildByName("continueBtn"));
+		Assert.True(Frames(() => GameStart.Find<GotCrateScreen>() == null, 60) >= 0);
+		Assert.False(game.isPaused);
 	}
 
 	// ---- C10: cash items ----
@@ -367,16 +353,21 @@ public class EnemyTests
 		Enemy[] enemies = models.Select(m => EnemyCreator.CreateEnemyFromModel(m, 770, Enemies(game).GetSpotYForEnemy(m))).ToArray();
 		Assert.Equal(new[] { "Soldier", "Blade", "Runner", "Soldier2", "Kamikaze", "Flamer", "Rocket", "Shield" }, enemies.Select(e => e.GetType().Name).ToArray());
 		bool[] attacked = new bool[enemies.Length];
+		bool runnerShotRunning = false;
 		for (int f = 0; f < 900 && attacked.Contains(false); f++)
 		{
 			Host.Frame();
 			foreach (Ammo a in Live<Ammo>(game.ammoManager))
 				for (int i = 0; i < enemies.Length; i++)
 					attacked[i] |= a.owner == enemies[i];
-			// The kamikaze's attack is its blast, which ends it.
+			// The runner fires on its way.
+			runnerShotRunning |= enemies[2].mode == Enemy.ENEMY_RUNNING_MODE && Live<Ammo>(game.ammoManager).Any(a => a.owner == enemies[2]);
+			// The kamikaze's attack is its blast, which ends it; the flame thrower's, its flames.
 			attacked[4] |= !IsLive(game.enemyManager, enemies[4]) && CountFx(game, SK_AnimationFactory.ID_FX_EXPLOSION_KAMIKAZE) > 0;
+			attacked[5] |= CountFx(game, SK_AnimationFactory.ID_FX_WEAPON_AMMO_FLAME) > 0;
 		}
 		Assert.Equal(enemies.Select(e => e.GetType().Name + " True"), enemies.Select((e, i) => e.GetType().Name + " " + attacked[i]));
+		Assert.True(runnerShotRunning);
 	}
 
 	[Fact]
@@ -387,6 +378,9 @@ public class EnemyTests
 		Assert.Equal(22, Enemies(game).EnemyHp(2, 10, 3));
 		Assert.Equal(10, Enemies(game).EnemyHp(2, 10, 0));
 		Assert.Equal(100, Enemies(game).ShieldBossHp(5));
+		// Past the last threshold the hammer boss takes the last exponent.
+		double exponent = System.Convert.ToDouble(MiscConstants.WAVE_HAMMER_BOSS_HP_CONST_ARRAY[1]);
+		Assert.Equal((int)System.Math.Round((MiscConstants.HP_BASE_HAMMER_BOSS + System.Math.Pow(60, exponent)) / 2), Enemies(game).HammerBossHp(60));
 		Assert.Equal(9, WaveManager.GetNbEnemy(3));
 		Assert.Equal(13, WaveManager.GetNbEnemy(4));
 		Assert.Equal(14, WaveManager.GetNbEnemy(10));
@@ -474,14 +468,10 @@ public class EnemyTests
 		Enemy hammer = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.BOSS_HAMMER, 770, 220);
 		Attack(blade);
 		Attack(hammer);
-		int knives = 0, hammers = 0;
 		// One attack animation each (10 frames, 7 rewinds for the hammer), then they stand.
-		for (int f = 0; f < 100 && (blade.mode == Enemy.ENEMY_ATTACKING_MODE || hammer.mode == Enemy.ENEMY_ATTACKING_MODE); f++)
-		{
-			knives = System.Math.Max(knives, Live<Knife1Ammo>(game.ammoManager).Count(a => a.owner == blade) + knives * 0);
-			Host.Frame();
-		}
+		Frames(() => blade.mode != Enemy.ENEMY_ATTACKING_MODE, 100);
 		Assert.Equal(1, Live<Knife1Ammo>(game.ammoManager).Count(a => a.owner == blade));
+		Frames(() => hammer.mode != Enemy.ENEMY_ATTACKING_MODE, 100);
 		Assert.Equal(7, Live<HammerAmmo>(game.ammoManager).Count(a => a.owner == hammer));
 	}
 }

@@ -248,7 +248,7 @@ public class MenuTests
 		Assert.True(SK_Game.getinstance().isPaused);
 	}
 
-	static void Back()
+	internal static void Back()
 	{
 		Host.SetKey(KeyCode.Escape, true);
 		Host.Frame();

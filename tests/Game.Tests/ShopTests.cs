@@ -248,14 +248,10 @@ public class ShopTests
 		Assert.Equal("ROLL_OVER_ACH", Text(screen, "trophySelectorView/achTitleTxt"));
 
 		// Back closes the missions before the shop under them.
-		Host.SetKey(KeyCode.Escape, true);
-		Host.Frame();
-		Host.SetKey(KeyCode.Escape, false);
+		MenuTests.Back();
 		MenuTests.Until(() => GameStart.Find<AchievementScreen>() == null);
 		Assert.NotNull(GameStart.Find<ShopScreen>());
-		Host.SetKey(KeyCode.Escape, true);
-		Host.Frame();
-		Host.SetKey(KeyCode.Escape, false);
+		MenuTests.Back();
 		MenuTests.Until(Shown<GameSelectionScreen>);
 		Assert.Null(GameStart.Find<ShopScreen>());
 	}
