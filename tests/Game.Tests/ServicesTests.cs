@@ -4,33 +4,21 @@ using Dalmeno;
 [Collection("Unity")]
 public class ServicesTests
 {
-    // The game's prefs, with a plain progress (SK_GameProgressFactory waits for SK_GameProgress).
-    class PrefsFactory : GameProgressFactory
-    {
-        public override GamePrefs GetNewGamePrefs(MainGame main) { return new SK_GamePrefs(main); }
-        public override GameProgress GetNewInstance() { return new StatsProgress(); }
-    }
-
-    // A progress whose save is the game's StatsStatic section, kept in its singleton as the game's is.
-    class StatsProgress : GameProgress
-    {
-        public override string Encode() { return StatsStatic.getInstance().Encode(); }
-        public override void Decode(string s) { StatsStatic.getInstance().Decode(s); }
-    }
-
-    static SfxFactory sfx;
     static int musicUi, musicBoss, flesh;
 
+    // The start's order: sounds, texts, then the saves.
     static void Start()
     {
         Host.Reset();
+        new Jukebox(new SK_SfxFactory());
         new SK_TextFactory();
-        sfx = new SfxFactory();
-        musicUi = sfx.PushClassLink(typeof(MUSIC_UI));
-        musicBoss = sfx.PushClassLink(typeof(MUSIC_BOSS));
-        flesh = sfx.PushClassLink(typeof(SFX_FLESH_2));
-        new Jukebox(sfx);
+        new MetaManager(null, new MetaFactory());
+        musicUi = SK_SfxFactory.ID_MUSIC_UI;
+        musicBoss = SK_SfxFactory.ID_MUSIC_BOSS;
+        flesh = SK_SfxFactory.ID_SFX_FLESH_2;
     }
+
+    static FileManager NewFileManager() { return new FileManager(new SK_GameProgressFactory(), null); }
 
     static SK_GamePrefs Prefs(FileManager fm) { return (SK_GamePrefs)fm.gamePrefs; }
 
@@ -38,7 +26,7 @@ public class ServicesTests
     public void PrefsChangedAndSavedAreReadBackByANewFileManager()
     {
         Start();
-        SK_GamePrefs prefs = Prefs(new FileManager(new PrefsFactory(), null));
+        SK_GamePrefs prefs = Prefs(NewFileManager());
         Assert.Equal("EN", prefs.language);
         Assert.Equal(100, prefs.musicVolume);
 
@@ -49,7 +37,7 @@ public class ServicesTests
         FileManager.getinstance().SaveToExternalAPI();
 
         new SK_TextFactory();
-        SK_GamePrefs read = Prefs(new FileManager(new PrefsFactory(), null));
+        SK_GamePrefs read = Prefs(NewFileManager());
         Assert.Equal("DE", read.language);
         Assert.Equal("DE", TextFactory.getinstance().language.code);
         Assert.Equal(40, read.musicVolume);
@@ -63,10 +51,10 @@ public class ServicesTests
     {
         Start();
         PlayerPrefs.SetString(FileManager.PREFS_KEY, new SK_GamePrefs(null).Encode().Replace("|EN|", "|null|"));
-        Assert.Equal("EN", new FileManager(new PrefsFactory(), null).gamePrefs.language);
+        Assert.Equal("EN", NewFileManager().gamePrefs.language);
 
         PlayerPrefs.SetString(FileManager.PREFS_KEY, new SK_GamePrefs(null).Encode().Replace("|EN|", "|XX|"));
-        Assert.Equal("EN", new FileManager(new PrefsFactory(), null).gamePrefs.language);
+        Assert.Equal("EN", NewFileManager().gamePrefs.language);
         Assert.Equal("EN", TextFactory.getinstance().language.code);
     }
 
@@ -76,7 +64,7 @@ public class ServicesTests
         Start();
         PlayerPrefs.SetString(FileManager.PREFS_KEY, "7.9|DE|0|1|1|35|60|");
         Sound2D music = Jukebox.getinstance().FadeToMusic(musicUi, 0);
-        SK_GamePrefs prefs = Prefs(new FileManager(new PrefsFactory(), null));
+        SK_GamePrefs prefs = Prefs(NewFileManager());
         Assert.Equal(7, prefs.quality);
         Assert.True(prefs.haveASaveFileOnPremiumAPI);
         Assert.Equal(0f, music.source.volume);
@@ -86,20 +74,37 @@ public class ServicesTests
     }
 
     [Fact]
+    public void ANewInstallStartsFromTheDefaults()
+    {
+        Start();
+        FileManager fm = NewFileManager();
+        SK_GamePrefs prefs = Prefs(fm);
+        Assert.Equal(GamePrefs.QUALITY_HIGH, prefs.quality);
+        Assert.True(prefs.musicOn && prefs.soundOn);
+        Assert.Equal(100, prefs.soundVolume);
+        SK_GameProgress slot = (SK_GameProgress)fm.GetGameProgress(0);
+        Assert.True(slot.isEmpty);
+        Assert.Equal("0[MP]1000[MP]1[MP]1[MP]1[MP]1[MP]1[MP]1[MP]1[MP]1[MP]1[MP]0[MP]0[MP]0[MP]0[MP]0[MP]0[MP]0", slot.metaHeroProgress.Encode());
+    }
+
+    [Fact]
     public void APlayedSlotIsSavedAndReadBackWhenSelectedAgain()
     {
         Start();
-        FileManager fm = new FileManager(new PrefsFactory(), null);
+        FileManager fm = NewFileManager();
         Assert.True(fm.GetGameProgress(1).isEmpty);
         float kills = StatsStatic.getInstance().GetValue(StatsStatic.ID_KILL);
         fm.SelectGameProgress(1);
+        SK_GameProgress.getGameProgess().metaHeroProgress.gold = 1234;
+        SK_GameProgress.getGameProgess().metaHeroProgress.waveCompleted = 7;
         StatsStatic.getInstance().AddValue(StatsStatic.ID_KILL, 5);
         fm.SaveToExternalAPI();
+        Assert.Equal(3, PlayerPrefs.GetString(FileManager.PROGRESS_KEY + 1).Split('~').Length);
         fm.SelectGameProgress(2);
         StatsStatic.getInstance().AddValue(StatsStatic.ID_KILL, 4);
         fm.SaveToExternalAPI();
 
-        fm = new FileManager(new PrefsFactory(), null);
+        fm = NewFileManager();
         Assert.True(fm.GetGameProgress(0).isEmpty);
         Assert.False(fm.GetGameProgress(1).isEmpty);
         fm.GetGameProgress(2);
@@ -107,19 +112,22 @@ public class ServicesTests
         // The shared stats hold slot 2, read last; selecting slot 1 reads its own save again.
         fm.SelectGameProgress(1);
         Assert.Equal(kills + 5, StatsStatic.getInstance().GetValue(StatsStatic.ID_KILL));
+        MetaHeroProgress hero = SK_GameProgress.getGameProgess().metaHeroProgress;
+        Assert.Equal(1234, hero.gold);
+        Assert.Equal(7, hero.waveCompleted);
     }
 
     [Fact]
     public void AnErasedSlotLosesItsSaveAtTheNextSave()
     {
         Start();
-        FileManager fm = new FileManager(new PrefsFactory(), null);
+        FileManager fm = NewFileManager();
         fm.SelectGameProgress(0);
         fm.SaveToExternalAPI();
         fm.SelectGameProgress(1);
         fm.GetGameProgress(0).Clear();
         fm.SaveToExternalAPI();
-        Assert.True(new FileManager(new PrefsFactory(), null).GetGameProgress(0).isEmpty);
+        Assert.True(NewFileManager().GetGameProgress(0).isEmpty);
         Assert.False(FileManager.getinstance().GetGameProgress(1).isEmpty);
     }
 
@@ -127,7 +135,7 @@ public class ServicesTests
     public void PrevAndNextLanguageChangeTheLanguageGetMsgAnswersIn()
     {
         Start();
-        GamePrefs prefs = new FileManager(new PrefsFactory(), null).gamePrefs;
+        GamePrefs prefs = NewFileManager().gamePrefs;
         TextFactory texts = TextFactory.getinstance();
         Assert.Equal("QUESTION_QUIT", texts.GetMsg(SK_TextFactory.ID_QUESTION_QUIT));
 
@@ -196,14 +204,12 @@ public class ServicesTests
     {
         Start();
         Jukebox jukebox = Jukebox.getinstance();
-        MetaSound2D meta = new MetaSound2D { sfxId = flesh, limitToAddPerFrame = 1 };
-        Sound2D first = jukebox.PlaySoundFromMeta(meta);
-        Assert.NotNull(first);
-        Assert.Null(jukebox.PlaySoundFromMeta(meta));
+        Assert.NotNull(SK_SfxFactory.PlaySoundLimitedToOnePerFrame(flesh));
+        Assert.Null(SK_SfxFactory.PlaySoundLimitedToOnePerFrame(flesh));
         jukebox.Update();
-        FileManager fm = new FileManager(new PrefsFactory(), null);
+        FileManager fm = NewFileManager();
         Prefs(fm).soundVolume = 30;
-        Sound2D next = jukebox.PlaySoundFromMeta(meta);
+        Sound2D next = SK_SfxFactory.PlaySoundLimitedToOnePerFrame(flesh);
         Assert.Equal(0.3f, next.source.volume, 3);
         fm.gamePrefs.SetSoundOn(false);
         Assert.Equal(0f, jukebox.PlaySound(flesh).source.volume);
