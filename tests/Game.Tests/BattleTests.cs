@@ -1,43 +1,10 @@
+using static GameStart;
 using UnityEngine;
 using Dalmeno;
 
 [Collection("Unity")]
 public class BattleTests
 {
-	static void Press(DisplayObject d)
-	{
-		d.dispatchEvent(new MouseEvent(MouseEvent.MOUSE_DOWN));
-	}
-
-	/// <summary>Starts the game, takes slot 0 with that many waves completed, and presses play in the shop; returns once the battle shows.</summary>
-	static SK_Game Play(int waveCompleted)
-	{
-		GameStart.Boot();
-		FileManager.getinstance().SelectGameProgress(0);
-		SK_GameProgress.getGameProgess().metaHeroProgress.waveCompleted = waveCompleted;
-		SK_ScreenManager.ShowScreenAndSetCrnt(SK_ScreenFactory.ID_SHOP_SCREEN);
-		Host.Frame();
-		Press(GameStart.Find<ShopScreen>().visual.getChildByName("playBtn"));
-		for (int i = 0; i < 100 && (GameStart.Find<IngameScreen>() == null || GameStart.Find<ToIngameScreen>() != null); i++)
-			Host.Frame();
-		return SK_Game.getinstance();
-	}
-
-	static T WaitFor<T>(int frames) where T : FlashScreen
-	{
-		for (int i = 0; i < frames && GameStart.Find<T>() == null; i++)
-			Host.Frame();
-		return GameStart.Find<T>();
-	}
-
-	/// <summary>Holds (or releases) the mouse at the layout point (x, y) of the 720x480 game.</summary>
-	static void Hold(float x, float y, bool down)
-	{
-		float ratio = KeyManager.GetHighestRatio();
-		Host.SetMouse(x * ratio, Screen.height - y * ratio);
-		Host.SetMouseButton(0, down);
-	}
-
 	[Fact]
 	public void PlayFromTheShopStartsTheNextWaveAndWaveOnesTutorialHoldsItUntilPlayThenStartShows()
 	{

@@ -17,7 +17,7 @@ public class EndingTests
 		SK_GameProgress.getGameProgess().metaHeroProgress.waveCompleted = waveCompleted;
 		SK_ScreenManager.ShowScreenAndSetCrnt(SK_ScreenFactory.ID_SHOP_SCREEN);
 		Host.Frame();
-		MenuTests.Press(GameStart.Find<ShopScreen>().visual.getChildByName("playBtn"));
+		GameStart.Press(GameStart.Find<ShopScreen>().visual.getChildByName("playBtn"));
 		MenuTests.Until(() => GameStart.Find<IngameScreen>() != null && GameStart.Find<ToIngameScreen>() == null);
 		return SK_Game.getinstance();
 	}
@@ -78,10 +78,10 @@ public class EndingTests
 		MovieClip cont = (MovieClip)victory.visual.getChildByName("continueBtn");
 		Assert.False(cont.visible);
 		MenuTests.Until(() => cont.visible);
-		MenuTests.Press(cont);
+		GameStart.Press(cont);
 		MenuTests.Until(Shown<EndWinScreen>);
 		Assert.False(game.isInit);
-		MenuTests.Press(GameStart.Find<EndWinScreen>().visual.getChildByName("continueBtn"));
+		GameStart.Press(GameStart.Find<EndWinScreen>().visual.getChildByName("continueBtn"));
 		MenuTests.Until(Shown<ShopScreen>);
 	}
 
@@ -162,7 +162,7 @@ public class EndingTests
 			Host.Frame();
 		QuestionBoxScreen msg = GameStart.Find<QuestionBoxScreen>();
 		Assert.Equal(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MSG_END_GAME), ((TextField)MenuTests.Child(msg.visual, "panel/descMc/descTxt0")).text);
-		MenuTests.Press(MenuTests.Child(msg.visual, "panel/ok"));
+		GameStart.Press(MenuTests.Child(msg.visual, "panel/ok"));
 		MenuTests.Until(Shown<EndWinScreen>);
 	}
 

@@ -1,3 +1,4 @@
+using static GameStart;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -6,38 +7,12 @@ using Dalmeno;
 [Collection("Unity")]
 public class EnemyTests
 {
-	/// <summary>Starts the game, takes slot 0 with that many waves completed, and presses play in the shop; returns once the battle shows.</summary>
-	static SK_Game Play(int waveCompleted)
-	{
-		GameStart.Boot();
-		FileManager.getinstance().SelectGameProgress(0);
-		SK_GameProgress.getGameProgess().metaHeroProgress.waveCompleted = waveCompleted;
-		SK_ScreenManager.ShowScreenAndSetCrnt(SK_ScreenFactory.ID_SHOP_SCREEN);
-		Host.Frame();
-		Press(GameStart.Find<ShopScreen>().visual.getChildByName("playBtn"));
-		for (int i = 0; i < 100 && (GameStart.Find<IngameScreen>() == null || GameStart.Find<ToIngameScreen>() != null); i++)
-			Host.Frame();
-		return SK_Game.getinstance();
-	}
-
 	/// <summary>A battle of that wave whose schedule is dropped: only what the test spawns is there.</summary>
 	static SK_Game Quiet(int wave)
 	{
 		SK_Game game = Play(wave - 1);
 		game.levelEvent1.waveManager.Stop(true);
 		return game;
-	}
-
-	static void Press(DisplayObject d)
-	{
-		d.dispatchEvent(new MouseEvent(MouseEvent.MOUSE_DOWN));
-	}
-
-	static T WaitFor<T>(int frames) where T : FlashScreen
-	{
-		for (int i = 0; i < frames && GameStart.Find<T>() == null; i++)
-			Host.Frame();
-		return GameStart.Find<T>();
 	}
 
 	static T[] Live<T>(FactoryObjectManager manager)

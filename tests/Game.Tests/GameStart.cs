@@ -45,6 +45,42 @@ public static class GameStart
 		return null;
 	}
 
+	/// <summary>Presses a button as the input does: a MOUSE_DOWN on its clip.</summary>
+	public static void Press(DisplayObject d)
+	{
+		d.dispatchEvent(new MouseEvent(MouseEvent.MOUSE_DOWN));
+	}
+
+	/// <summary>Starts the game, takes slot 0 with that many waves completed, and presses play in the shop; returns once the battle shows.</summary>
+	public static SK_Game Play(int waveCompleted)
+	{
+		Boot();
+		FileManager.getinstance().SelectGameProgress(0);
+		SK_GameProgress.getGameProgess().metaHeroProgress.waveCompleted = waveCompleted;
+		SK_ScreenManager.ShowScreenAndSetCrnt(SK_ScreenFactory.ID_SHOP_SCREEN);
+		Host.Frame();
+		Press(Find<ShopScreen>().visual.getChildByName("playBtn"));
+		for (int i = 0; i < 100 && (Find<IngameScreen>() == null || Find<ToIngameScreen>() != null); i++)
+			Host.Frame();
+		return SK_Game.getinstance();
+	}
+
+	/// <summary>Runs up to that many frames until a screen of that class is live; gives it, or null.</summary>
+	public static T WaitFor<T>(int frames) where T : FlashScreen
+	{
+		for (int i = 0; i < frames && Find<T>() == null; i++)
+			Host.Frame();
+		return Find<T>();
+	}
+
+	/// <summary>Holds (or releases) the mouse at the layout point (x, y) of the 720x480 game.</summary>
+	public static void Hold(float x, float y, bool down)
+	{
+		float ratio = KeyManager.GetHighestRatio();
+		Host.SetMouse(x * ratio, Screen.height - y * ratio);
+		Host.SetMouseButton(0, down);
+	}
+
 	/// <summary>Presses and releases the mouse on the layout point (x, y) of the 720x480 game.</summary>
 	public static void Click(float x, float y)
 	{

@@ -1,3 +1,4 @@
+using static GameStart;
 using System;
 using UnityEngine;
 using Dalmeno;
@@ -8,11 +9,6 @@ using Dalmeno;
 [Collection("Unity")]
 public class MenuTests
 {
-	internal static void Press(DisplayObject b)
-	{
-		b.dispatchEvent(new MouseEvent(MouseEvent.MOUSE_DOWN));
-	}
-
 	internal static DisplayObject Child(DisplayObjectContainer c, string path)
 	{
 		DisplayObject d = c;

@@ -1,3 +1,4 @@
+using static GameStart;
 using System.Collections.Generic;
 using UnityEngine;
 using Dalmeno;
@@ -6,8 +7,6 @@ using Dalmeno;
 [Collection("Unity")]
 public class ShopTests
 {
-	static void Press(DisplayObject b) { MenuTests.Press(b); }
-
 	static DisplayObject Child(FlashScreen s, string path) { return MenuTests.Child(s.visual, path); }
 
 	static bool Shown<T>() where T : FlashScreen

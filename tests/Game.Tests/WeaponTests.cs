@@ -1,3 +1,4 @@
+using static GameStart;
 using System.Linq;
 using UnityEngine;
 using Dalmeno;
@@ -74,13 +75,6 @@ public class WeaponTests
 			wait = gun.waitTime;
 		}
 		return -1;
-	}
-
-	static void Hold(float x, float y, bool down)
-	{
-		float ratio = KeyManager.GetHighestRatio();
-		Host.SetMouse(x * ratio, Screen.height - y * ratio);
-		Host.SetMouseButton(0, down);
 	}
 
 	// ---- C3: the hero's gun ----
