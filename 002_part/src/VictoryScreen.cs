@@ -23,11 +23,13 @@ public class VictoryScreen : SK_Screen
 		int wave = SK_Game.getinstance().levelEvent1.waveManager.wave;
 		MetaBattleResult result = SK_Game.getinstance().battleResult;
 		result.hpRemaning = SK_Game.getinstance().hero.hpPrct;
+		MetaHeroProgress progress = SK_GameProgress.getGameProgess().metaHeroProgress;
+		int gold = progress.gold;
+		result.ApplyToGame();
 		killTxt.text = result.moneyForKill.ToString();
 		hpTxt.text = result.moneyForHP.ToString();
-		totalTxt.text = ((int)UnityEngine.Mathf.Round((float)((result.moneyForKill + result.moneyForHP) * result.bonus))).ToString();
-		result.ApplyToGame();
-		SK_GameProgress.getGameProgess().metaHeroProgress.waveCompleted = wave;
+		totalTxt.text = (progress.gold - gold).ToString();
+		progress.waveCompleted = wave;
 		AchievementManager.getInstance().CheckAllAchievement();
 		FileManager.getinstance().SaveToExternalAPI();
 
