@@ -35,10 +35,6 @@ public class Enemy : SK_Actor
 	/// <summary>The gun of a gunner (its MetaMKGunner's weapon), null for the others.</summary>
 	public Weapon weapon;
 
-	/// <summary>Where the shots leave from, above the enemy's feet (plainest value).</summary>
-	[NonSerialized]
-	public static int GUN_HEIGHT = 30;
-
 	protected EnemyView _enemyView;
 	protected EnemyRenderer _enemyRenderer;
 	protected bool _enabled;
@@ -159,11 +155,11 @@ public class Enemy : SK_Actor
 		_hitWait = HIT_TIME;
 	}
 
-	/// <summary>A gunner fires its weapon toward handleAim.</summary>
+	/// <summary>A gunner fires its weapon toward handleAim, from where its behaviour aims (its place).</summary>
 	protected override void Shoot()
 	{
 		if (weapon != null)
-			((SK_Weapon)weapon).Shoot(this, (int)px, (int)py - GUN_HEIGHT, handleAim.x, handleAim.y);
+			((SK_Weapon)weapon).Shoot(this, (int)px, (int)py, handleAim.x, handleAim.y);
 	}
 
 	/// <summary>
@@ -180,6 +176,7 @@ public class Enemy : SK_Actor
 		handleShoot = false;
 		firstHitFrame = false;
 		SK_Game.getinstance().battleResult.KilledEnemy(metaInfo.instanceType);
+		CountKill();
 		OnKilled();
 		GameEffect fx = context.gameEffectManager.CreateStaticFx(dieAnimID, GameEffectContainerId.BELOW, (int)px, (int)py, layer.metaLayer);
 		fx.animationContainer.scaleX = animationContainer.scaleX;
@@ -191,6 +188,25 @@ public class Enemy : SK_Actor
 			fx.animation.AddEndCallback(new Callback(OnBossDieAnimFinished));
 		}
 		SK_Game.getinstance().enemyManager.DestroyActor(this);
+	}
+
+	/// <summary>The kill goes to the saved stats (all kills and this kind's), then to the kill missions.</summary>
+	private void CountKill()
+	{
+		int t = metaInfo.instanceType;
+		int kindStat = t == SK_EnemyFactory.ID_BLADE ? StatsStatic.ID_BLADE_KILL
+			: t == SK_EnemyFactory.ID_SOLDIER ? StatsStatic.ID_SOLDIER_KILL
+			: t == SK_EnemyFactory.ID_SOLDIER2 ? StatsStatic.ID_SOLDIER2_KILL
+			: t == SK_EnemyFactory.ID_SHIELD ? StatsStatic.ID_SHIELD_KILL
+			: t == SK_EnemyFactory.ID_RUNNER ? StatsStatic.ID_RUNNER_KILL
+			: t == SK_EnemyFactory.ID_BOSS_HAMMER ? StatsStatic.ID_BOSS_HAMMER_KILL
+			: t == SK_EnemyFactory.ID_BOSS_SHOOTER ? StatsStatic.ID_BOSS_SHOOTER_KILL
+			: t == SK_EnemyFactory.ID_BOSS_SHIELD ? StatsStatic.ID_BOSS_SHIELD_KILL
+			: -1;
+		StatsStatic.getInstance().AddValue(StatsStatic.ID_KILL, 1);
+		if (kindStat != -1)
+			StatsStatic.getInstance().AddValue(kindStat, 1);
+		AchievementManager.getInstance().CheckKillAchievement();
 	}
 
 	/// <summary>The death cry and the cash the kill drops (a boss's is the big cash).</summary>

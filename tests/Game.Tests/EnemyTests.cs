@@ -87,8 +87,14 @@ public class EnemyTests
 		Assert.True(soldier.px < 700 && soldier.atDestination);
 		Assert.Contains(soldier.destination.y, new[] { 220f, 300f, 380f });
 		Assert.True(Frames(() => Live<RifleAmmo>(game.ammoManager).Any(a => a.owner == soldier), 120) >= 0);
+		// Its shots reach the hero while he stands (the mouse held, aiming up and away).
+		double heroHp = game.hero.hp;
+		Hold(400, 40, true);
+		Assert.True(Frames(() => game.hero.hp < heroHp, 300) >= 0);
+		Hold(400, 40, false);
 
 		double hp = soldier.hp;
+		float kills = StatsStatic.getInstance().GetValue(StatsStatic.ID_SOLDIER_KILL);
 		float x = soldier.px;
 		HeroShot(game, soldier.px - 10, soldier.py, 1);
 		Assert.True(Frames(() => soldier.mode == Enemy.ENEMY_HIT_MODE, 10) >= 0);
@@ -102,6 +108,7 @@ public class EnemyTests
 		Assert.True(Frames(() => !IsLive(game.enemyManager, soldier), 10) >= 0);
 		Assert.Equal(1, CountFx(game, SK_AnimationFactory.ID_FX_SOLDIER_DIE));
 		Assert.Equal(1f, game.battleResult.soldierKilled.value);
+		Assert.Equal(kills + 1, StatsStatic.getInstance().GetValue(StatsStatic.ID_SOLDIER_KILL));
 		Assert.Equal((int)MiscConstants.GOLD_DROP_SOLDIER, game.battleResult.moneyForKill);
 		Assert.Single(Live<CashBonus1>(game.itemManager));
 	}
