@@ -446,13 +446,13 @@ public class EnemyTests
 		Host.Reset();
 		SK_Game game = Quiet(30);
 		game.hero.hp = 100000;
-		Enemy blade = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.BLADE, 770, 300);
-		Enemy hammer = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.BOSS_HAMMER, 770, 220);
-		Attack(blade);
-		Attack(hammer);
 		// One attack animation each (10 frames, 7 rewinds for the hammer), then they stand.
+		Enemy blade = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.BLADE, 770, 300);
+		Attack(blade);
 		Frames(() => blade.mode != Enemy.ENEMY_ATTACKING_MODE, 100);
 		Assert.Equal(1, Live<Knife1Ammo>(game.ammoManager).Count(a => a.owner == blade));
+		Enemy hammer = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.BOSS_HAMMER, 770, 220);
+		Attack(hammer);
 		Frames(() => hammer.mode != Enemy.ENEMY_ATTACKING_MODE, 100);
 		Assert.Equal(7, Live<HammerAmmo>(game.ammoManager).Count(a => a.owner == hammer));
 	}
