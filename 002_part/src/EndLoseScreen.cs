@@ -1,43 +1,20 @@
 using System;
 
 /// <summary>
-/// After a lost battle (the progress is saved): continue, or back, leads on to the shop.
+/// After a lost battle: the end-win screen's continue (or back) on to the shop, on its own symbol,
+/// with the progress saved.
 /// </summary>
 [Serializable]
-public class EndLoseScreen : SK_Screen
+public class EndLoseScreen : EndWinScreen
 {
-	private SocialShareView _socialShareView;
-
 	public override void Init(MetaObject metaObject, Game context)
 	{
 		base.Init(metaObject, context);
-		// Back among the menus: their music, as on the title.
-		Jukebox.getinstance().FadeToMusic(SK_SfxFactory.ID_MUSIC_UI);
-		continueBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onBack));
-		InitOkBtn(continueBtn);
-		_socialShareView = new SocialShareView(visual.getChildByName("socialShareView") as MovieClip);
-		AddViews(_socialShareView);
 		FileManager.getinstance().SaveToExternalAPI();
 	}
 
 	public override FlashAnimation CreateVisual()
 	{
 		return AnimationManager.getinstance().CreateAnimation(SK_AnimationFactory.ID_ENDLOSE_SCREEN);
-	}
-
-	private MovieClip continueBtn
-	{
-		get { return visual.getChildByName("continueBtn") as MovieClip; }
-	}
-
-	public void onBack(MouseEvent e)
-	{
-		SK_ScreenManager.Transition(this, SK_ScreenFactory.ID_SHOP_SCREEN, null);
-	}
-
-	public override void RemoveListeners()
-	{
-		base.RemoveListeners();
-		continueBtn.removeEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onBack));
 	}
 }
