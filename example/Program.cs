@@ -6,7 +6,7 @@
 //   click X Y   down, a frame, then up
 //   key CODE    press a key (a KeyCode name or number) for one frame
 //   focus on|off the player comes back to or leaves the game, then a frame
-//   tree        print the visible display tree
+//   tree        print the visible display tree and where each object is on the screen
 //   quit
 using System;
 using System.IO;
@@ -73,7 +73,8 @@ public static class Program
 	}
 
 	// The visible display tree under the game's root clip: one line an object, indented by depth,
-	// with its name, class, frame of a clip and text of a text field.
+	// with its name, class, frame of a clip, text of a text field, and where it is: the screen pixel
+	// (as click takes it) of its box's centre, or of its origin when it has no box.
 	public static string Tree()
 	{
 		StringWriter w = new StringWriter();
@@ -93,7 +94,9 @@ public static class Program
 		TextField txt = d as TextField;
 		if (txt != null)
 			w.Write(" \"" + txt.GetText() + "\"");
-		w.WriteLine();
+		Point p = d.localToGlobal(new Point(d.hitArea.width / 2, d.hitArea.height / 2));
+		float ratio = KeyManager.GetHighestRatio();
+		w.WriteLine(" at " + (int)(p.x * ratio) + "," + (int)(Screen.height - p.y * ratio));
 		DisplayObjectContainer c = d as DisplayObjectContainer;
 		if (c != null)
 			for (int i = 0; i < c.numChildren; i++)
