@@ -22,7 +22,7 @@ namespace Dalmeno
             ColliderListener listener;
             if (_listeners.TryGetValue(d, out listener) && listener != null)
                 return listener;
-            GameObject go = new GameObject("collider_" + d.name);
+            GameObject go = new GameObject("listeners_" + d.name);
             listener = (ColliderListener)go.AddComponent(typeof(ColliderListener));
             listener.boxCollider = (BoxCollider)go.AddComponent(typeof(BoxCollider));
             listener.displayObject = d;
@@ -32,11 +32,18 @@ namespace Dalmeno
 
         /// <summary>
         /// The box answers raycasts only while its object is still drawn with listeners: on the stage,
-        /// shown all the way up and mouse-enabled. A removed or hidden object keeps its last box
-        /// otherwise, in front of what is drawn now.
+        /// shown all the way up and mouse-enabled. A hidden object keeps its last box otherwise, in
+        /// front of what is drawn now; a removed one's touch object goes, so that a name finds the
+        /// object drawn now (a new one is made if it comes back).
         /// </summary>
         public void Update()
         {
+            if (displayObject.stage == null)
+            {
+                _listeners.Remove(displayObject);
+                Destroy(gameObject);
+                return;
+            }
             boxCollider.enabled = IsDrawnWithMouse(displayObject);
         }
 

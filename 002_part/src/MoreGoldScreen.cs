@@ -10,6 +10,7 @@ public class MoreGoldScreen : SK_Screen
 	private MoneyView _moneyView;
 	private IPremiumAPIController _premiumAPI;
 	private MetaExternalPremiumItem[] _items;
+	private UnityEngine.GameObject _ads;
 
 	public override FlashAnimation CreateVisual()
 	{
@@ -36,6 +37,8 @@ public class MoreGoldScreen : SK_Screen
 		closeBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onGetout));
 		InitOkBtn(restoreBtn);
 		InitOkBtn(closeBtn);
+		_ads = new UnityEngine.GameObject("MoreGoldAds");
+		_ads.AddComponent<MoreGoldAds>();
 		Refresh();
 	}
 
@@ -130,6 +133,7 @@ public class MoreGoldScreen : SK_Screen
 	{
 		_premiumAPI.setonPurchaseCallback(null);
 		_premiumAPI.setonPurchaseCallbackError(null);
+		UnityEngine.Object.Destroy(_ads);
 		base.Destroy();
 	}
 }

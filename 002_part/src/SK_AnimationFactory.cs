@@ -925,6 +925,10 @@ public class SK_AnimationFactory : AnimationFactory
 
 		ID_FX_CRATE =  PushClassLink(typeof(FX_CRATE));
 
+		ID_FX_CASH =  PushClassLink(typeof(FX_CASH));
+
+		ID_FX_CASH2 =  PushClassLink(typeof(FX_CASH2));
+
 		ID_ENEMY_GUN_FLARE01 =  PushClassLink(typeof(ENEMY_GUN_FLARE01));
 
 		ID_ENEMY_BULLET_01 =  PushClassLink(typeof(ENEMY_BULLET_01));

@@ -2,7 +2,7 @@ using System;
 
 /// <summary>
 /// The upgrade shop between waves: the upgrades (ShopView) and the gold (MoneyView); play goes
-/// into the battle, menu back to the save slots.
+/// into the battle, menu back to the save slots, the medal opens the missions overlay.
 /// </summary>
 [Serializable]
 public class ShopScreen : SK_Screen
@@ -25,8 +25,10 @@ public class ShopScreen : SK_Screen
 		InitOkBtn(_moneyView.plusBtn);
 		playBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onPlay));
 		menuBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onMenu));
+		medalBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onMedal));
 		InitOkBtn(playBtn);
 		InitOkBtn(menuBtn);
+		InitOkBtn(medalBtn);
 		Refresh();
 	}
 
@@ -38,6 +40,16 @@ public class ShopScreen : SK_Screen
 	private MovieClip menuBtn
 	{
 		get { return visual.getChildByName("menuBtn") as MovieClip; }
+	}
+
+	private MovieClip medalBtn
+	{
+		get { return visual.getChildByName("medalBtn") as MovieClip; }
+	}
+
+	private void onMedal(MouseEvent e)
+	{
+		SK_ScreenManager.ShowMission(this);
 	}
 
 	private void onPlay(MouseEvent e)
@@ -56,5 +68,6 @@ public class ShopScreen : SK_Screen
 		base.RemoveListeners();
 		playBtn.removeEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onPlay));
 		menuBtn.removeEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onMenu));
+		medalBtn.removeEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onMedal));
 	}
 }

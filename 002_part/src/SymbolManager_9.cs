@@ -505,6 +505,24 @@ public class FX_CRATE : FlashAnimation
 }
 
 [System.Serializable]
+public class FX_CASH : FlashAnimation
+{
+	public FX_CASH()
+	{
+		this.LoadFromMeta(SymbolManager.getInstance().GetMetaDisplayObject(9, 97));
+	}
+}
+
+[System.Serializable]
+public class FX_CASH2 : FlashAnimation
+{
+	public FX_CASH2()
+	{
+		this.LoadFromMeta(SymbolManager.getInstance().GetMetaDisplayObject(9, 98));
+	}
+}
+
+[System.Serializable]
 public class ENEMY_GUN_FLARE01 : FlashAnimation
 {
 	public ENEMY_GUN_FLARE01()

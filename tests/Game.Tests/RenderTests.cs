@@ -52,7 +52,7 @@ public class RenderTests
         Assert.Equal(new Vector3(-340, 250, 0), box.center);
         Assert.Equal(80, box.size.x);
         Assert.Equal(40, System.Math.Abs(box.size.y));
-        Assert.Null(GameObject.Find("collider_b"));
+        Assert.Null(GameObject.Find("listeners_b"));
 
         a.x = 120;                 // moved: flagged for a rebuild
         b.transform.x = 999;       // changed without the flag: not rebuilt

@@ -137,6 +137,28 @@ public class ShopTests
 		Assert.Equal(FileManager.getinstance().crntGameProgress.Encode(), PlayerPrefs.GetString("progress0"));
 	}
 
+	[Fact]
+	public void MoreGoldPutsTheAdsMarkerUnderItsCashWatchButtonsTouchObjectAndTakesItAway()
+	{
+		Host.Reset();
+		ToShop();
+		// Twice: the second time under the button drawn then, not the first one's.
+		for (int i = 0; i < 2; i++)
+		{
+			Press(Child(GameStart.Find<ShopScreen>(), "moneyMc/plusBtn"));
+			MenuTests.Until(Shown<MoreGoldScreen>);
+			Host.Frames(10);
+			Transform marker = GameObject.Find("MoreGoldAds").transform;
+			BoxCollider box = ColliderListener.GetColliderListener(Child(GameStart.Find<MoreGoldScreen>(), "btnCashWatch")).boxCollider;
+			Assert.Same(box.transform, marker.parent);
+			Assert.Equal("listeners_btnCashWatch", box.gameObject.name);
+			Assert.Equal(new Vector3(box.center.x - 2, 110, 0), marker.localPosition);
+			Press(Child(GameStart.Find<MoreGoldScreen>(), "closeBtn"));
+			MenuTests.Until(Shown<ShopScreen>);
+			Assert.Null(GameObject.Find("MoreGoldAds"));
+		}
+	}
+
 	static int Popups()
 	{
 		return ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_ACHIEVEMENT_POPUP_SCREEN);
@@ -230,12 +252,17 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void TheAchievementScreenShowsTheMedalsAndTheHoveredTitle()
+	public void TheShopsMedalOpensTheMissionsWhichShowTheMedalsAndTheHoveredTitle()
 	{
 		Host.Reset();
-		ToShop();
+		ShopScreen shop = ToShop();
 		AchievementManager.getInstance().CloseAchievement(0);
-		SK_ScreenManager.ShowMission(null);
+		// The shop's medal opens the missions over it; their close takes them away.
+		Press(Child(shop, "medalBtn"));
+		Press(Child(GameStart.Find<AchievementScreen>(), "closeBtn"));
+		MenuTests.Until(() => GameStart.Find<AchievementScreen>() == null);
+		Assert.Same(shop, GameStart.Find<ShopScreen>());
+		Press(Child(shop, "medalBtn"));
 		AchievementScreen screen = GameStart.Find<AchievementScreen>();
 		Assert.Equal("ROLL_OVER_ACH", Text(screen, "trophySelectorView/achTitleTxt"));
 		Assert.True(Child(screen, "trophySelectorView/ach0/achUnlockMc").visible);
