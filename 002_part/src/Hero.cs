@@ -129,10 +129,10 @@ namespace Dalmeno
             SK_Game.getinstance().ingame.Refresh();
         }
 
-        /// <summary>The battle is over for the hero: he stops shooting and can't be hit; a victory crouches him at rest.</summary>
+        /// <summary>A victory ends the battle for the hero: he stops shooting, can't be hit and crouches at rest; false leaves him fighting.</summary>
         public void SetVictory(bool isvictory)
         {
-            _isEnded = true;
+            _isEnded = isvictory;
             handleShoot = false;
             if (isvictory) _renderer.heroAvatar.SetTransitionAnim(SK_AnimationFactory.ID_HERO_CROUCH, SK_AnimationFactory.ID_HERO_CROUCH_IDLE);
         }

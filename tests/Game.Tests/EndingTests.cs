@@ -147,6 +147,34 @@ public class EndingTests
 	}
 
 	[Fact]
+	public void AfterTheWave30HammerBossTheHeroFightsTheThreeBossesAndKillingThemWinsTheLastWave()
+	{
+		Host.Reset();
+		SK_Game game = Play(29);
+		WaveManager waves = game.levelEvent1.waveManager;
+		SK_EnemyManager enemies = (SK_EnemyManager)game.enemyManager;
+		// The schedule ends and the field is cleared: the hammer boss comes with its dialog and message.
+		waves.Stop(false);
+		enemies.DieAllEnemy();
+		GameStart.WaitFor<NewEnemyScreen>(60).onSkip(null);
+		GameStart.Press(MenuTests.Child(GameStart.WaitFor<QuestionBoxScreen>(60).visual, "panel/ok"));
+		// Its fall brings the three bosses and their dialog; after it the hero fights on.
+		waves.boss.Die(null);
+		GameStart.WaitFor<NewEnemyScreen>(100).onSkip(null);
+		Assert.Equal(3, enemies.numActive);
+		GameStart.Hold(500, 250, true);
+		Host.Frames(30);
+		Assert.True(game.hero.handleShoot);
+		Assert.True(game.hero.canBeHit);
+		GameStart.Hold(500, 250, false);
+		enemies.DieAllEnemy();
+		MenuTests.Until(Shown<VictoryScreen>);
+		Assert.Equal(30, progress.waveCompleted);
+		GameStart.Find<VictoryScreen>().FinishScreen();
+		MenuTests.Until(Shown<EndGameScreen>);
+	}
+
+	[Fact]
 	public void TheWave30FinaleEndsTheGameWithTheFinalDialogThenItsMessage()
 	{
 		Host.Reset();
