@@ -49,12 +49,13 @@ public class PauseScreen : OptionsScreen
 	}
 
 	/// <summary>
-	/// Cancelling resumes play; restart and quit resume or end it in their own close callbacks
-	/// instead.
+	/// Cancelling resumes play and hides the menu's content; restart and quit resume or end it in
+	/// their own close callbacks instead.
 	/// </summary>
 	public override void onClosedByCancel()
 	{
 		SK_Game.getinstance().Pause(false);
+		ShowContent(false);
 	}
 
 	/// <summary>

@@ -138,6 +138,21 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void AfterResumeThePauseMenusContentIsHiddenAndAClickWhereRestartWasAsksNothing()
+	{
+		Host.Reset();
+		SK_Game game = Play(2);
+		PauseScreen pause = GameStart.Find<PauseScreen>();
+		Press(pause.openBtn);
+		Press(pause.cancelBtn);
+		Host.Frames(40);
+		Assert.False(pause.panel.visible || pause.cancelBtn.visible || pause.restartBtn.visible || pause.quitBtn.visible);
+		Click(310, 400);
+		Assert.Null(GameStart.Find<QuestionBoxScreen>());
+		Assert.False(game.isPaused);
+	}
+
+	[Fact]
 	public void APressInTheLeftQuarterRollsTheHeroOneLaneTowardItAndHeStopsOnTheLane()
 	{
 		Host.Reset();
