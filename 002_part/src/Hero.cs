@@ -101,7 +101,7 @@ namespace Dalmeno
         protected override void Hit(Ammo ammo)
         {
             base.Hit(ammo);
-            SK_Game.getinstance().ingame.Refresh();
+            SK_Game.getinstance().ingame.RefreshHp();
         }
 
         /// <summary>Health gone: the hero falls, and at the end of his fall the battle is lost (with the respawn offer).</summary>
@@ -145,7 +145,7 @@ namespace Dalmeno
             _renderer.HealthPower();
             Jukebox.getinstance().PlaySound(SK_SfxFactory.ID_SFX_HEALING);
             UsePower(StatsStatic.ID_HEAL_USED);
-            SK_Game.getinstance().ingame.Refresh();
+            SK_Game.getinstance().ingame.RefreshHp();
         }
 
         /// <summary>Freezes the enemies on the field for MiscConstants.EMP_FREEZE_TIME frames.</summary>

@@ -80,6 +80,17 @@ namespace Dalmeno
             _bossBar.hasBoss = SK_Game.getinstance().levelEvent1.waveManager.hasBoss;
         }
 
+        /// <summary>A hit or a heal changes the health bar alone, a pickup the gold alone: the boss bar keeps its place.</summary>
+        public void RefreshHp()
+        {
+            _hpBar.Refresh();
+        }
+
+        public void RefreshGold()
+        {
+            _moneyView.Refresh();
+        }
+
         /// <summary>The HUD follows the gun's heat every frame; the arrow tip goes once the hero leaves the middle lane.</summary>
         public override void Update(MainGame context)
         {

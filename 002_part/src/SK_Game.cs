@@ -180,7 +180,7 @@ public class SK_Game : Game
 	public void AddXp(int n)
 	{
 		SK_GameProgress.getGameProgess().metaHeroProgress.gold += n;
-		if (ingame != null) ingame.Refresh();
+		if (ingame != null) ingame.RefreshGold();
 	}
 
 	/// <summary>One frame of the battle (FlashManager runs it every frame); nothing moves while paused.</summary>

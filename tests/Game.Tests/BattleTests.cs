@@ -153,6 +153,26 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void AHitOrAPickupRefreshesItsBarOrGoldAndLeavesTheBossBarsHeadWhereItIs()
+	{
+		Host.Reset();
+		SK_Game game = Play(2);
+		Host.Frames(600);
+		DisplayObject head = MenuTests.Child(game.ingame.visual, "bossBar/bossMc");
+		MovieClip hpBar = (MovieClip)MenuTests.Child(game.ingame.visual, "hpBar/hpPanel/bar");
+		Hold(500, 100, true);
+		Host.Frames(20);
+		float x = head.x;
+		Assert.True(x < 120);
+		game.hero.circleCol.OnHit(new Ammo { dmg = 30 }, null);
+		game.AddXp(5);
+		Assert.Equal(x, head.x);
+		Hold(500, 100, false);
+		Host.Frames(200);
+		Assert.Equal(game.hero.hpPrct, hpBar.scaleX, 2);
+	}
+
+	[Fact]
 	public void APressInTheLeftQuarterRollsTheHeroOneLaneTowardItAndHeStopsOnTheLane()
 	{
 		Host.Reset();
