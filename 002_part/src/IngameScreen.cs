@@ -61,6 +61,7 @@ namespace Dalmeno
             _bossBar = new BossProgressBarView(GetPart("bossBar"));
             _waveView = new WaveView(GetPart("waveView"));
             _moneyView = new MoneyView(GetPart("moneyView"), this);
+            _moneyView.plusBtn.visible = false;
             AddViews(_healthPower);
             AddViews(_freezePower);
             AddViews(_grenadePower);

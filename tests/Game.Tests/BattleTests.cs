@@ -173,6 +173,15 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void TheHudsGoldHasNoPlusSoAClickThereOpensNoMoreGold()
+	{
+		Host.Reset();
+		Play(2);
+		Click(650, 460);
+		Assert.Null(WaitFor<MoreGoldScreen>(60));
+	}
+
+	[Fact]
 	public void APressInTheLeftQuarterRollsTheHeroOneLaneTowardItAndHeStopsOnTheLane()
 	{
 		Host.Reset();
