@@ -179,8 +179,8 @@ public class PowerView : ObjectView
 	
 	public override void Update()
 	{
-		// Cooldown is paused while the options screen is on.
-		if (SK_Game.getinstance().optionScreenIsOn==true)
+		// Cooldown is paused while the options screen is on or the game is paused.
+		if (SK_Game.getinstance().optionScreenIsOn==true || SK_Game.getinstance().isPaused)
 		{
 			return;
 		}

@@ -182,6 +182,21 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void ThePowersDoNotRechargeWhileTheLostFocusScreenPausesTheGame()
+	{
+		Host.Reset();
+		SK_Game game = Play(2);
+		MovieClip grenade = (MovieClip)MenuTests.Child(game.ingame.visual, "grenadePower/btn");
+		Press(grenade);
+		Host.Frame();
+		Assert.False(grenade.visible);
+		Host.SetFocus(false);
+		Assert.True(game.isPaused);
+		Host.Frames(150);
+		Assert.False(grenade.visible);
+	}
+
+	[Fact]
 	public void APressInTheLeftQuarterRollsTheHeroOneLaneTowardItAndHeStopsOnTheLane()
 	{
 		Host.Reset();
