@@ -101,7 +101,7 @@ namespace Dalmeno
         protected override void Hit(Ammo ammo)
         {
             base.Hit(ammo);
-            SK_Game.getinstance().ingame.Refresh();
+            SK_Game.getinstance().ingame.RefreshHp();
         }
 
         /// <summary>Health gone: the hero falls, and at the end of his fall the battle is lost (with the respawn offer).</summary>
@@ -129,10 +129,10 @@ namespace Dalmeno
             SK_Game.getinstance().ingame.Refresh();
         }
 
-        /// <summary>The battle is over for the hero: he stops shooting and can't be hit; a victory crouches him at rest.</summary>
+        /// <summary>A victory ends the battle for the hero: he stops shooting, can't be hit and crouches at rest; false leaves him fighting.</summary>
         public void SetVictory(bool isvictory)
         {
-            _isEnded = true;
+            _isEnded = isvictory;
             handleShoot = false;
             if (isvictory) _renderer.heroAvatar.SetTransitionAnim(SK_AnimationFactory.ID_HERO_CROUCH, SK_AnimationFactory.ID_HERO_CROUCH_IDLE);
         }
@@ -145,7 +145,7 @@ namespace Dalmeno
             _renderer.HealthPower();
             Jukebox.getinstance().PlaySound(SK_SfxFactory.ID_SFX_HEALING);
             UsePower(StatsStatic.ID_HEAL_USED);
-            SK_Game.getinstance().ingame.Refresh();
+            SK_Game.getinstance().ingame.RefreshHp();
         }
 
         /// <summary>Freezes the enemies on the field for MiscConstants.EMP_FREEZE_TIME frames.</summary>

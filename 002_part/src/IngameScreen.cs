@@ -61,6 +61,7 @@ namespace Dalmeno
             _bossBar = new BossProgressBarView(GetPart("bossBar"));
             _waveView = new WaveView(GetPart("waveView"));
             _moneyView = new MoneyView(GetPart("moneyView"), this);
+            _moneyView.plusBtn.visible = false;
             AddViews(_healthPower);
             AddViews(_freezePower);
             AddViews(_grenadePower);
@@ -78,6 +79,17 @@ namespace Dalmeno
         {
             base.Refresh();
             _bossBar.hasBoss = SK_Game.getinstance().levelEvent1.waveManager.hasBoss;
+        }
+
+        /// <summary>A hit or a heal changes the health bar alone, a pickup the gold alone: the boss bar keeps its place.</summary>
+        public void RefreshHp()
+        {
+            _hpBar.Refresh();
+        }
+
+        public void RefreshGold()
+        {
+            _moneyView.Refresh();
         }
 
         /// <summary>The HUD follows the gun's heat every frame; the arrow tip goes once the hero leaves the middle lane.</summary>

@@ -138,6 +138,65 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void AfterResumeThePauseMenusContentIsHiddenAndAClickWhereRestartWasAsksNothing()
+	{
+		Host.Reset();
+		SK_Game game = Play(2);
+		PauseScreen pause = GameStart.Find<PauseScreen>();
+		Press(pause.openBtn);
+		Press(pause.cancelBtn);
+		Host.Frames(40);
+		Assert.False(pause.panel.visible || pause.cancelBtn.visible || pause.restartBtn.visible || pause.quitBtn.visible);
+		Click(310, 400);
+		Assert.Null(GameStart.Find<QuestionBoxScreen>());
+		Assert.False(game.isPaused);
+	}
+
+	[Fact]
+	public void AHitOrAPickupRefreshesItsBarOrGoldAndLeavesTheBossBarsHeadWhereItIs()
+	{
+		Host.Reset();
+		SK_Game game = Play(2);
+		Host.Frames(600);
+		DisplayObject head = MenuTests.Child(game.ingame.visual, "bossBar/bossMc");
+		MovieClip hpBar = (MovieClip)MenuTests.Child(game.ingame.visual, "hpBar/hpPanel/bar");
+		Hold(500, 100, true);
+		Host.Frames(20);
+		float x = head.x;
+		Assert.True(x < 120);
+		game.hero.circleCol.OnHit(new Ammo { dmg = 30 }, null);
+		game.AddXp(5);
+		Assert.Equal(x, head.x);
+		Hold(500, 100, false);
+		Host.Frames(200);
+		Assert.Equal(game.hero.hpPrct, hpBar.scaleX, 2);
+	}
+
+	[Fact]
+	public void TheHudsGoldHasNoPlusSoAClickThereOpensNoMoreGold()
+	{
+		Host.Reset();
+		Play(2);
+		Click(650, 460);
+		Assert.Null(WaitFor<MoreGoldScreen>(60));
+	}
+
+	[Fact]
+	public void ThePowersDoNotRechargeWhileTheLostFocusScreenPausesTheGame()
+	{
+		Host.Reset();
+		SK_Game game = Play(2);
+		MovieClip grenade = (MovieClip)MenuTests.Child(game.ingame.visual, "grenadePower/btn");
+		Press(grenade);
+		Host.Frame();
+		Assert.False(grenade.visible);
+		Host.SetFocus(false);
+		Assert.True(game.isPaused);
+		Host.Frames(150);
+		Assert.False(grenade.visible);
+	}
+
+	[Fact]
 	public void APressInTheLeftQuarterRollsTheHeroOneLaneTowardItAndHeStopsOnTheLane()
 	{
 		Host.Reset();
