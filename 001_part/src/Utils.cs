@@ -36,7 +36,7 @@ namespace Dalmeno
         private static int IndexInArray(UnityScript.Lang.Array array, object item)
         {
             for (int i = 0; i < array.length; i++)
-                if (Equals(array[i], item))
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(array[i], item))
                     return i;
             return -1;
         }

@@ -1,7 +1,8 @@
 using System;
 
 /// <summary>
-/// After a won wave (through the victory screen): continue, or back, leads on to the shop.
+/// After a won wave (through the victory screen): the progress is saved with all the battle added
+/// (the battle ends as this screen comes), and continue, or back, leads on to the shop.
 /// </summary>
 [Serializable]
 public class EndWinScreen : SK_Screen
@@ -17,6 +18,7 @@ public class EndWinScreen : SK_Screen
 		InitOkBtn(continueBtn);
 		_socialShareView = new SocialShareView(visual.getChildByName("socialShareView") as MovieClip);
 		AddViews(_socialShareView);
+		FileManager.getinstance().SaveToExternalAPI();
 	}
 
 	public override FlashAnimation CreateVisual()

@@ -176,7 +176,7 @@ public class Enemy : SK_Actor
 		handleShoot = false;
 		firstHitFrame = false;
 		SK_Game.getinstance().battleResult.KilledEnemy(metaInfo.instanceType);
-		CountKill();
+		CountKill(ammo);
 		OnKilled();
 		GameEffect fx = context.gameEffectManager.CreateStaticFx(dieAnimID, GameEffectContainerId.BELOW, (int)px, (int)py, layer.metaLayer);
 		fx.animationContainer.scaleX = animationContainer.scaleX;
@@ -190,10 +190,16 @@ public class Enemy : SK_Actor
 		SK_Game.getinstance().enemyManager.DestroyActor(this);
 	}
 
-	/// <summary>The kill goes to the saved stats (all kills and this kind's), then to the kill missions.</summary>
-	private void CountKill()
+	/// <summary>
+	/// The kill goes to the saved stats (all kills, this kind's, and the grenade's when the hero's
+	/// rocket or its blast, the only plain Ammo aimed at enemies, made it), then to the kill
+	/// missions. A crate is no kill.
+	/// </summary>
+	private void CountKill(Ammo ammo)
 	{
 		int t = metaInfo.instanceType;
+		if (t == SK_EnemyFactory.ID_CRATE)
+			return;
 		int kindStat = t == SK_EnemyFactory.ID_BLADE ? StatsStatic.ID_BLADE_KILL
 			: t == SK_EnemyFactory.ID_SOLDIER ? StatsStatic.ID_SOLDIER_KILL
 			: t == SK_EnemyFactory.ID_SOLDIER2 ? StatsStatic.ID_SOLDIER2_KILL
@@ -206,6 +212,8 @@ public class Enemy : SK_Actor
 		StatsStatic.getInstance().AddValue(StatsStatic.ID_KILL, 1);
 		if (kindStat != -1)
 			StatsStatic.getInstance().AddValue(kindStat, 1);
+		if (ammo is RocketHeroAmmo || ammo != null && ammo.GetType() == typeof(Ammo))
+			StatsStatic.getInstance().AddValue(StatsStatic.ID_GRENADE_KILL, 1);
 		AchievementManager.getInstance().CheckKillAchievement();
 	}
 

@@ -49,6 +49,7 @@ public class GameProgressView : ObjectView
 		// state and hides the erase button.
 		_gameProgress.isEmpty = true;
 		Refresh();
+		FileManager.getinstance().SaveToExternalAPI();
 	}
 
 	public void SetSlot(int slot)

@@ -17,6 +17,8 @@ public class GameSelectionScreen : SK_Screen
 	public override void Init(MetaObject metaObject, Game context)
 	{
 		base.Init(metaObject, context);
+		// No slot is played while the slots show: what saves here (an erase, the options) writes none.
+		FileManager.getinstance().crntGameProgress = null;
 		_slots = new GameProgressView[FileManager.NUM_SLOTS];
 		for (int i = 0; i < _slots.Length; i++)
 		{

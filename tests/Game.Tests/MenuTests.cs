@@ -102,11 +102,49 @@ public class MenuTests
 		Assert.True(FileManager.getinstance().GetGameProgress(1).isEmpty);
 		Assert.True(Child(v, "slot1/newGameMc").visible);
 		Assert.False(Child(v, "slot1/eraseBtn").visible);
-		// Played now, the slot is a new game, though its old save is only dropped at the next save.
+		// Played now, the slot is a new game.
 		Press(Child(v, "slot1/playBtn"));
 		Until(Shown<ShopScreen>);
 		Assert.Equal(0, SK_GameProgress.getGameProgess().metaHeroProgress.waveCompleted);
 		Assert.Equal(1000, SK_GameProgress.getGameProgess().metaHeroProgress.gold);
+	}
+
+	/// <summary>Erases the slot: its erase button, then yes.</summary>
+	static void Erase(FlashAnimation slots, int slot)
+	{
+		Press(Child(slots, "slot" + slot + "/eraseBtn"));
+		Press(Child(GameStart.Find<QuestionBoxScreen>().visual, "panel/yes"));
+		Until(() => GameStart.Find<QuestionBoxScreen>() == null);
+	}
+
+	[Fact]
+	public void AnErasedSlotStaysErasedWhateverSavesAfterAndThePlayedSlotKeepsItsSave()
+	{
+		Host.Reset();
+		GameStart.Boot();
+		SaveSlot1();
+		Press(Child(ToSlots().visual, "slot0/playBtn"));
+		Until(Shown<ShopScreen>);
+		// Slot 0 wins a trophy, saved as its popup does.
+		AchievementManager.getInstance().CloseAchievement(0);
+		FileManager.getinstance().SaveToExternalAPI();
+		string slot0 = PlayerPrefs.GetString(FileManager.PROGRESS_KEY + 0);
+		GameStart.Find<ShopScreen>().onMenu(null);
+		Until(Shown<GameSelectionScreen>);
+		FlashAnimation v = GameStart.Find<GameSelectionScreen>().visual;
+
+		Erase(v, 1);
+		Assert.False(PlayerPrefs.HasKey(FileManager.PROGRESS_KEY + 1));
+		Assert.Equal(slot0, PlayerPrefs.GetString(FileManager.PROGRESS_KEY + 0));
+		Erase(v, 0);
+		OptionsScreen o = SK_ScreenManager.getoptionsScreen();
+		Press(Child(o.visual, "openBtn"));
+		Press(Child(o.visual, "cancelBtn"));
+		Until(() => !SK_Game.getinstance().isPaused);
+
+		v = ToSlots().visual;
+		Assert.True(Child(v, "slot0/newGameMc").visible);
+		Assert.True(Child(v, "slot1/newGameMc").visible);
 	}
 
 	[Fact]

@@ -132,6 +132,78 @@ public class ServicesTests
     }
 
     [Fact]
+    public void ATrophyWonInAnEarlierStartIsStillWon()
+    {
+        Start();
+        FileManager fm = NewFileManager();
+        fm.SelectGameProgress(0);
+        // The second mission, BLADE_1 (trophy 3), is won.
+        AchievementManager.getInstance().CloseAchievement(1);
+        fm.SaveToExternalAPI();
+        NewFileManager().SelectGameProgress(0);
+        Assert.True(AchievementManager.getInstance().IsBestowed(ModelTrophyEnum.BLADE_1));
+    }
+
+    /// <summary>The hero throws his grenade down his lane, the battle held still, and its rocket flies until it has blown up.</summary>
+    static void ThrowGrenade(SK_Game game)
+    {
+        game.hero.GrenadePower();
+        Ammo rocket = (Ammo)System.Array.Find(game.ammoManager.activeFactoryObjects, o => o is RocketHeroAmmo);
+        for (int i = 0; i < 20 && System.Array.IndexOf(game.ammoManager.activeFactoryObjects, rocket) >= 0; i++)
+            rocket.Update(game);
+    }
+
+    static float Stat(int id) { return StatsStatic.getInstance().GetValue(id); }
+
+    [Fact]
+    public void EnemiesKilledByTheHerosGrenadeRocketOrItsBlastAreGrenadeKills()
+    {
+        Host.Reset();
+        SK_Game game = GameStart.Play(2);
+        game.Pause(true);
+        SK_EnemyManager enemies = (SK_EnemyManager)game.enemyManager;
+        int y = (int)game.hero.py;
+        // The first stands in the rocket's way; the second, off its lane, is in reach of the blast only.
+        enemies.CreateActor(enemies.CreateMetaSoldier(400, y, 3));
+        enemies.CreateActor(enemies.CreateMetaSoldier(390, y + 60, 3));
+        float kills = Stat(StatsStatic.ID_GRENADE_KILL);
+        ThrowGrenade(game);
+        Assert.Equal(0, enemies.numActive);
+        Assert.Equal(kills + 2, Stat(StatsStatic.ID_GRENADE_KILL));
+    }
+
+    [Fact]
+    public void ABrokenCrateIsNoKill()
+    {
+        Host.Reset();
+        SK_Game game = GameStart.Play(2);
+        game.Pause(true);
+        ((SK_EnemyManager)game.enemyManager).CreateCrate(400, (int)game.hero.py);
+        float kills = Stat(StatsStatic.ID_KILL);
+        ThrowGrenade(game);
+        Assert.Equal(0, game.enemyManager.numActive);
+        Assert.Equal(kills, Stat(StatsStatic.ID_KILL));
+    }
+
+    [Fact]
+    public void GoldPickedUpAfterAWonBattleIsWhatTheShopShowsAndTheNextStartReads()
+    {
+        Host.Reset();
+        SK_Game game = GameStart.Play(2);
+        game.CallWin();
+        // A shot still in flight picks up cash.
+        game.AddXp(50);
+        GameStart.Find<VictoryScreen>().FinishScreen();
+        MenuTests.Until(() => GameStart.Find<EndWinScreen>() != null && GameStart.Find<TransitionScreen>() == null);
+        GameStart.Press(GameStart.Find<EndWinScreen>().visual.getChildByName("continueBtn"));
+        MenuTests.Until(() => GameStart.Find<ShopScreen>() != null && GameStart.Find<TransitionScreen>() == null);
+        string shown = ((TextField)MenuTests.Child(GameStart.Find<ShopScreen>().visual, "moneyMc/moneyTxt")).GetText();
+        GameStart.Boot();
+        FileManager.getinstance().SelectGameProgress(0);
+        Assert.Equal(shown, SK_GameProgress.getGameProgess().metaHeroProgress.gold.ToString());
+    }
+
+    [Fact]
     public void PrevAndNextLanguageChangeTheLanguageGetMsgAnswersIn()
     {
         Start();
