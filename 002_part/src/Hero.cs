@@ -104,11 +104,12 @@ namespace Dalmeno
             SK_Game.getinstance().ingame.RefreshHp();
         }
 
-        /// <summary>Health gone: the hero falls, and at the end of his fall the battle is lost (with the respawn offer).</summary>
+        /// <summary>Health gone: the hero falls, and at the end of his fall the battle is lost (with the respawn offer); no pause till then.</summary>
         public override void Die(Ammo ammo)
         {
             base.Die(ammo);
             _isEnded = true;
+            SK_Game.getinstance().optionsLocked = true;
             handleShoot = false;
             _renderer.heroAvatar.SetAnim(SK_AnimationFactory.ID_HERO_DIE);
             _renderer.heroAvatar.anim.AddEndCallback(new Callback(onDieAnimEnd));
@@ -124,6 +125,7 @@ namespace Dalmeno
         {
             base.respawn();
             _isEnded = false;
+            SK_Game.getinstance().optionsLocked = false;
             SetMaxHp(SK_GameProgress.getGameProgess().metaHeroProgress.ingameMaxHp);
             _renderer.heroAvatar.SetAnim(SK_AnimationFactory.ID_HERO_CROUCH_IDLE);
             SK_Game.getinstance().ingame.Refresh();

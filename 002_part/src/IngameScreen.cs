@@ -124,18 +124,21 @@ namespace Dalmeno
 
         private void onHealthPower()
         {
+            if (!SK_Game.getinstance().hero.canBehave) return;
             _healthPower.SetPrct(0);
             SK_Game.getinstance().hero.HealthPower();
         }
 
         private void onFreezePower()
         {
+            if (!SK_Game.getinstance().hero.canBehave) return;
             _freezePower.SetPrct(0);
             SK_Game.getinstance().hero.EMPPower();
         }
 
         private void onGrenadePower()
         {
+            if (!SK_Game.getinstance().hero.canBehave) return;
             _grenadePower.SetPrct(0);
             ShowGrenadeTuto(false);
             SK_Game.getinstance().hero.GrenadePower();

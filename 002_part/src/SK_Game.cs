@@ -169,9 +169,10 @@ public class SK_Game : Game
 		get { return (RespawnAds)UnityEngine.GameObject.Find("RespawnAds").GetComponent(typeof(RespawnAds)); }
 	}
 
-	/// <summary>The wave is won: the hero stands down and the victory screen shows.</summary>
+	/// <summary>The wave is won: the hero stands down and the victory screen shows; the pause stays shut.</summary>
 	public void CallWin()
 	{
+		optionsLocked = true;
 		hero.SetVictory(true);
 		ScreenManager.getinstance().ShowScreen(SK_ScreenFactory.ID_VICTORY_SCREEN);
 	}

@@ -263,6 +263,8 @@ public class SK_ScreenManager : ScreenManager
 	/// </summary>
 	public static void ShowOptions()
 	{
+		// The options come back after a battle (shop, end-win, end-lose, slots): its lock is lifted.
+		SK_Game.getinstance().optionsLocked = false;
 		((DisplayObject)getoptionsScreen().visual).visible = true;
 		((DisplayObject)getoptionsScreen().visual).parent.addChild((DisplayObject)getoptionsScreen().visual);
 		getoptionsScreen().Close(false, null, true);

@@ -85,6 +85,42 @@ public class EndingTests
 		MenuTests.Until(Shown<ShopScreen>);
 	}
 
+	/// <summary>Presses the pause (in battle) or options button; true when it opened.</summary>
+	static bool Opened(OptionsScreen screen)
+	{
+		GameStart.Press(screen.visual.getChildByName("openBtn"));
+		return SK_Game.getinstance().optionScreenIsOn;
+	}
+
+	[Fact]
+	public void OnceTheWaveIsWonThePauseStaysShutAndTheOptionsOpenAgainInTheShop()
+	{
+		Host.Reset();
+		SK_Game game = Play(0);
+		Assert.True(Opened(SK_ScreenManager.getpauseScreen()));
+		GameStart.Press(MenuTests.Child(SK_ScreenManager.getpauseScreen().visual, "cancelBtn"));
+		MenuTests.Until(() => !game.isPaused);
+		game.CallWin();
+		Assert.False(Opened(SK_ScreenManager.getpauseScreen()));
+		GameStart.Find<VictoryScreen>().FinishScreen();
+		MenuTests.Until(Shown<EndWinScreen>);
+		GameStart.Press(GameStart.Find<EndWinScreen>().visual.getChildByName("continueBtn"));
+		MenuTests.Until(Shown<ShopScreen>);
+		Assert.True(Opened(SK_ScreenManager.getoptionsScreen()));
+	}
+
+	[Fact]
+	public void APowerOrThePausePressedDuringTheFallLeavesItToEndInEndLose()
+	{
+		Host.Reset();
+		SK_Game game = Play(2);
+		Fall(game);
+		GameStart.Press(MenuTests.Child(GameStart.Find<IngameScreen>().visual, "healthPower/btn"));
+		Assert.False(Opened(SK_ScreenManager.getpauseScreen()));
+		Assert.True(game.hero.IsDead());
+		MenuTests.Until(Shown<EndLoseScreen>);
+	}
+
 	[Fact]
 	public void ALossShowsEndLoseWithTheProgressSavedAndBackGoesToTheShop()
 	{
@@ -132,6 +168,8 @@ public class EndingTests
 		Assert.True(respawnAds.counterTween.isOpen);
 		Host.Frames(60);
 		Assert.Null(GameStart.Find<EndLoseScreen>());
+		// Fighting again, he may pause.
+		Assert.True(Opened(SK_ScreenManager.getpauseScreen()));
 	}
 
 	[Fact]
@@ -183,6 +221,7 @@ public class EndingTests
 		game.CallWin();
 		GameStart.Find<VictoryScreen>().FinishScreen();
 		MenuTests.Until(Shown<EndGameScreen>);
+		Assert.False(Opened(SK_ScreenManager.getpauseScreen()));
 		// The dialog types its sentences one after the other; the message waits for its end.
 		Host.Frames(100);
 		Assert.Null(GameStart.Find<QuestionBoxScreen>());

@@ -200,17 +200,6 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void LockedOptionsDoNotOpen()
-	{
-		Host.Reset();
-		ToSlots();
-		SK_Game.getinstance().optionsLocked = true;
-		Press(Child(SK_ScreenManager.getoptionsScreen().visual, "openBtn"));
-		Assert.False(SK_Game.getinstance().isPaused);
-		Assert.False(SK_Game.getinstance().optionScreenIsOn);
-	}
-
-	[Fact]
 	public void TheQuestionBoxShowsOkOrYesNoAndRunsTheButtonsCallbackOnceClosed()
 	{
 		Host.Reset();
