@@ -33,13 +33,12 @@ public class ButtonSelectGroup {
 
     public virtual void RemoveAllButton() {
         Utils.ClearArray(_btns);
+        _selectedButton = null;
     }
 
     public virtual ButtonSelect GetButton(int i) {
-        // The Error is created but never thrown, so an out-of-range index still reaches the array
-        // read below.
         if (i < 0 || i >= _btns.length)
-            new Error("index error : " + i);
+            throw new Error("index error : " + i);
         object button = _btns[i];
         if (!(button is ButtonSelect))
             button = RuntimeServices.Coerce(button, typeof(ButtonSelect));

@@ -50,5 +50,11 @@ namespace Dalmeno
         {
             get { return (float)System.Math.Sqrt(concatenedMatrix.m00 * concatenedMatrix.m00 + concatenedMatrix.m10 * concatenedMatrix.m10); }
         }
+
+        /// <summary>The vertical scale of the world matrix.</summary>
+        public float scaleYFromMatrix
+        {
+            get { return (float)System.Math.Sqrt(concatenedMatrix.m01 * concatenedMatrix.m01 + concatenedMatrix.m11 * concatenedMatrix.m11); }
+        }
     }
 }

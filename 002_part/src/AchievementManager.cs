@@ -349,12 +349,13 @@ public class AchievementManager
         if (Utils.IsInArray (_achDone, metaAch.id) && !Utils.IsInArray(_nextAch, metaAch))
             return;
         
-        if (_popup == null) {
+        if (_popup == null)
             ShowNextAchPopup (metaAch);
-            if(metaAch.externalAch != null)
-                ExternalAPIManager.getachievementAPI().bestowAchievement(metaAch.externalAch);
-        } else
+        else
             _nextAch.push (metaAch);		
+        // A queued trophy is reported now too, not when its popup shows.
+        if(metaAch.externalAch != null)
+            ExternalAPIManager.getachievementAPI().bestowAchievement(metaAch.externalAch);
     }
 
     /// <summary>

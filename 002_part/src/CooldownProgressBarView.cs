@@ -6,6 +6,7 @@ using Dalmeno;
 public class CooldownProgressBarView : ProgressBarView
 {
 	public bool _flashMode;
+	private bool _blinking;
 
 	public CooldownProgressBarView(MovieClip visual) : base(visual)
 	{
@@ -36,7 +37,8 @@ public class CooldownProgressBarView : ProgressBarView
 	public void FlashMode(bool b)
 	{
 		_flashMode = b;
-		Blink();
+		// A blink still running goes on by itself; a second chain is not started.
+		if (!_blinking) Blink();
 	}
 
 	/// <summary>
@@ -45,6 +47,7 @@ public class CooldownProgressBarView : ProgressBarView
 	/// </summary>
 	private void Blink()
 	{
+		_blinking = _flashMode;
 		if (_flashMode == true)
 		{
 			var uIEffectBlinking = UIEffectBlinking.Create(bar, 30, 16777215u);

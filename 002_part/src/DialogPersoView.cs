@@ -57,12 +57,10 @@ public class DialogPersoView : ObjectView
     }
 
     /// <summary>
-    /// The current text position becomes the rest point the jitter returns to.
+    /// The jitter returns to the text's place taken in the constructor.
     /// </summary>
     public void  Shake( int numFrame )
     {
-        _startPos.x = ((DisplayObject)txt).x;
-        _startPos.y = ((DisplayObject)txt).y;
         _shake = numFrame;
 
     }
@@ -75,9 +73,6 @@ public class DialogPersoView : ObjectView
             return;
         }
         ((MovieClip)perso).gotoAndStop( _modelPerso.framePerso );
-        // Each refresh takes the text's current spot as its rest position.
-        _startPos.x = ((DisplayObject)txt).x;
-        _startPos.y = ((DisplayObject)txt).y;
 
     }
 

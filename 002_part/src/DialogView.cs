@@ -82,10 +82,11 @@ public class DialogView : ObjectView
         _metaDialog = m.CreateProcessedDialog();
         // Starts at -1 so that the increment in NextSentence lands on sentence 0.
         _sentenceIndex = (0 - 1);
+        // Set before NextSentence, which clears it again when the dialog has no sentence.
+        _hasDialog = true;
         NextSentence();
         _perso1view.Refresh();
         _perso2view.Refresh();
-        _hasDialog = true;
 
     }
 

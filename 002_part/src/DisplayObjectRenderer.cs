@@ -440,12 +440,9 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
             // 240 and -160 shift from the stage origin to the text object's space.
             aux1.x = 240 + matrix.m03 + txt.xOffset;
             aux1.y = -160 + matrix.m13 - txt.yOffset;
-            // Example: a concatenated rotation of 90 gives 90 / -540 * pi, about -0.52, written
-            // straight into the quaternion's z.
-            float rot = (float)((txt.transform.concatenedRot / -540f) * Math.PI);  // convert from degrees to z
-            Quaternion aux22 = metaExternalAcess.transform.localRotation;
-            float aux23;
-            aux22.z = aux23 = rot;
+            // Flash turns clockwise on a y-down screen, Unity's z anticlockwise: 90 becomes -90 degrees.
+            float rot = -txt.transform.concatenedRot;
+            Quaternion aux22 = Quaternion.Euler(0, 0, rot);
             Quaternion aux24;
             metaExternalAcess.transform.localRotation = aux24 = aux22;
             float scaleX = txt.transform.scaleXFromMatrix;
@@ -455,8 +452,7 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
             aux28.x = aux29 = scaleX;
             Vector3 aux30;
             metaExternalAcess.transform.localScale = aux30 = aux28;
-            // Both scale axes read scaleXFromMatrix.
-            float scaleY = txt.transform.scaleXFromMatrix;
+            float scaleY = txt.transform.scaleYFromMatrix;
 
             Vector3 aux35 = metaExternalAcess.transform.localScale;
             float aux36;

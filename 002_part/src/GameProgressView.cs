@@ -25,6 +25,7 @@ public class GameProgressView : ObjectView
 	{
 		base.Destroy();
 		playBtn.removeEventListener(MouseEvent.MOUSE_DOWN, onPlay);
+		eraseBtn.removeEventListener(MouseEvent.MOUSE_DOWN, onErase);
 	}
 
 	private void onPlay(MouseEvent @event)

@@ -162,7 +162,7 @@ public class MetaBattleResult
 		get
 		{
 			int lvl = SK_GameProgress.getGameProgess().metaHeroProgress.metaBackPack.value - 1;
-			float bonus = Convert.ToSingle((object)MiscConstants.BACKPACK_DROP_PERCENT_ARRAY[lvl]);
+			float bonus = lvl<0?0:Convert.ToSingle((object)MiscConstants.BACKPACK_DROP_PERCENT_ARRAY[lvl]);
 			float value = lvl<0?1:1+bonus/100f;
 			if ( SK_Game.getinstance().HasX2() ) value*= 2;
 			return value;

@@ -199,13 +199,13 @@ public class MetaHeroProgress
 	{
 		if (gold < m.cost)
 		{
-			AchievementManager.getInstance().CheckExpensesAchievement();
 			SK_ScreenManager.ShowMsgBox(SK_TextFactory.ID_QUESTION_NOT_ENOUGH_MONEY, new Callback(() => onYes(crntScreen)), null, QuestionBoxScreen.TYPE_AUTO);
 			return false;
 		}
 
 		_expenses += m.cost;
 		gold -= m.cost;
+		AchievementManager.getInstance().CheckExpensesAchievement();
 		
 		// Logs the balance after the charge. The buy event logs the level from before the
 		// increment below.

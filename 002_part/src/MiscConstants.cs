@@ -118,7 +118,8 @@ namespace Dalmeno
         public static Array EMP_POWER_TIME_ARRAY = new Array(36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f);
         public static Array GRENADE_POWER_TIME_ARRAY = new Array(36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f);
         public static Array HP_POWER_TIME_ARRAY = new Array(36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f);
-        public static Array MAGAZINE_RATE_OF_FIRE_ARRAY = new Array(3f, 4f, 5f, 6f, 7f, 8f, 9f, 10f, 11f, 12f);
+        /// <summary>Shots a second; level 1's 30 / 10 = 3 frames a shot is the wait the hero gun was built with, one more a level (plainest, noted).</summary>
+        public static Array MAGAZINE_RATE_OF_FIRE_ARRAY = new Array(10f, 11f, 12f, 13f, 14f, 15f, 16f, 17f, 18f, 19f);
         /// <summary>
         /// The hero's bullet speed. NormalAmmo tests its hit every 2 frames and hits an enemy within
         /// sqrt(7² + 13²) = 14.8 px, so at most 2 x 14 px between tests it can't pass one (plainest, noted).

@@ -191,11 +191,9 @@ public class OptionsScreen : SK_Screen
 
         _qualityWidget.Refresh();
 
-        // Sliders take a fraction, so a volume of 70 shows as 0.7.
-        _soundSlider.prct = gamePrefs.soundVolume / 100.0f;
+        // Sliders take a fraction, so a volume of 70 shows as 0.7; a channel that is off shows 0.
+        UpdateAll();
         _soundSlider.Refresh();
-
-        _musicSlider.prct = gamePrefs.musicVolume / 100.0f;
         _musicSlider.Refresh();
 
         // Both language fields always show the same name.

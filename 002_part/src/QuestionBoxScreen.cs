@@ -202,8 +202,8 @@ public class QuestionBoxScreen : SK_Screen
 			((DisplayObject)yes).visible = false;
 			((DisplayObject)no).visible = false;
 		}
-		// The type is not checked here, so any callback turns this into a yes/no box.
-		if (object.Equals(yesCallback, null) && object.Equals(noCallback, null))
+		// TYPE_OK keeps OK; otherwise any callback turns this into a yes/no box.
+		if (typeMsg == TYPE_OK || object.Equals(yesCallback, null) && object.Equals(noCallback, null))
 		{
 			SetMsgBox(yesCallback);
 		}

@@ -135,10 +135,13 @@ public class QuoteListView : ObjectGroupView
 		
 			v.SetMetaQuote(m,null);
 			
-			// Index 1 is read directly, so at least two views must exist when a skip mood arrives.
+			// Index 1 is read directly, so it needs two views; a dialog that opens with a skip mood has one.
+			if (views.length > 1)
+			{
 			QuoteView vv = (QuoteView) views[1];
 			
 			vv.AnimToDestroy (new Callback(new CallableDelegate(new Action<QuoteView>(DestroyThisView)), this, null));
+			}
 			
 			NextQuote();
 			

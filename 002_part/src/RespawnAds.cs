@@ -128,6 +128,8 @@ public class RespawnAds : UnityEngine.MonoBehaviour
 
     public virtual void showAds()
     {
+        // The window closes below, before a failing video can close it a second time.
+        this._shown = false;
         RewardAds rewardAds = (RewardAds)UnityEngine.GameObject.Find("RewardAds").GetComponent(typeof(RewardAds));
         rewardAds.playRespawnVideo();
 
@@ -219,9 +221,13 @@ public class RespawnAds : UnityEngine.MonoBehaviour
             yield return new UnityEngine.WaitForSeconds(1);
         }
 
-        // This same call both opens and closes the window here, so every open needs exactly one
-        // matching close.
-        this.EasyTweenStart.OpenCloseObjectAnimation();
+        // This same call both opens and closes the window, so every open needs exactly one
+        // matching close: only a window still open (not closed by showAds) is closed here.
+        if (this._shown)
+        {
+            this._shown = false;
+            this.EasyTweenStart.OpenCloseObjectAnimation();
+        }
         this._done = false;
         this._f = false;
         if (this._cb == null)

@@ -1,7 +1,7 @@
 using System;
 [System.Serializable]
 public class RocketHeroAmmo : MK_Ammo {
-	private int _smokeWait;
+	private float _smokeWait;
 
 	public RocketHeroAmmo() : base() {
 	}
@@ -21,7 +21,7 @@ public class RocketHeroAmmo : MK_Ammo {
 		this.vy = this.vy * 1.2f;
 		// The countdown drains by the game speed, so smoke puffs stay evenly spaced in game time
 		// whatever the speed setting.
-		this._smokeWait = (int)(this._smokeWait - SK_Game.getinstance().speedManager.GetSpeed());
+		this._smokeWait = this._smokeWait - SK_Game.getinstance().speedManager.GetSpeed();
 		if(this._smokeWait <= 0) {
 			this._smokeWait = 4;
 			SK_Game.getinstance().gameEffectManager.CreateStaticFx(SK_AnimationFactory.ID_FX_ROCKET_SMOKE,GameEffectContainerId.BELOW,(int)this.px,(int)this.py,this.layer.metaLayer);

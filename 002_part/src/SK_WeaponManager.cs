@@ -19,9 +19,6 @@ public class SK_WeaponManager : WeaponManager {
 		metaweapon.nombreBall = Convert.ToDouble(MiscConstants.CANON_NB_BULLET_ARRAY[SK_GameProgress.getGameProgess().metaHeroProgress.metaGunCanon.value - 1]);
 		metaweapon.totalAngle = Convert.ToDouble(MiscConstants.CANNON_ANGLE_ARRAY[SK_GameProgress.getGameProgess().metaHeroProgress.metaGunCanon.value - 1]);
 		metaweapon.idSound = SK_SfxFactory.ID_SFX_HERO_GUN;
-		// This overwrites the rate-of-fire timing computed above from the magazine level, so the
-		// hero gun always waits 3 regardless of that level.
-		metaweapon.waitTime = metaweapon.waitBetweenShot = 3;
 
 		metaweapon.coolDown = 1; // cooldown between use
 		int gunCanon = SK_GameProgress.getGameProgess().metaHeroProgress.metaGunCanon.value;

@@ -28,11 +28,11 @@ public class ShopView : ObjectGroupView
         this.InitBtn(this.ammoDmgBtn, heroProgress.metaAmmoDmg, this.gunMagsBtn, null, null, this.backpackBtn);
         this.InitBtn(this.gunBodyBtn, heroProgress.metaGunBody, null, this.backpackBtn, this.gunMagsBtn, this.armorBtn);
         this.InitBtn(this.backpackBtn, heroProgress.metaBackPack, this.gunBodyBtn, null, this.ammoDmgBtn, this.gunCanonBtn);
-        this.InitBtn(this.armorBtn, heroProgress.metaArmor, null, this.gunBodyBtn, this.gunBodyBtn, this.consGrenadeBtn);
-        this.InitBtn(this.gunCanonBtn, heroProgress.metaGunCanon, this.gunBodyBtn, null, this.backpackBtn, this.consGrenadeBtn);
+        this.InitBtn(this.armorBtn, heroProgress.metaArmor, null, this.gunCanonBtn, this.gunBodyBtn, this.consGrenadeBtn);
+        this.InitBtn(this.gunCanonBtn, heroProgress.metaGunCanon, this.armorBtn, null, this.backpackBtn, this.consGrenadeBtn);
         this.InitBtn(this.consGrenadeBtn, heroProgress.metaConsGrenade, null, this.consHealthBtn, this.armorBtn, null);
         this.InitBtn(this.consHealthBtn, heroProgress.metaConsHealth, this.consGrenadeBtn, this.consFreezeBtn, this.armorBtn, null);
-        this.InitBtn(this.consFreezeBtn, heroProgress.metaConsFreeze, this.consHealthBtn, this.consGrenadeBtn, this.gunCanonBtn, null);
+        this.InitBtn(this.consFreezeBtn, heroProgress.metaConsFreeze, this.consHealthBtn, null, this.gunCanonBtn, null);
         // Starts on the third added view, gunBodyBtn, which depends on the InitBtn order above.
         this.Select(this.views[2] as UpgradeBtnView);
         this._shopHeroAvatarView.SetLegAnim(SK_AnimationFactory.ID_HERO_SHOOTING);
@@ -88,8 +88,7 @@ public class ShopView : ObjectGroupView
         UpgradeBtnView newBtn = this.GetViewFromVisual(viewSelected.left) as UpgradeBtnView;
         this.OnClickView(newBtn);
         // Locked buttons are skipped by moving again in the same direction. A locked button with
-        // no further neighbour stays selected, and a neighbour cycle made only of locked buttons
-        // would recurse without end.
+        // no further neighbour stays selected.
         if (newBtn.metaUpgrade.modelUpgrade.getisLocked())
         {
             this.SelectLeft();

@@ -74,7 +74,7 @@ public class StandingEnemyRenderer : EnemyRenderer
 				}
 			}
 		}
-		if((this._enemy.mode == Enemy.ENEMY_ATTACKING_MODE) && (this.knife != null))
+		if(_isMelee && (this._enemy.mode == Enemy.ENEMY_ATTACKING_MODE) && (this.knife != null))
 		{
 			// The knife shows until the frame set in attackingFrame and hides afterwards.
 			this.knife.visible = (((MovieClip)this._enemyView.anim).currentFrame <= this._enemyMelee.attackingFrame);

@@ -51,12 +51,8 @@ public class StatsStatic : StatsGroup {
 	[NonSerialized]
 	public static int ID_DMG_DEALT = StatsStatic.getInstance().NewStats(0f, "DMG_DEALT");
 
-	/// <summary>
-	/// This stat registers under the key "DMG_DEALT", the same key as ID_DMG_DEALT, yet gets its
-	/// own id.
-	/// </summary>
 	[NonSerialized]
-	public static int ID_GRENADE_USED = StatsStatic.getInstance().NewStats(0f, "DMG_DEALT");
+	public static int ID_GRENADE_USED = StatsStatic.getInstance().NewStats(0f, "GRENADE_USED");
 
 	[NonSerialized]
 	public static int ID_HEAL_USED = StatsStatic.getInstance().NewStats(0f, "HEAL_USED");

@@ -77,6 +77,11 @@ public class DisplayTests
         group.SelectButton(stranger);
         Assert.Same(btns[2], group.selectedButton);
         Assert.False(stranger.isSelected);
+
+        // An emptied group has no selection to move.
+        group.Clear();
+        group.SelectNext();
+        Assert.Null(group.selectedButton);
     }
 
     [Fact]

@@ -164,8 +164,9 @@ public class EndingTests
 		MenuTests.Until(() => !game.hero.IsDead());
 		Assert.False(game.isPaused);
 		Assert.Equal(1f, game.hero.hpPrct);
-		// The countdown's window flipped once a number: five times, so open.
+		// The countdown's window flipped once a number: five times, so open; the offer stays shut.
 		Assert.True(respawnAds.counterTween.isOpen);
+		Assert.False(respawnAds.EasyTweenStart.isOpen);
 		Host.Frames(60);
 		Assert.Null(GameStart.Find<EndLoseScreen>());
 		// Fighting again, he may pause.
@@ -182,6 +183,20 @@ public class EndingTests
 		respawnAds.onCancel();
 		Assert.False(respawnAds.EasyTweenStart.isOpen);
 		MenuTests.Until(Shown<EndLoseScreen>);
+	}
+
+	[Fact]
+	public void AVideoThatFailsOnceAcceptedLosesTheBattleWithTheOfferShut()
+	{
+		Host.Reset();
+		SK_Game game = Play(2, true);
+		Fall(game);
+		MenuTests.Until(() => respawnAds.EasyTweenStart.isOpen);
+		rewardAds.videoAvailable = false;
+		respawnAds.onOk();
+		Assert.False(respawnAds.EasyTweenStart.isOpen);
+		MenuTests.Until(Shown<EndLoseScreen>);
+		Assert.False(respawnAds.EasyTweenStart.isOpen);
 	}
 
 	[Fact]
@@ -229,6 +244,10 @@ public class EndingTests
 			Host.Frame();
 		QuestionBoxScreen msg = GameStart.Find<QuestionBoxScreen>();
 		Assert.Equal(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MSG_END_GAME), ((TextField)MenuTests.Child(msg.visual, "panel/descMc/descTxt0")).text);
+		// A dialog with no sentence is over at once.
+		DialogView empty = new DialogView(GameStart.Find<EndGameScreen>().visual);
+		empty.StartDialog(new MetaDialog());
+		empty.Update();
 		GameStart.Press(MenuTests.Child(msg.visual, "panel/ok"));
 		MenuTests.Until(Shown<EndWinScreen>);
 	}
@@ -261,6 +280,10 @@ public class EndingTests
 		// (1 + 110) * (1 + 20%) * 2 = 266.4.
 		Assert.Equal(gold + 266, progress.gold);
 		Assert.Equal(collected + 266, progress.goldCollected);
+		// A save with no backpack level has no bonus.
+		progress.metaBackPack.value = 0;
+		progress.hasX2 = 0;
+		Assert.Equal(1, r.bonus);
 	}
 
 	[Fact]

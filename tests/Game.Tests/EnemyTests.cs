@@ -170,6 +170,12 @@ public class EnemyTests
 		Assert.True(Frames(() => GameStart.Find<NewEnemyScreen>() == null, 60) >= 0);
 		Assert.False(game.isPaused);
 		Assert.Equal(volume, (float)music.GetValue(Jukebox.getinstance()), 3);
+
+		// A chat that opens with a line that skips to the next one ends on it.
+		MetaDialog skip = new MetaDialog();
+		MetaDialogEnum.CreateSentence(skip, SK_TextFactory.ID_DIALOG_WAVE_31_7, ModelDialogPersoEnum.ENEMY_SOLDIER2, ModelDialogPersoEnum.NULL, ModelDialogPersoEnum.NULL, ModelDialogMoodEnum.SKIP_TO_NEXT);
+		screen = SK_ScreenManager.ShowNewEnemyScreen(skip, ModelEnemyEnum.NULL);
+		Assert.True(Frames(() => screen.playBtn.visible, 60) >= 0);
 	}
 
 	// ---- C9: bosses ----

@@ -228,6 +228,11 @@ public class MenuTests
 		Assert.False(Child(box.visual, "panel/no").visible);
 		Press(Child(box.visual, "panel/ok"));
 		Until(() => ran == "ok");
+		// So does one with its own text.
+		box = SK_ScreenManager.ShowMsgBoxWithString("x", new Callback(() => ran = "text ok"), null, QuestionBoxScreen.TYPE_OK);
+		Assert.True(Child(box.visual, "panel/ok").visible);
+		Press(Child(box.visual, "panel/ok"));
+		Until(() => ran == "text ok");
 	}
 
 	[Fact]

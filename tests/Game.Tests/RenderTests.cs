@@ -63,6 +63,24 @@ public class RenderTests
     }
 
     [Fact]
+    public void TextTurnsAndScalesWithItsTree()
+    {
+        DisplayObjectRenderer renderer = Build();
+        TextField txt = new TextField();
+        txt.text = "x";
+        a.addChild(txt);
+        a.rotation = 90;
+        a.scaleX = 2;
+        a.scaleY = 3;
+        renderer.Draw();
+        Transform t = txt.metaGo.transform;
+        // A quarter turn clockwise on the screen is -90 (270) degrees about Unity's z.
+        Assert.Equal(270, t.localRotation.eulerAngles.z, 2);
+        Assert.Equal(2, t.localScale.x, 3);
+        Assert.Equal(3, t.localScale.y, 3);
+    }
+
+    [Fact]
     public void MousePressReachesTheClipUnderItThroughKeyManager()
     {
         DisplayObjectRenderer renderer = Build();

@@ -54,6 +54,17 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void MovingRightFromTheLastConsumableStaysOnIt()
+	{
+		Host.Reset();
+		ShopScreen shop = ToShop();
+		ShopView view = (ShopView)typeof(ShopScreen).GetField("_shopView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(shop);
+		Press(Child(shop, "consFreezeBtn"));
+		view.SelectRight();
+		Assert.Equal("UPGRADE_CONS_FREEZE_TITLE", Text(shop, "textMc/titleTxt0"));
+	}
+
+	[Fact]
 	public void TooLittleGoldAsksAndYesGoesToMoreGoldWhichLeavesBackToTheShop()
 	{
 		Host.Reset();

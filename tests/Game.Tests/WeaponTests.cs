@@ -107,6 +107,9 @@ public class WeaponTests
 		Assert.Equal(9, FramesToShot(gun));
 		Assert.Equal(3, FramesToShot(gun));
 		Hold(600, 200, false);
+		// A magazine level up fires faster: 30 / 11 frames a shot.
+		SK_GameProgress.getGameProgess().metaHeroProgress.metaGunMags.value = 2;
+		Assert.Equal(30 / 11f, ((SK_WeaponManager)game.weaponManager).CreateMetaWeapon1().waitBetweenShot, 4);
 	}
 
 	// ---- C4: each weapon kind fires its own ammo ----
