@@ -17,28 +17,28 @@ public class Button : MovieClip {
     protected virtual void Init() {
         ((DisplayObject)this).addEventListener(
             MouseEvent.MOUSE_OVER,
-            (Boo.Lang.ICallable)new CompilerGenerated.ab(onMouseOver),
+            new MouseEventCallable(onMouseOver),
             false,
             0,
             true
         );
         ((DisplayObject)this).addEventListener(
             MouseEvent.MOUSE_OUT,
-            (Boo.Lang.ICallable)new CompilerGenerated.ab(onMouseOut),
+            new MouseEventCallable(onMouseOut),
             false,
             0,
             true
         );
         ((DisplayObject)this).addEventListener(
             MouseEvent.MOUSE_DOWN,
-            (Boo.Lang.ICallable)new CompilerGenerated.ab(onMouseDown),
+            new MouseEventCallable(onMouseDown),
             false,
             0,
             true
         );
         ((DisplayObject)this).addEventListener(
             MouseEvent.MOUSE_UP,
-            (Boo.Lang.ICallable)new CompilerGenerated.ab(onMouseUp),
+            new MouseEventCallable(onMouseUp),
             false,
             0,
             true
@@ -66,19 +66,19 @@ public class Button : MovieClip {
     public virtual void Destroy() {
         ((DisplayObject)this).removeEventListener(
             MouseEvent.MOUSE_OVER,
-            (Boo.Lang.ICallable)new CompilerGenerated.ab(onMouseOver)
+            new MouseEventCallable(onMouseOver)
         );
         ((DisplayObject)this).removeEventListener(
             MouseEvent.MOUSE_OUT,
-            (Boo.Lang.ICallable)new CompilerGenerated.ab(onMouseOut)
+            new MouseEventCallable(onMouseOut)
         );
         ((DisplayObject)this).removeEventListener(
             MouseEvent.MOUSE_DOWN,
-            (Boo.Lang.ICallable)new CompilerGenerated.ab(onMouseDown)
+            new MouseEventCallable(onMouseDown)
         );
         ((DisplayObject)this).removeEventListener(
             MouseEvent.MOUSE_UP,
-            (Boo.Lang.ICallable)new CompilerGenerated.ab(onMouseUp)
+            new MouseEventCallable(onMouseUp)
         );
         buttonMode = false;
     }

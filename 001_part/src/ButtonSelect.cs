@@ -18,7 +18,7 @@ public class ButtonSelect : Button {
         base.Destroy();
         ((DisplayObject)this).removeEventListener(
             MouseEvent.MOUSE_DOWN,
-            (Boo.Lang.ICallable)new CompilerGenerated.ab(onToggleDown)
+            new MouseEventCallable(onToggleDown)
         );
     }
 
@@ -54,7 +54,7 @@ public class ButtonSelect : Button {
             if (_toggleButtonMode)
                 ((DisplayObject)this).addEventListener(
                     MouseEvent.MOUSE_DOWN,
-                    (Boo.Lang.ICallable)new CompilerGenerated.ab(onToggleDown),
+                    new MouseEventCallable(onToggleDown),
                     false,
                     0,
                     true
@@ -62,7 +62,7 @@ public class ButtonSelect : Button {
             else
                 ((DisplayObject)this).removeEventListener(
                     MouseEvent.MOUSE_DOWN,
-                    (Boo.Lang.ICallable)new CompilerGenerated.ab(onToggleDown)
+                    new MouseEventCallable(onToggleDown)
                 );
         }
     }

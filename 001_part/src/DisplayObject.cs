@@ -172,7 +172,7 @@ namespace Dalmeno
 
         public void addEventListener(string type, Action<MouseEvent> listener)
         {
-            addEventListener(type, new CompilerGenerated.an(listener));
+            addEventListener(type, new MouseEventCallable(listener));
         }
 
         /// <summary>Removes the registered listener equal to the one given (callers pass a new wrapper).</summary>
@@ -185,7 +185,7 @@ namespace Dalmeno
 
         public void removeEventListener(string type, Action<MouseEvent> listener)
         {
-            removeEventListener(type, new CompilerGenerated.an(listener));
+            removeEventListener(type, new MouseEventCallable(listener));
         }
 
         public bool hasEventListener(string type)

@@ -107,25 +107,25 @@ public class KeyManager {
         _main = main;
         ((DisplayObject)_stage).addEventListener(
             MouseEvent.MOUSE_UP,
-            (Boo.Lang.ICallable)new CompilerGenerated.ab(MouseUpHandler),
+            new MouseEventCallable(MouseUpHandler),
             false,
             0,
             true
         );
         ((DisplayObject)_stage).addEventListener(
             MouseEvent.MOUSE_DOWN,
-            (Boo.Lang.ICallable)new CompilerGenerated.ab(MouseDownHandler),
+            new MouseEventCallable(MouseDownHandler),
             false,
             0,
             true
         );
         ((DisplayObject)_stage).addEventListener(
             FlashEvent.DEACTIVATE,
-            (Boo.Lang.ICallable)new CompilerGenerated.af(Deactivate)
+            new UnityEventCallable(Deactivate)
         );
         ((DisplayObject)_stage).addEventListener(
             FocusEvent.FOCUS_OUT,
-            (Boo.Lang.ICallable)new CompilerGenerated.af(Deactivate)
+            new UnityEventCallable(Deactivate)
         );
         // Gamepad button and axis names differ between desktop and mobile; on mobile, Y, SELECT
         // and START are left empty.
@@ -164,19 +164,19 @@ public class KeyManager {
     public static void Destroy() {
         ((DisplayObject)_stage).removeEventListener(
             MouseEvent.MOUSE_UP,
-            (Boo.Lang.ICallable)new CompilerGenerated.ab(MouseUpHandler)
+            new MouseEventCallable(MouseUpHandler)
         );
         ((DisplayObject)_stage).removeEventListener(
             MouseEvent.MOUSE_DOWN,
-            (Boo.Lang.ICallable)new CompilerGenerated.ab(MouseDownHandler)
+            new MouseEventCallable(MouseDownHandler)
         );
         ((DisplayObject)_stage).removeEventListener(
             FlashEvent.DEACTIVATE,
-            (Boo.Lang.ICallable)new CompilerGenerated.af(Deactivate)
+            new UnityEventCallable(Deactivate)
         );
         ((DisplayObject)_stage).removeEventListener(
             FocusEvent.FOCUS_OUT,
-            (Boo.Lang.ICallable)new CompilerGenerated.af(Deactivate)
+            new UnityEventCallable(Deactivate)
         );
     }
 

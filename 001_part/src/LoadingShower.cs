@@ -16,7 +16,7 @@ public class LoadingShower {
         ((DisplayObject)_loadingScreen).y = (float)0;
         ((DisplayObject)_loadingScreen).addEventListener(
             FlashEvent.ADDED_TO_STAGE,
-            (Boo.Lang.ICallable)new CompilerGenerated.ag(onAdded),
+            new FlashEventCallable(onAdded),
             false,
             0,
             true
@@ -33,18 +33,18 @@ public class LoadingShower {
     private void onAdded(FlashEvent @event) {
         ((DisplayObject)_loadingScreen).removeEventListener(
             FlashEvent.ADDED_TO_STAGE,
-            (Boo.Lang.ICallable)new CompilerGenerated.ag(onAdded)
+            new FlashEventCallable(onAdded)
         );
         ((DisplayObject)_loadingScreen).addEventListener(
             FlashEvent.ENTER_FRAME,
-            (Boo.Lang.ICallable)new CompilerGenerated.af(onUpdate),
+            new UnityEventCallable(onUpdate),
             false,
             0,
             true
         );
         ((DisplayObject)_loadingScreen).addEventListener(
             FlashEvent.REMOVED_FROM_STAGE,
-            (Boo.Lang.ICallable)new CompilerGenerated.ag(onRemove),
+            new FlashEventCallable(onRemove),
             false,
             0,
             true
@@ -57,15 +57,15 @@ public class LoadingShower {
     private void onRemove(FlashEvent @event) {
         ((DisplayObject)_loadingScreen).removeEventListener(
             FlashEvent.ENTER_FRAME,
-            (Boo.Lang.ICallable)new CompilerGenerated.af(onUpdate)
+            new UnityEventCallable(onUpdate)
         );
         ((DisplayObject)_loadingScreen).removeEventListener(
             FlashEvent.REMOVED_FROM_STAGE,
-            (Boo.Lang.ICallable)new CompilerGenerated.ag(onRemove)
+            new FlashEventCallable(onRemove)
         );
         ((DisplayObject)_loadingScreen).addEventListener(
             FlashEvent.ADDED_TO_STAGE,
-            (Boo.Lang.ICallable)new CompilerGenerated.ag(onAdded),
+            new FlashEventCallable(onAdded),
             false,
             0,
             true
@@ -75,15 +75,15 @@ public class LoadingShower {
     public virtual void Destroy() {
         ((DisplayObject)_loadingScreen).removeEventListener(
             FlashEvent.ADDED_TO_STAGE,
-            (Boo.Lang.ICallable)new CompilerGenerated.ag(onAdded)
+            new FlashEventCallable(onAdded)
         );
         ((DisplayObject)_loadingScreen).removeEventListener(
             FlashEvent.ENTER_FRAME,
-            (Boo.Lang.ICallable)new CompilerGenerated.af(onUpdate)
+            new UnityEventCallable(onUpdate)
         );
         ((DisplayObject)_loadingScreen).removeEventListener(
             FlashEvent.REMOVED_FROM_STAGE,
-            (Boo.Lang.ICallable)new CompilerGenerated.ag(onRemove)
+            new FlashEventCallable(onRemove)
         );
         // Takes the overlay off its parent as well; afterwards Show and SetText cannot be used
         // because the clip is null.

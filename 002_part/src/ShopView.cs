@@ -19,7 +19,7 @@ public class ShopView : ObjectGroupView
         this._screen = screen;
         this._upgradeDetails = new UpgradeDetailsView(visual);
         this._shopHeroAvatarView = new ShopHeroAvatarView(this.avatarPreview);
-        ((DisplayObject)this.buyBtn).addEventListener(MouseEvent.MOUSE_DOWN, new CompilerGenerated.an(this.onBuy));
+        ((DisplayObject)this.buyBtn).addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(this.onBuy));
         this._buttonSelectGroup = new ButtonSelectGroup();
         MetaHeroProgress heroProgress = SK_GameProgress.getGameProgess().metaHeroProgress;
         // Arguments after the upgrade are left, right, up, down; each link is one-way, so a

@@ -23,8 +23,8 @@ public class TrophySelectorView : ObjectGroupView
             ModelTrophy metaTrophy = ModelTrophyEnum.GetAchByRefId(i);
             TrophyBtnView achView = new TrophyBtnView(btnBj);
             achView.SetMetaTrophy(metaTrophy);
-            ((DisplayObject)btnBj).addEventListener(MouseEvent.MOUSE_OVER, new CompilerGenerated.an(this.onRollOver));
-            ((DisplayObject)btnBj).addEventListener(MouseEvent.MOUSE_OUT, new CompilerGenerated.an(this.onRollOut));
+            ((DisplayObject)btnBj).addEventListener(MouseEvent.MOUSE_OVER, new MouseEventCallable(this.onRollOver));
+            ((DisplayObject)btnBj).addEventListener(MouseEvent.MOUSE_OUT, new MouseEventCallable(this.onRollOut));
             screen.InitOkBtn(btnBj);
             this.AddView(achView);
             this._views.push(achView);
@@ -44,8 +44,8 @@ public class TrophySelectorView : ObjectGroupView
             }
             TrophyBtnView item = (TrophyBtnView)o;
             item.Destroy();
-            ((DisplayObject)item.buttonVisual).removeEventListener(MouseEvent.MOUSE_OVER, new CompilerGenerated.an(this.onRollOver));
-            ((DisplayObject)item.buttonVisual).removeEventListener(MouseEvent.MOUSE_OUT, new CompilerGenerated.an(this.onRollOut));
+            ((DisplayObject)item.buttonVisual).removeEventListener(MouseEvent.MOUSE_OVER, new MouseEventCallable(this.onRollOver));
+            ((DisplayObject)item.buttonVisual).removeEventListener(MouseEvent.MOUSE_OUT, new MouseEventCallable(this.onRollOut));
         }
     }
 

@@ -199,8 +199,8 @@ public class DisplayTests
         screen.addChild(a);
         screen.addChild(b);
         List<string> seen = new List<string>();
-        a.addEventListener(FlashEvent.ADDED_TO_STAGE, new CompilerGenerated.ag(e => seen.Add("a+")));
-        b.addEventListener(FlashEvent.REMOVED_FROM_STAGE, new CompilerGenerated.ag(e => seen.Add("b-")));
+        a.addEventListener(FlashEvent.ADDED_TO_STAGE, new FlashEventCallable(e => seen.Add("a+")));
+        b.addEventListener(FlashEvent.REMOVED_FROM_STAGE, new FlashEventCallable(e => seen.Add("b-")));
         stage.addEventListener(MouseEvent.MOUSE_DOWN, e => seen.Add("stage down"));
 
         stage.addChild(screen);
