@@ -28,7 +28,7 @@ public class ChatPersoView : ObjectView
     private UIEffect _uiBlink;
     
     public ChatPersoView( MovieClip visual ) : 
-            base(( ((DisplayObjectContainer)(visual)) ))
+            base(visual)
     {
         _maxHeight = 55;
         _size = 20;
@@ -38,8 +38,8 @@ public class ChatPersoView : ObjectView
         _waitBetweenChar = 10;
         _charIndex = 0;
         _waitAfterQuote = 0;
-        ((MovieClip)visualMc).gotoAndStop( 1 );
-        ((MovieClip)perso).gotoAndStop( 1 );
+        visualMc.gotoAndStop( 1 );
+        perso.gotoAndStop( 1 );
     }
     
     /// <summary>
@@ -71,12 +71,12 @@ public class ChatPersoView : ObjectView
         // down past zero. With a wait of 0, callbackOnEndQuote would never run.
         _waitAfterQuote = Math.max( (float)m.waitAfterQuote, (float)1 );
         SetSize();
-        if( ((ModelObject)_metaSentence.mood).id == ((ModelObject)ModelDialogMoodEnum.NORMAL).id )
+        if( _metaSentence.mood.id == ModelDialogMoodEnum.NORMAL.id )
         {
         }
         else
         {
-            if( ((ModelObject)_metaSentence.mood).id == ((ModelObject)ModelDialogMoodEnum.SHAKING_BURST).id )
+            if( _metaSentence.mood.id == ModelDialogMoodEnum.SHAKING_BURST.id )
             {
                 // A burst lasts 120 units of game speed. The larger value below is used as a shake
                 // that never runs out.
@@ -84,7 +84,7 @@ public class ChatPersoView : ObjectView
             }
             else
             {
-                if( ((ModelObject)_metaSentence.mood).id == ((ModelObject)ModelDialogMoodEnum.SHAKING_FOREVER).id || ((ModelObject)_metaSentence.mood).id == ((ModelObject)ModelDialogMoodEnum.BIG_SHAKE).id )
+                if( _metaSentence.mood.id == ModelDialogMoodEnum.SHAKING_FOREVER.id || _metaSentence.mood.id == ModelDialogMoodEnum.BIG_SHAKE.id )
                 {
                     Shake( 99999999 );
                 }
@@ -104,13 +104,13 @@ public class ChatPersoView : ObjectView
     /// </summary>
     public void  SetSize()
     {
-        if( ((ModelObject)_metaSentence.mood).id == ((ModelObject)ModelDialogMoodEnum.BIG).id || ((ModelObject)_metaSentence.mood).id == ((ModelObject)ModelDialogMoodEnum.BIG_SHAKE).id )
+        if( _metaSentence.mood.id == ModelDialogMoodEnum.BIG.id || _metaSentence.mood.id == ModelDialogMoodEnum.BIG_SHAKE.id )
         {
             Utils.SetMaxSizeOfTxtField( txt, 40);
         }
         else
         {
-            if( ((ModelObject)_metaSentence.mood).id == ((ModelObject)ModelDialogMoodEnum.WHISPER).id )
+            if( _metaSentence.mood.id == ModelDialogMoodEnum.WHISPER.id )
             {
                 Utils.SetMaxSizeOfTxtField( txt, 12);
             }
@@ -138,7 +138,7 @@ public class ChatPersoView : ObjectView
             // Stops one short of the end, so the last character still goes through the normal
             // typing step: visibility, size, alignment and sound. It appears when the current
             // character wait runs out.
-            _charIndex = UnityScript.Lang.Extensions.get_length(_textToWrite) - 1;
+            _charIndex = _textToWrite.Length - 1;
         }
 
     }
@@ -164,21 +164,21 @@ public class ChatPersoView : ObjectView
     public override void  Refresh()
     {
         base.Refresh();
-        if( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_metaSentence, null) )
+        if( _metaSentence == null )
         {
             return;
         }
         // The hero's bubble uses frame 1 with the portrait at x 5. Every other speaker uses frame
         // 2 at x 284.
-        if( ((ModelObject)_metaSentence.perso1).id == ((ModelObject)ModelDialogPersoEnum.HERO).id )
+        if( _metaSentence.perso1.id == ModelDialogPersoEnum.HERO.id )
         {
-            ((MovieClip)visualMc).gotoAndStop( 1 );
-            ((DisplayObject)perso).x = 5;
+            visualMc.gotoAndStop( 1 );
+            perso.x = 5;
         }
         else
         {
-            ((MovieClip)visualMc).gotoAndStop( 2 );
-            ((DisplayObject)perso).x = 284;
+            visualMc.gotoAndStop( 2 );
+            perso.x = 284;
         }
         // Once SetVirus has been called, the virused portrait replaces the talking speaker's frame
         // on every refresh.
@@ -195,17 +195,17 @@ public class ChatPersoView : ObjectView
         if( _shake > 0 )
         {
             _shake -= SK_Game.getinstance().speedManager.GetSpeed();
-            ((DisplayObject)txt).x = (float)(_startPos.x + (Math.random() * 6 - 3));
-            ((DisplayObject)txt).y = (float)(_startPos.y + (Math.random() * 6 - 3));
+            txt.x = (float)(_startPos.x + (Math.random() * 6 - 3));
+            txt.y = (float)(_startPos.y + (Math.random() * 6 - 3));
         }
         else
         {
             // BIG and SKIP_TO_NEXT sway by up to 5 pixels. Steps of 7 and 10 keep x and y out of
             // phase.
-            if( ((ModelObject)_metaSentence.mood).id == ((ModelObject)ModelDialogMoodEnum.BIG).id || ((ModelObject)_metaSentence.mood).id == ((ModelObject)ModelDialogMoodEnum.SKIP_TO_NEXT).id )
+            if( _metaSentence.mood.id == ModelDialogMoodEnum.BIG.id || _metaSentence.mood.id == ModelDialogMoodEnum.SKIP_TO_NEXT.id )
             {
-                ((DisplayObject)txt).x = (_startPos.x + (EquationVecto.MySin( _rotX ) * 5));
-                ((DisplayObject)txt).y = (_startPos.y + (EquationVecto.MySin( _rotY ) * 5));
+                txt.x = (_startPos.x + (EquationVecto.MySin( _rotX ) * 5));
+                txt.y = (_startPos.y + (EquationVecto.MySin( _rotY ) * 5));
                 _rotX += 7;
                 _rotY += 10;
                 if( _rotX > 360 )
@@ -219,29 +219,29 @@ public class ChatPersoView : ObjectView
             }
             else
             {
-                ((DisplayObject)txt).x = _startPos.x;
-                ((DisplayObject)txt).y = _startPos.y;
+                txt.x = _startPos.x;
+                txt.y = _startPos.y;
             }
         }
-        ((DisplayObject)txt).y += (txt.height - txt.textHeight)*.5f;
+        txt.y += (txt.height - txt.textHeight)*.5f;
         // Before this, text is moved down by half its spare height (a field 55 high with 35 of
         // text moves down 10). Centered text is also moved by half the width and a quarter of the
         // height.
         if(txt.align == "c")
         {
-            ((DisplayObject)txt).x += txt.width*.5f;
-            ((DisplayObject)txt).y += txt.height*.25f;
+            txt.x += txt.width*.5f;
+            txt.y += txt.height*.25f;
         }
-        if( ((DisplayObject)txt).metaGo != null )
+        if( txt.metaGo != null )
         {
-            ((DisplayObject)txt).metaGo.firstDrawPerCache = true;
+            txt.metaGo.firstDrawPerCache = true;
         }
         if( !isLastChar )
         {
             _waitBetweenChar -= SK_Game.getinstance().speedManager.GetSpeed();
             if( _waitBetweenChar <= 0 )
             {
-                ((DisplayObject)txt).visible = true;
+                txt.visible = true;
                 // The first character waits 10 units, set in the constructor, and every later one
                 // waits 2.
                 _charIndex++;
@@ -275,22 +275,22 @@ public class ChatPersoView : ObjectView
     }
     
     public TextField txt{ get {
-        return ((MovieClip)txtMc).getChildByName( "txt" ) as TextField;
+        return txtMc.getChildByName( "txt" ) as TextField;
     }}
 
     public MovieClip txtMc{ get {
-        return ((DisplayObjectContainer)(visual)).getChildByName( "txtMc" ) as MovieClip;
+        return visual.getChildByName( "txtMc" ) as MovieClip;
     }}
 
     public MovieClip perso{ get {
-        return ((DisplayObjectContainer)(visual)).getChildByName( "avatar" ) as MovieClip;
+        return visual.getChildByName( "avatar" ) as MovieClip;
     }}
 
     /// <summary>
     /// False while no sentence is set.
     /// </summary>
     public bool isLastChar{ get {
-        return !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_metaSentence, null) ? _charIndex >= Extensions.get_length(_textToWrite) : false;
+        return _metaSentence != null && _charIndex >= _textToWrite.Length;
     }}
     
     
