@@ -18,17 +18,17 @@ public class DialogPersoView : ObjectView
     private Point _startPos;
 
     public DialogPersoView( MovieClip visual ) : 
-            base(( ((DisplayObjectContainer)(visual)) ))
+            base(visual)
     {
         _startPos = new Point();
-        _startPos.x = ((DisplayObject)txt).x;
-        _startPos.y = ((DisplayObject)txt).y;
+        _startPos.x = txt.x;
+        _startPos.y = txt.y;
         _isTalking = false;
         // Starts as NULL, so the first real speaker counts as a change and plays the transition.
         _newModelPerso = _modelPerso = ModelDialogPersoEnum.NULL;
         _tintTalk = 0;
         _shake = 0;
-        ((MovieClip)perso).gotoAndStop( 1 );
+        perso.gotoAndStop( 1 );
     }
 
     public void  SetModelPerso( ModelDialogPerso m )
@@ -36,7 +36,7 @@ public class DialogPersoView : ObjectView
         _newModelPerso = m;
         // At frame 1 or below the transition is closed, so the new speaker is shown at once.
         // Otherwise Update swaps it in at the end of the transition.
-        if( ((MovieClip)visualMc).currentFrame <= 1 )
+        if( visualMc.currentFrame <= 1 )
         {
             _modelPerso = _newModelPerso;
             Refresh();
@@ -68,11 +68,11 @@ public class DialogPersoView : ObjectView
     public override void  Refresh()
     {
         base.Refresh();
-        if( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_modelPerso, null) || _modelPerso.isNull )
+        if( _modelPerso == null || _modelPerso.isNull )
         {
             return;
         }
-        ((MovieClip)perso).gotoAndStop( _modelPerso.framePerso );
+        perso.gotoAndStop( _modelPerso.framePerso );
 
     }
 
@@ -86,20 +86,20 @@ public class DialogPersoView : ObjectView
         if( _shake > 0 )
         {
             _shake -= SK_Game.getinstance().speedManager.GetSpeed();
-            ((DisplayObject)txt).x = (float)(_startPos.x + (Math.random() * 6 - 3));
-            ((DisplayObject)txt).y = (float)(_startPos.y + (Math.random() * 6 - 3));
+            txt.x = (float)(_startPos.x + (Math.random() * 6 - 3));
+            txt.y = (float)(_startPos.y + (Math.random() * 6 - 3));
         }
         else
         {
-            ((DisplayObject)txt).x = _startPos.x;
-            ((DisplayObject)txt).y = _startPos.y;
+            txt.x = _startPos.x;
+            txt.y = _startPos.y;
         }
-        if( ((ModelObject)_newModelPerso).id != ((ModelObject)_modelPerso).id )
+        if( _newModelPerso.id != _modelPerso.id )
         {
-            ((MovieClip)visualMc).nextFrame();
+            visualMc.nextFrame();
             // The swap happens only at the last frame, so the old portrait stays visible during
             // the transition.
-            if( ((MovieClip)visualMc).currentFrame >= ((MovieClip)visualMc).totalFrames )
+            if( visualMc.currentFrame >= visualMc.totalFrames )
             {
                 _modelPerso = _newModelPerso;
                 Refresh();
@@ -109,9 +109,9 @@ public class DialogPersoView : ObjectView
         {
             // With no speaker, the transition rewinds toward frame 1. A later SetModelPerso can
             // then apply at once.
-            if( ((ModelObject)_modelPerso).isNull )
+            if( _modelPerso.isNull )
             {
-                ((MovieClip)visualMc).prevFrame();
+                visualMc.prevFrame();
             }
             else
             {
@@ -125,21 +125,21 @@ public class DialogPersoView : ObjectView
                 {
                     _tintTalk += (0 - _tintTalk) * 0.05f;
                 }
-                ((MovieClip)visualMc).nextFrame();
+                visualMc.nextFrame();
             }
         }
 
     }
     
     public MovieClip dialog{ get {
-        return ((DisplayObjectContainer)(visual)).getChildByName( "dialog" ) as MovieClip;
+        return visual.getChildByName( "dialog" ) as MovieClip;
     }}
 
     public TextField txt{ get {
-        return ((MovieClip)dialog).getChildByName( "txt" ) as TextField;
+        return dialog.getChildByName( "txt" ) as TextField;
     }}
 
     public MovieClip perso{ get {
-        return ((MovieClip)dialog).getChildByName( "avatar" ) as MovieClip;
+        return dialog.getChildByName( "avatar" ) as MovieClip;
     }}
 }
