@@ -25,7 +25,7 @@ public class DialogView : ObjectView
     private bool _hasDialog;
 
     public DialogView( MovieClip visual ) : 
-            base(( ((DisplayObjectContainer)(visual)) ))
+            base(visual)
     {
         _perso1view = new DialogPersoView( perso1 );
         _perso2view = new DialogPersoView( perso2 );
@@ -81,7 +81,7 @@ public class DialogView : ObjectView
     {
         _metaDialog = m.CreateProcessedDialog();
         // Starts at -1 so that the increment in NextSentence lands on sentence 0.
-        _sentenceIndex = (0 - 1);
+        _sentenceIndex = -1;
         // Set before NextSentence, which clears it again when the dialog has no sentence.
         _hasDialog = true;
         NextSentence();
@@ -127,19 +127,19 @@ public class DialogView : ObjectView
                 _perso1view.ResetMood();
                 _perso2view.ResetMood();
                 DialogPersoView p = !metaSentence.isPerso1Talking ? _perso2view : _perso1view;
-                if( ((ModelObject)metaSentence.mood).id == ((ModelObject)ModelDialogMoodEnum.NORMAL).id )
+                if( metaSentence.mood.id == ModelDialogMoodEnum.NORMAL.id )
                 {
 
                 }
                 else
                 {
-                    if( ((ModelObject)metaSentence.mood).id == ((ModelObject)ModelDialogMoodEnum.SHAKING_BURST).id )
+                    if( metaSentence.mood.id == ModelDialogMoodEnum.SHAKING_BURST.id )
                     {
                         p.Shake( 120 );
                     }
                     else
                     {
-                        if( ((ModelObject)metaSentence.mood).id == ((ModelObject)ModelDialogMoodEnum.SHAKING_FOREVER).id )
+                        if( metaSentence.mood.id == ModelDialogMoodEnum.SHAKING_FOREVER.id )
                         {
                             p.Shake( 99999999 );
                         }
@@ -156,18 +156,12 @@ public class DialogView : ObjectView
     }
 
     public string sentencePart{ get {
-        object part = _textStr[_sentencePartIndex];
-        // Array elements are untyped objects, so non-strings are coerced.
-        if( !( part is string ) )
-        {
-            part = Boo.Lang.Runtime.RuntimeServices.Coerce( part, typeof( string ) );
-        }
-        return (string)part;
+        return (string)_textStr[_sentencePartIndex];
     }}
 
     public bool isLastChar{ get {
         // An empty part counts as fully typed at once.
-        return _charIndex >= Extensions.get_length(sentencePart);
+        return _charIndex >= sentencePart.Length;
     }}
 
     public bool isLastSentence{ get {
@@ -190,11 +184,11 @@ public class DialogView : ObjectView
     }}
 
     public MovieClip perso1{ get {
-        return ((DisplayObjectContainer)(visual)).getChildByName( "dialog1" ) as MovieClip;
+        return visual.getChildByName( "dialog1" ) as MovieClip;
     }}
 
     public MovieClip perso2{ get {
-        return ((DisplayObjectContainer)(visual)).getChildByName( "dialog2" ) as MovieClip;
+        return visual.getChildByName( "dialog2" ) as MovieClip;
     }}
 
     public Callback closeCallback{ 
