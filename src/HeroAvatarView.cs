@@ -51,40 +51,38 @@ public class HeroAvatarView : AnimationView
 
 	public virtual void SetRotation(double rot)
 	{
-		HeroAvatarView heroAvatarView = this;
 		// One degree per frame, truncated. For example, 90.0 gives frame 90 and 45.7 gives frame
 		// 45.
-		int num = (int)(180.0 * rot / 180.0);
-		if (heroAvatarView.torso != null)
+		int frame = (int)(180.0 * rot / 180.0);
+		if (torso != null)
 		{
-			heroAvatarView.torso.gotoAndStop(num);
+			torso.gotoAndStop(frame);
 		}
 	}
 
 	public override void Update()
 	{
-		HeroAvatarView heroAvatarView = this;
 		base.Update();
 		// Without a torso clip, any pending shot is dropped, so it cannot fire later once a torso
 		// appears.
-		if (heroAvatarView.torso != null)
+		if (torso != null)
 		{
 			if (_inShoot)
 			{
 				_inShoot = false;
-				heroAvatarView.gun.gotoAndStop(2);
-				heroAvatarView.handVise1.gotoAndStop(2);
-				heroAvatarView.handVise2.gotoAndStop(2);
-				heroAvatarView.armVise1.gotoAndStop(2);
-				heroAvatarView.armVise2.gotoAndStop(2);
+				gun.gotoAndStop(2);
+				handVise1.gotoAndStop(2);
+				handVise2.gotoAndStop(2);
+				armVise1.gotoAndStop(2);
+				armVise2.gotoAndStop(2);
 			}
 			else
 			{
-				heroAvatarView.gun.gotoAndStop(1);
-				heroAvatarView.handVise1.gotoAndStop(1);
-				heroAvatarView.handVise2.gotoAndStop(1);
-				heroAvatarView.armVise1.gotoAndStop(1);
-				heroAvatarView.armVise2.gotoAndStop(1);
+				gun.gotoAndStop(1);
+				handVise1.gotoAndStop(1);
+				handVise2.gotoAndStop(1);
+				armVise1.gotoAndStop(1);
+				armVise2.gotoAndStop(1);
 			}
 		}
 		else
@@ -98,7 +96,7 @@ public class HeroAvatarView : AnimationView
 		// The after-animation is queued as an end callback. Its id travels as a one-int array that
 		// SetLegAnimCallable reads back from args[0].
 		SetLegAnim(idAnimTransition);
-		((AnimationView)this).anim.AddEndCallback(new Callback(new SetLegAnimCallable(this), this, (UnityScript.Lang.Array)(System.Array)new int[1] { idAnimAfter }));
+		anim.AddEndCallback(new Callback(new SetLegAnimCallable(this), this, (UnityScript.Lang.Array)new int[1] { idAnimAfter }));
 	}
 
 	public virtual void SetLegAnim(int idAnim)
@@ -112,38 +110,37 @@ public class HeroAvatarView : AnimationView
 
 	public override void Refresh()
 	{
-		HeroAvatarView heroAvatarView = this;
 		base.Refresh();
 		// Every part getter dereferences anim, so nothing is applied until an animation exists.
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(((AnimationView)heroAvatarView).anim, null))
+		if (anim == null)
 		{
 			return;
 		}
 		MetaHeroProgress metaHeroProgress = SK_GameProgress.getGameProgess().metaHeroProgress;
-		heroAvatarView.gunBody.gotoAndStop(metaHeroProgress.ingameGunBodyVisual);
-		heroAvatarView.gunMag.gotoAndStop(metaHeroProgress.ingameGunMagsVisual);
-		heroAvatarView.gunCanon.gotoAndStop(metaHeroProgress.ingameGunCanonVisual);
-		heroAvatarView.backpack.gotoAndStop(metaHeroProgress.ingameBackpack);
+		gunBody.gotoAndStop(metaHeroProgress.ingameGunBodyVisual);
+		gunMag.gotoAndStop(metaHeroProgress.ingameGunMagsVisual);
+		gunCanon.gotoAndStop(metaHeroProgress.ingameGunCanonVisual);
+		backpack.gotoAndStop(metaHeroProgress.ingameBackpack);
 		// One armor frame is shared by all hands, arms, body, head, shoulders, legs and feet.
-		heroAvatarView.handType1.gotoAndStop(metaHeroProgress.ingameArmorVisual);
-		heroAvatarView.handType2.gotoAndStop(metaHeroProgress.ingameArmorVisual);
-		heroAvatarView.armType1.gotoAndStop(metaHeroProgress.ingameArmorVisual);
-		heroAvatarView.armType2.gotoAndStop(metaHeroProgress.ingameArmorVisual);
-		heroAvatarView.body.gotoAndStop(metaHeroProgress.ingameArmorVisual);
-		heroAvatarView.head.gotoAndStop(metaHeroProgress.ingameArmorVisual);
-		heroAvatarView.shoulder1.gotoAndStop(metaHeroProgress.ingameArmorVisual);
-		heroAvatarView.shoulder2.gotoAndStop(metaHeroProgress.ingameArmorVisual);
-		heroAvatarView.legs1.gotoAndStop(metaHeroProgress.ingameArmorVisual);
-		heroAvatarView.legs2.gotoAndStop(metaHeroProgress.ingameArmorVisual);
-		heroAvatarView.feet1.gotoAndStop(metaHeroProgress.ingameArmorVisual);
-		heroAvatarView.feet2.gotoAndStop(metaHeroProgress.ingameArmorVisual);
+		handType1.gotoAndStop(metaHeroProgress.ingameArmorVisual);
+		handType2.gotoAndStop(metaHeroProgress.ingameArmorVisual);
+		armType1.gotoAndStop(metaHeroProgress.ingameArmorVisual);
+		armType2.gotoAndStop(metaHeroProgress.ingameArmorVisual);
+		body.gotoAndStop(metaHeroProgress.ingameArmorVisual);
+		head.gotoAndStop(metaHeroProgress.ingameArmorVisual);
+		shoulder1.gotoAndStop(metaHeroProgress.ingameArmorVisual);
+		shoulder2.gotoAndStop(metaHeroProgress.ingameArmorVisual);
+		legs1.gotoAndStop(metaHeroProgress.ingameArmorVisual);
+		legs2.gotoAndStop(metaHeroProgress.ingameArmorVisual);
+		feet1.gotoAndStop(metaHeroProgress.ingameArmorVisual);
+		feet2.gotoAndStop(metaHeroProgress.ingameArmorVisual);
 	}
 
 	public override void SetAnim(int idAnim)
 	{
 		// Asking for the animation already running does not call base.SetAnim, so the running
 		// animation is left as it is.
-		if (idAnim != ((AnimationView)this).animId)
+		if (idAnim != animId)
 		{
 			base.SetAnim(idAnim);
 		}
@@ -151,38 +148,37 @@ public class HeroAvatarView : AnimationView
 
 	public virtual void FlashGroup(int assetID)
 	{
-		HeroAvatarView heroAvatarView = this;
 		// The checks are independent ifs on one id, so at most one group blinks per call.
 		if (assetID == ARMOR_ASSET)
 		{
-			UIEffectBlinking.Create(heroAvatarView.handType1, 30, 16777215u);
-			UIEffectBlinking.Create(heroAvatarView.handType2, 30, 16777215u);
-			UIEffectBlinking.Create(heroAvatarView.armType1, 30, 16777215u);
-			UIEffectBlinking.Create(heroAvatarView.armType2, 30, 16777215u);
-			UIEffectBlinking.Create(heroAvatarView.body, 30, 16777215u);
-			UIEffectBlinking.Create(heroAvatarView.head, 30, 16777215u);
-			UIEffectBlinking.Create(heroAvatarView.shoulder1, 30, 16777215u);
-			UIEffectBlinking.Create(heroAvatarView.shoulder2, 30, 16777215u);
-			UIEffectBlinking.Create(heroAvatarView.legs1, 30, 16777215u);
-			UIEffectBlinking.Create(heroAvatarView.legs2, 30, 16777215u);
-			UIEffectBlinking.Create(heroAvatarView.feet1, 30, 16777215u);
-			UIEffectBlinking.Create(heroAvatarView.feet2, 30, 16777215u);
+			UIEffectBlinking.Create(handType1, 30, 16777215u);
+			UIEffectBlinking.Create(handType2, 30, 16777215u);
+			UIEffectBlinking.Create(armType1, 30, 16777215u);
+			UIEffectBlinking.Create(armType2, 30, 16777215u);
+			UIEffectBlinking.Create(body, 30, 16777215u);
+			UIEffectBlinking.Create(head, 30, 16777215u);
+			UIEffectBlinking.Create(shoulder1, 30, 16777215u);
+			UIEffectBlinking.Create(shoulder2, 30, 16777215u);
+			UIEffectBlinking.Create(legs1, 30, 16777215u);
+			UIEffectBlinking.Create(legs2, 30, 16777215u);
+			UIEffectBlinking.Create(feet1, 30, 16777215u);
+			UIEffectBlinking.Create(feet2, 30, 16777215u);
 		}
 		if (assetID == BACKPACK_ASSET)
 		{
-			UIEffectBlinking.Create(heroAvatarView.backpack, 30, 16777215u);
+			UIEffectBlinking.Create(backpack, 30, 16777215u);
 		}
 		if (assetID == GUN_CANON_ASSET)
 		{
-			UIEffectBlinking.Create(heroAvatarView.gunCanon, 30, 16777215u);
+			UIEffectBlinking.Create(gunCanon, 30, 16777215u);
 		}
 		if (assetID == GUN_BODY_ASSET)
 		{
-			UIEffectBlinking.Create(heroAvatarView.gunBody, 30, 16777215u);
+			UIEffectBlinking.Create(gunBody, 30, 16777215u);
 		}
 		if (assetID == GUN_MAGS_ASSET)
 		{
-			UIEffectBlinking.Create(heroAvatarView.gunMag, 30, 16777215u);
+			UIEffectBlinking.Create(gunMag, 30, 16777215u);
 		}
 	}
 
@@ -190,10 +186,9 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
 			// Returns null unless the torso, gun type and muzzle clips all exist. Callers must
 			// handle null.
-			return (heroAvatarView.torso != null && heroAvatarView.gunType != null && heroAvatarView.gunEnd != null) ? heroAvatarView.gunEnd : null;
+			return (torso != null && gunType != null && gunEnd != null) ? gunEnd : null;
 		}
 	}
 
@@ -201,7 +196,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			return ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("HERO_TORSO_VISE") as MovieClip;
+			return anim.getChildByClassName("HERO_TORSO_VISE") as MovieClip;
 		}
 	}
 
@@ -209,10 +204,9 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
 			// With a torso the part is searched inside it; without one, it is searched directly in
 			// anim under a different class name.
-			return ((heroAvatarView.torso == null) ? ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("LB_ALLVISUAL_ENEMY_SYMBOL_188") : ((DisplayObjectContainer)heroAvatarView.torso).getChildByClassName("HERO_GUN_VISE")) as MovieClip;
+			return ((torso == null) ? anim.getChildByClassName("LB_ALLVISUAL_ENEMY_SYMBOL_188") : torso.getChildByClassName("HERO_GUN_VISE")) as MovieClip;
 		}
 	}
 
@@ -220,8 +214,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((DisplayObjectContainer)heroAvatarView.gun).getChildByClassName("HERO_GUNTYPE") as MovieClip;
+			return gun.getChildByClassName("HERO_GUNTYPE") as MovieClip;
 		}
 	}
 
@@ -229,8 +222,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((DisplayObjectContainer)heroAvatarView.gunType).getChildByClassName("HERO_GUN_BODY") as MovieClip;
+			return gunType.getChildByClassName("HERO_GUN_BODY") as MovieClip;
 		}
 	}
 
@@ -238,8 +230,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((DisplayObjectContainer)heroAvatarView.gunType).getChildByClassName("HERO_GUN_MAG") as MovieClip;
+			return gunType.getChildByClassName("HERO_GUN_MAG") as MovieClip;
 		}
 	}
 
@@ -247,8 +238,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((DisplayObjectContainer)heroAvatarView.gunType).getChildByClassName("HERO_GUN_CANON") as MovieClip;
+			return gunType.getChildByClassName("HERO_GUN_CANON") as MovieClip;
 		}
 	}
 
@@ -256,8 +246,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((DisplayObjectContainer)heroAvatarView.gunType).getChildByName("gunEnd") as MovieClip;
+			return gunType.getChildByName("gunEnd") as MovieClip;
 		}
 	}
 
@@ -265,8 +254,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((heroAvatarView.torso == null) ? ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("LB_ALLVISUAL_ENEMY_SYMBOL_189") : ((DisplayObjectContainer)heroAvatarView.torso).getChildByClassName("HERO_HAND01_VISE")) as MovieClip;
+			return ((torso == null) ? anim.getChildByClassName("LB_ALLVISUAL_ENEMY_SYMBOL_189") : torso.getChildByClassName("HERO_HAND01_VISE")) as MovieClip;
 		}
 	}
 
@@ -274,8 +262,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((DisplayObjectContainer)heroAvatarView.handVise1).getChildByClassName("HERO_HAND_TYPE") as MovieClip;
+			return handVise1.getChildByClassName("HERO_HAND_TYPE") as MovieClip;
 		}
 	}
 
@@ -283,8 +270,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((heroAvatarView.torso == null) ? ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("LB_ALLVISUAL_ENEMY_SYMBOL_190") : ((DisplayObjectContainer)heroAvatarView.torso).getChildByClassName("HERO_HAND02_VISE")) as MovieClip;
+			return ((torso == null) ? anim.getChildByClassName("LB_ALLVISUAL_ENEMY_SYMBOL_190") : torso.getChildByClassName("HERO_HAND02_VISE")) as MovieClip;
 		}
 	}
 
@@ -292,8 +278,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((DisplayObjectContainer)heroAvatarView.handVise2).getChildByClassName("HERO_HAND02_TYPE") as MovieClip;
+			return handVise2.getChildByClassName("HERO_HAND02_TYPE") as MovieClip;
 		}
 	}
 
@@ -301,8 +286,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((heroAvatarView.torso == null) ? ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("LB_ALLVISUAL_ENEMY_SYMBOL_187") : ((DisplayObjectContainer)heroAvatarView.torso).getChildByClassName("HERO_ARM01_VISE")) as MovieClip;
+			return ((torso == null) ? anim.getChildByClassName("LB_ALLVISUAL_ENEMY_SYMBOL_187") : torso.getChildByClassName("HERO_ARM01_VISE")) as MovieClip;
 		}
 	}
 
@@ -310,8 +294,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((DisplayObjectContainer)heroAvatarView.armVise1).getChildByClassName("HERO_ARM01_TYPE") as MovieClip;
+			return armVise1.getChildByClassName("HERO_ARM01_TYPE") as MovieClip;
 		}
 	}
 
@@ -319,8 +302,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((heroAvatarView.torso == null) ? ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("LB_ALLVISUAL_ENEMY_SYMBOL_194") : ((DisplayObjectContainer)heroAvatarView.torso).getChildByClassName("HERO_ARM02_VISE")) as MovieClip;
+			return ((torso == null) ? anim.getChildByClassName("LB_ALLVISUAL_ENEMY_SYMBOL_194") : torso.getChildByClassName("HERO_ARM02_VISE")) as MovieClip;
 		}
 	}
 
@@ -328,8 +310,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((DisplayObjectContainer)heroAvatarView.armVise2).getChildByClassName("HERO_ARM01_TYPE") as MovieClip;
+			return armVise2.getChildByClassName("HERO_ARM01_TYPE") as MovieClip;
 		}
 	}
 
@@ -337,9 +318,8 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
 			// The class name is the same on both paths; only the parent searched differs.
-			return ((heroAvatarView.torso == null) ? ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("HERO_BACKPACK") : ((DisplayObjectContainer)heroAvatarView.torso).getChildByClassName("HERO_BACKPACK")) as MovieClip;
+			return ((torso == null) ? anim.getChildByClassName("HERO_BACKPACK") : torso.getChildByClassName("HERO_BACKPACK")) as MovieClip;
 		}
 	}
 
@@ -347,8 +327,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((heroAvatarView.torso == null) ? ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("HERO_BODY") : ((DisplayObjectContainer)heroAvatarView.torso).getChildByClassName("HERO_BODY")) as MovieClip;
+			return ((torso == null) ? anim.getChildByClassName("HERO_BODY") : torso.getChildByClassName("HERO_BODY")) as MovieClip;
 		}
 	}
 
@@ -356,8 +335,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((heroAvatarView.torso == null) ? ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("HERO_HEAD") : ((DisplayObjectContainer)heroAvatarView.torso).getChildByClassName("HERO_HEAD")) as MovieClip;
+			return ((torso == null) ? anim.getChildByClassName("HERO_HEAD") : torso.getChildByClassName("HERO_HEAD")) as MovieClip;
 		}
 	}
 
@@ -365,8 +343,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((heroAvatarView.torso == null) ? ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("HERO_SHOULDER01") : ((DisplayObjectContainer)heroAvatarView.torso).getChildByClassName("HERO_SHOULDER01")) as MovieClip;
+			return ((torso == null) ? anim.getChildByClassName("HERO_SHOULDER01") : torso.getChildByClassName("HERO_SHOULDER01")) as MovieClip;
 		}
 	}
 
@@ -374,8 +351,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			HeroAvatarView heroAvatarView = this;
-			return ((heroAvatarView.torso == null) ? ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("HERO_SHOULDER02") : ((DisplayObjectContainer)heroAvatarView.torso).getChildByClassName("HERO_SHOULDER02")) as MovieClip;
+			return ((torso == null) ? anim.getChildByClassName("HERO_SHOULDER02") : torso.getChildByClassName("HERO_SHOULDER02")) as MovieClip;
 		}
 	}
 
@@ -384,7 +360,7 @@ public class HeroAvatarView : AnimationView
 		get
 		{
 			// Legs and feet always live directly in anim, whether or not a torso exists.
-			return ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("HERO_LEG_01") as MovieClip;
+			return anim.getChildByClassName("HERO_LEG_01") as MovieClip;
 		}
 	}
 
@@ -392,7 +368,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			return ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("HERO_LEG_02") as MovieClip;
+			return anim.getChildByClassName("HERO_LEG_02") as MovieClip;
 		}
 	}
 
@@ -400,7 +376,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			return ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("HERO_FEET_01") as MovieClip;
+			return anim.getChildByClassName("HERO_FEET_01") as MovieClip;
 		}
 	}
 
@@ -408,7 +384,7 @@ public class HeroAvatarView : AnimationView
 	{
 		get
 		{
-			return ((DisplayObjectContainer)((AnimationView)this).anim).getChildByClassName("HERO_FEET_02") as MovieClip;
+			return anim.getChildByClassName("HERO_FEET_02") as MovieClip;
 		}
 	}
 
