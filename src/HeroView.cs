@@ -8,7 +8,7 @@ public class HeroView : ObjectView
 	private Hero _hero;
 
 	public HeroView(Hero hero)
-		: base((DisplayObjectContainer)hero.animationContainer)
+		: base(hero.animationContainer)
 	{
 		_heroAvatar = new HeroAvatarView(hero.animationContainer);
 		// Unlike HeroRenderer, this view starts crouched.
@@ -31,29 +31,29 @@ public class HeroView : ObjectView
 	public override void Update()
 	{
 		base.Update();
-		float num = EquationVecto.GetRotation(((SK_Actor)_hero).handleAim.x, 0f, ((SK_Actor)_hero).handleAim.y, 0f) + 90f;
+		float rotation = EquationVecto.GetRotation(_hero.handleAim.x, 0f, _hero.handleAim.y, 0f) + 90f;
 		// Holding shoot while crouched stands up and then shoots. Releasing it while shooting
 		// crouches down, then idles.
-		if (((SK_Actor)_hero).handleShoot)
+		if (_hero.handleShoot)
 		{
-			if (((AnimationView)_heroAvatar).animId == SK_AnimationFactory.ID_HERO_CROUCH_IDLE || ((AnimationView)_heroAvatar).animId == SK_AnimationFactory.ID_HERO_CROUCH)
+			if (_heroAvatar.animId == SK_AnimationFactory.ID_HERO_CROUCH_IDLE || _heroAvatar.animId == SK_AnimationFactory.ID_HERO_CROUCH)
 			{
 				_heroAvatar.SetTransitionAnim(SK_AnimationFactory.ID_HERO_CROUCH_UP, SK_AnimationFactory.ID_HERO_SHOOTING);
 			}
 		}
-		else if (((AnimationView)_heroAvatar).animId == SK_AnimationFactory.ID_HERO_SHOOTING)
+		else if (_heroAvatar.animId == SK_AnimationFactory.ID_HERO_SHOOTING)
 		{
 			_heroAvatar.SetTransitionAnim(SK_AnimationFactory.ID_HERO_CROUCH, SK_AnimationFactory.ID_HERO_CROUCH_IDLE);
 		}
 		_heroAvatar.Update();
-		_heroAvatar.SetRotation(num);
+		_heroAvatar.SetRotation(rotation);
 	}
 
 	public virtual bool canShoot
 	{
 		get
 		{
-			return ((AnimationView)_heroAvatar).animId == SK_AnimationFactory.ID_HERO_SHOOTING;
+			return _heroAvatar.animId == SK_AnimationFactory.ID_HERO_SHOOTING;
 		}
 	}
 
