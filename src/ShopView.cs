@@ -19,7 +19,7 @@ public class ShopView : ObjectGroupView
         this._screen = screen;
         this._upgradeDetails = new UpgradeDetailsView(visual);
         this._shopHeroAvatarView = new ShopHeroAvatarView(this.avatarPreview);
-        ((DisplayObject)this.buyBtn).addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(this.onBuy));
+        this.buyBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(this.onBuy));
         this._buttonSelectGroup = new ButtonSelectGroup();
         MetaHeroProgress heroProgress = SK_GameProgress.getGameProgess().metaHeroProgress;
         // Arguments after the upgrade are left, right, up, down; each link is one-way, so a
@@ -36,7 +36,7 @@ public class ShopView : ObjectGroupView
         // Starts on the third added view, gunBodyBtn, which depends on the InitBtn order above.
         this.Select(this.views[2] as UpgradeBtnView);
         this._shopHeroAvatarView.SetLegAnim(SK_AnimationFactory.ID_HERO_SHOOTING);
-        ((DisplayObject)this.unlockableMC).visible = false;
+        this.unlockableMC.visible = false;
         this.Refresh();
     }
 
@@ -80,7 +80,7 @@ public class ShopView : ObjectGroupView
     public void SelectLeft()
     {
         // Assumes a button is always selected; the constructor guarantees one.
-        UpgradeBtnView viewSelected = (UpgradeBtnView)this.GetViewFromVisual((MovieClip)this._buttonSelectGroup.selectedButton);
+        UpgradeBtnView viewSelected = (UpgradeBtnView)this.GetViewFromVisual(this._buttonSelectGroup.selectedButton);
         if (viewSelected.left == null)
         {
             return;
@@ -97,7 +97,7 @@ public class ShopView : ObjectGroupView
 
     public void SelectRight()
     {
-        UpgradeBtnView viewSelected = (UpgradeBtnView)this.GetViewFromVisual((MovieClip)this._buttonSelectGroup.selectedButton);
+        UpgradeBtnView viewSelected = (UpgradeBtnView)this.GetViewFromVisual(this._buttonSelectGroup.selectedButton);
         if (viewSelected.right == null)
         {
             return;
@@ -112,7 +112,7 @@ public class ShopView : ObjectGroupView
 
     public void SelectUp()
     {
-        UpgradeBtnView viewSelected = (UpgradeBtnView)this.GetViewFromVisual((MovieClip)this._buttonSelectGroup.selectedButton);
+        UpgradeBtnView viewSelected = (UpgradeBtnView)this.GetViewFromVisual(this._buttonSelectGroup.selectedButton);
         if (viewSelected.up == null)
         {
             return;
@@ -127,7 +127,7 @@ public class ShopView : ObjectGroupView
 
     public void SelectDown()
     {
-        UpgradeBtnView viewSelected = (UpgradeBtnView)this.GetViewFromVisual((MovieClip)this._buttonSelectGroup.selectedButton);
+        UpgradeBtnView viewSelected = (UpgradeBtnView)this.GetViewFromVisual(this._buttonSelectGroup.selectedButton);
         if (viewSelected.down == null)
         {
             return;
@@ -235,10 +235,10 @@ public class ShopView : ObjectGroupView
             this.costTxt.text = this._upgradeDetails.metaUpgrade.costStr;
         }
         // The displayed wave is one past the last completed wave, e.g. 3 completed shows 4.
-        this.waveTxt.text = RuntimeServices.op_Addition((object)(SK_GameProgress.getGameProgess().metaHeroProgress.waveCompleted + 1), "") + "";
+        this.waveTxt.text = SK_GameProgress.getGameProgess().metaHeroProgress.waveCompleted + 1 + "";
         this._upgradeDetails.Refresh();
         this._shopHeroAvatarView.Refresh();
-        ((DisplayObject)this.dummy).visible = false;
+        this.dummy.visible = false;
     }
 
     public override void Update()
