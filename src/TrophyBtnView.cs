@@ -9,7 +9,7 @@ public class TrophyBtnView : ObjectView
 {
     private ModelTrophy _metaTrophy;
 
-    public TrophyBtnView(MovieClip visual) : base((DisplayObjectContainer)visual)
+    public TrophyBtnView(MovieClip visual) : base(visual)
     {
     }
 
@@ -21,7 +21,7 @@ public class TrophyBtnView : ObjectView
     public override void Refresh()
     {
         base.Refresh();
-        if (RuntimeServices.EqualityOperator((object)this._metaTrophy, null) || RuntimeServices.EqualityOperator((object)this._metaTrophy, ModelTrophyEnum.NULL_TROPHY))
+        if (this._metaTrophy == null || this._metaTrophy == ModelTrophyEnum.NULL_TROPHY)
         {
             this.visual.visible = false;
         }

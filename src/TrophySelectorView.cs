@@ -19,13 +19,13 @@ public class TrophySelectorView : ObjectGroupView
         // The count of 24 must match both the named children and the trophy reference ids.
         for (int i = 0; i < 24; i++)
         {
-            ButtonSelect btnBj = this.GetAchVisual(i);
+            ButtonSelect achBtn = this.GetAchVisual(i);
             ModelTrophy metaTrophy = ModelTrophyEnum.GetAchByRefId(i);
-            TrophyBtnView achView = new TrophyBtnView(btnBj);
+            TrophyBtnView achView = new TrophyBtnView(achBtn);
             achView.SetMetaTrophy(metaTrophy);
-            ((DisplayObject)btnBj).addEventListener(MouseEvent.MOUSE_OVER, new MouseEventCallable(this.onRollOver));
-            ((DisplayObject)btnBj).addEventListener(MouseEvent.MOUSE_OUT, new MouseEventCallable(this.onRollOut));
-            screen.InitOkBtn(btnBj);
+            achBtn.addEventListener(MouseEvent.MOUSE_OVER, new MouseEventCallable(this.onRollOver));
+            achBtn.addEventListener(MouseEvent.MOUSE_OUT, new MouseEventCallable(this.onRollOut));
+            screen.InitOkBtn(achBtn);
             this.AddView(achView);
             this._views.push(achView);
         }
@@ -37,15 +37,10 @@ public class TrophySelectorView : ObjectGroupView
         // Views are shifted out of the array one at a time, so it is empty after destroy.
         while (this._views.length > 0)
         {
-            object o = this._views.shift();
-            if (!(o is TrophyBtnView))
-            {
-                o = RuntimeServices.Coerce(o, typeof(TrophyBtnView));
-            }
-            TrophyBtnView item = (TrophyBtnView)o;
+            TrophyBtnView item = (TrophyBtnView)this._views.shift();
             item.Destroy();
-            ((DisplayObject)item.buttonVisual).removeEventListener(MouseEvent.MOUSE_OVER, new MouseEventCallable(this.onRollOver));
-            ((DisplayObject)item.buttonVisual).removeEventListener(MouseEvent.MOUSE_OUT, new MouseEventCallable(this.onRollOut));
+            item.buttonVisual.removeEventListener(MouseEvent.MOUSE_OVER, new MouseEventCallable(this.onRollOver));
+            item.buttonVisual.removeEventListener(MouseEvent.MOUSE_OUT, new MouseEventCallable(this.onRollOut));
         }
     }
 
@@ -56,10 +51,10 @@ public class TrophySelectorView : ObjectGroupView
 
     private void onRollOver(MouseEvent e)
     {
-        TrophyBtnView v = this.GetViewFromVisual((MovieClip)(((FlashEvent)e).target as Button)) as TrophyBtnView;
+        TrophyBtnView v = this.GetViewFromVisual(e.target as Button) as TrophyBtnView;
         // Hovering a visual with no registered view keeps the previous selection but still
         // refreshes.
-        if (!RuntimeServices.EqualityOperator((object)v, null))
+        if (v != null)
         {
             this.SetMetaTrophy(v.metaTrophy);
         }
@@ -75,7 +70,7 @@ public class TrophySelectorView : ObjectGroupView
     public override void Refresh()
     {
         base.Refresh();
-        if (RuntimeServices.EqualityOperator((object)this._metaTrophySelected, null) || RuntimeServices.EqualityOperator((object)this._metaTrophySelected, ModelTrophyEnum.NULL_TROPHY))
+        if (this._metaTrophySelected == null || this._metaTrophySelected == ModelTrophyEnum.NULL_TROPHY)
         {
             this.achTitleTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_ROLL_OVER_ACH);
             // The description is cleared in both branches; only the title changes on hover.
@@ -90,7 +85,7 @@ public class TrophySelectorView : ObjectGroupView
 
     public ButtonSelect GetAchVisual(int i)
     {
-        return this.visual.getChildByName(RuntimeServices.op_Addition("ach", i)) as ButtonSelect;
+        return this.visual.getChildByName("ach" + i) as ButtonSelect;
     }
 
     public int numViews
