@@ -35,6 +35,6 @@ public class AchievementView : ObjectView
 
 	public TextField moneyTxt
 	{
-		get { return ((DisplayObjectContainer)visual).getChildByName("moneyTxt") as TextField; }
+		get { return visual.getChildByName("moneyTxt") as TextField; }
 	}
 }

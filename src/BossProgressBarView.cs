@@ -82,12 +82,12 @@ public class BossProgressBarView : ObjectView
 
 	public Dalmeno.DisplayObject bossHead
 	{
-		get { return ((DisplayObjectContainer)visual).getChildByName("bossMc") as Dalmeno.DisplayObject; }
+		get { return visual.getChildByName("bossMc") as Dalmeno.DisplayObject; }
 	}
 
 	public Dalmeno.MovieClip criticLight
 	{
-		get { return ((DisplayObjectContainer)visual).getChildByName("lightMc") as Dalmeno.MovieClip; }
+		get { return visual.getChildByName("lightMc") as Dalmeno.MovieClip; }
 	}
 
 	public object hasBoss

@@ -50,15 +50,15 @@ public class CooldownProgressBarView : ProgressBarView
 		_blinking = _flashMode;
 		if (_flashMode == true)
 		{
-			var uIEffectBlinking = UIEffectBlinking.Create(bar, 30, 16777215u);
+			var blink = UIEffectBlinking.Create(bar, 30, 16777215u);
 			var refBlink = new Callback(new BlinkCallable(this), this, (UnityScript.Lang.Array)null);
-			uIEffectBlinking.endCallback = refBlink;
+			blink.endCallback = refBlink;
 		}
 	}
 
 	public Dalmeno.MovieClip hpPanel
 	{
-		get { return ((DisplayObjectContainer)visual).getChildByName("cooldownPanel") as Dalmeno.MovieClip; }
+		get { return visual.getChildByName("cooldownPanel") as Dalmeno.MovieClip; }
 	}
 
 	public override Dalmeno.MovieClip bar
@@ -68,7 +68,7 @@ public class CooldownProgressBarView : ProgressBarView
 
 	public Dalmeno.MovieClip criticLight
 	{
-		get { return ((DisplayObjectContainer)visual).getChildByName("lightMc") as Dalmeno.MovieClip; }
+		get { return visual.getChildByName("lightMc") as Dalmeno.MovieClip; }
 	}
 
 	/// <summary>

@@ -14,7 +14,7 @@ public class GameProgressView : ObjectView
 	private Callback _onPlayCallback;
 
 	public GameProgressView(MovieClip visual, Callback onPlayCallback)
-		: base(visual as DisplayObjectContainer)
+		: base(visual)
 	{
 		playBtn.addEventListener(MouseEvent.MOUSE_DOWN, onPlay);
 		eraseBtn.addEventListener(MouseEvent.MOUSE_DOWN, onErase);

@@ -6,7 +6,7 @@ public class HpBarView : ObjectView
 	private ProgressBarView _progressBarView;
 
 	public HpBarView(MovieClip visual)
-		: base(visual as DisplayObjectContainer)
+		: base(visual)
 	{
 		// The bar is built on hpPanel, so the visual must contain hpPanel when this runs.
 		_progressBarView = new ProgressBarView(hpPanel);
@@ -18,7 +18,7 @@ public class HpBarView : ObjectView
 		_progressBarView.Refresh();
 		lightMc.gotoAndStop(3);
 		// Needs a hero in SK_Game. The fill is read from hpPrct only here, not in Update.
-		_progressBarView.SetPrct(((SK_Actor)SK_Game.getinstance().hero).hpPrct);
+		_progressBarView.SetPrct(SK_Game.getinstance().hero.hpPrct);
 	}
 
 	public override void Update()

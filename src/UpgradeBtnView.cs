@@ -22,7 +22,7 @@ public class UpgradeBtnView : ObjectView
 
     private float _wait;
 
-    public UpgradeBtnView(MovieClip visual) : base((DisplayObjectContainer)visual)
+    public UpgradeBtnView(MovieClip visual) : base(visual)
     {
         this.light.gotoAndStop(1);
         this.headLock.gotoAndStop(1);

@@ -11,7 +11,7 @@ public class UpgradeDetailsView : ObjectView
 
     private MetaUpgrade _metaUpgrade;
 
-    public UpgradeDetailsView(MovieClip visual) : base((DisplayObjectContainer)visual)
+    public UpgradeDetailsView(MovieClip visual) : base(visual)
     {
         this._noUpgradeGroupView = new NoUpgradeGroupView(this.noUpgradeGroupMc);
     }
