@@ -50,6 +50,6 @@ public class MoneyView : ObjectView
 	{
 		base.Refresh();
 		// Appending the empty string turns the gold amount into text for the field.
-		moneyTxt.text = RuntimeServices.op_Addition(SK_GameProgress.getGameProgess().metaHeroProgress.gold, string.Empty);
+		moneyTxt.text = SK_GameProgress.getGameProgess().metaHeroProgress.gold + string.Empty;
 	}
 }

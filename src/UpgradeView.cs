@@ -40,6 +40,6 @@ public class UpgradeView : ObjectView
 		// The bar is always reset to its first frame and the cost is always shown as 0.
 		upgradeBar.gotoAndStop(1);
 		// Builds "<cost label> : <formatted amount>" from the localized cost text.
-		costTxt.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_COST), " : "), Utils.PutVirgules(0));
+		costTxt.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_COST) + " : " + Utils.PutVirgules(0);
 	}
 }

@@ -22,8 +22,8 @@ public class VictoryGroupView : ObjectGroupView
 		// Five markers, found by the children named numWave0 to numWave4.
 		for (int i = 0; i < 5; i++)
 		{
-			VictoryWaveView obj = new VictoryWaveView(GetNumUpgrade(i));
-			AddView(obj);
+			VictoryWaveView marker = new VictoryWaveView(GetNumWave(i));
+			AddView(marker);
 		}
 	}
 
@@ -45,8 +45,8 @@ public class VictoryGroupView : ObjectGroupView
 		}
 	}
 
-	public MovieClip GetNumUpgrade(int i)
+	public MovieClip GetNumWave(int i)
 	{
-		return visual.getChildByName(RuntimeServices.op_Addition("numWave", i)) as MovieClip;
+		return visual.getChildByName("numWave" + i) as MovieClip;
 	}
 }
