@@ -47,6 +47,6 @@ public class ProgressBarView : ObjectView
 		base.Update();
 		// Each frame the bar closes a fraction "speed" of the remaining gap, e.g. from 0.2 toward
 		// 1.0 at 0.05 it moves to 0.24, so it eases in and never overshoots.
-		bar.scaleX = (float)((double)bar.scaleX + (_goto - (double)bar.scaleX) * (double)speed);
+		bar.scaleX = (float)(bar.scaleX + (_goto - bar.scaleX) * speed);
 	}
 }

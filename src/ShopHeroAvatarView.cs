@@ -59,7 +59,7 @@ public class ShopHeroAvatarView : AnimationView
     {
         // The expression reduces to (int)rot, so the rotation value is used directly as the torso
         // frame; fractions are truncated, e.g. 90.7 gives frame 90.
-        var frame = (int)(((double)180 * rot) / 180);
+        var frame = (int)((180 * rot) / 180);
         if ((this.torso != null))
         {
             this.torso.gotoAndStop(frame);
