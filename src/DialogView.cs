@@ -126,7 +126,7 @@ public class DialogView : ObjectView
                 // SHAKING_FOREVER shake here.
                 _perso1view.ResetMood();
                 _perso2view.ResetMood();
-                DialogPersoView p = !metaSentence.isPerso1Talking ? _perso2view : _perso1view;
+                DialogPersoView talkingPerso = !metaSentence.isPerso1Talking ? _perso2view : _perso1view;
                 if( metaSentence.mood.id == ModelDialogMoodEnum.NORMAL.id )
                 {
 
@@ -135,13 +135,13 @@ public class DialogView : ObjectView
                 {
                     if( metaSentence.mood.id == ModelDialogMoodEnum.SHAKING_BURST.id )
                     {
-                        p.Shake( 120 );
+                        talkingPerso.Shake( 120 );
                     }
                     else
                     {
                         if( metaSentence.mood.id == ModelDialogMoodEnum.SHAKING_FOREVER.id )
                         {
-                            p.Shake( 99999999 );
+                            talkingPerso.Shake( 99999999 );
                         }
                     }
                 }

@@ -56,12 +56,12 @@ public class PowerView : ObjectView
 	
 	public void InitCooldown ()
 	{
-	float f = 0;
+	float powerTime = 0;
 	
 	int i;
 	
-	// Progress levels are 1-based while the arrays are 0-based; level 0 or lower leaves f at 0, so
-	// the power never recharges.
+	// Progress levels are 1-based while the arrays are 0-based; level 0 or lower leaves powerTime at 0,
+	// so the power never recharges.
 	if (_type == HEALTH_POWERVIEW)
 	{
 		
@@ -69,7 +69,7 @@ public class PowerView : ObjectView
 		
 		if (i >=0)
 		{
-		f = RuntimeServices.UnboxSingle(MiscConstants.HP_POWER_TIME_ARRAY[i]);
+		powerTime = RuntimeServices.UnboxSingle(MiscConstants.HP_POWER_TIME_ARRAY[i]);
 		}
 		
 	}
@@ -80,7 +80,7 @@ public class PowerView : ObjectView
 		
 		if (i >=0)
 		{
-		f = RuntimeServices.UnboxSingle(MiscConstants.EMP_POWER_TIME_ARRAY[i]);
+		powerTime = RuntimeServices.UnboxSingle(MiscConstants.EMP_POWER_TIME_ARRAY[i]);
 		}
 		
 	}
@@ -91,13 +91,13 @@ public class PowerView : ObjectView
 		
 		if (i >=0)
 		{
-		f = RuntimeServices.UnboxSingle(MiscConstants.GRENADE_POWER_TIME_ARRAY[i]);
+		powerTime = RuntimeServices.UnboxSingle(MiscConstants.GRENADE_POWER_TIME_ARRAY[i]);
 		}
 		
 	}
 	
-	// Charge added per frame; for example f = 36 gives 0.01, a full recharge in 100 frames.
-	_cooldownReduce = f/100/36;
+	// Charge added per frame; for example powerTime = 36 gives 0.01, a full recharge in 100 frames.
+	_cooldownReduce = powerTime/100/36;
 	_prct = 1;
 	}
 	

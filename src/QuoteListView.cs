@@ -138,9 +138,9 @@ public class QuoteListView : ObjectGroupView
 			// Index 1 is read directly, so it needs two views; a dialog that opens with a skip mood has one.
 			if (views.length > 1)
 			{
-			QuoteView vv = (QuoteView) views[1];
+			QuoteView secondView = (QuoteView) views[1];
 			
-			vv.AnimToDestroy (new Callback(new CallableDelegate(new Action<QuoteView>(DestroyThisView)), this, null));
+			secondView.AnimToDestroy (new Callback(new CallableDelegate(new Action<QuoteView>(DestroyThisView)), this, null));
 			}
 			
 			NextQuote();
@@ -182,7 +182,7 @@ public class QuoteListView : ObjectGroupView
 		base.Update();
 	
 		
-		int yy = 0;
+		int stackY = 0;
 		bool isAllOut = false;
 		bool destroyQuote = false;
 		
@@ -190,8 +190,8 @@ public class QuoteListView : ObjectGroupView
 		for (int i = 0;i<views.length;i++)
 		{
 		v = views[i] as QuoteView;
-		v.visual.y += (yy-v.visual.y)*0.3f;
-		yy += v.myHeight;
+		v.visual.y += (stackY-v.visual.y)*0.3f;
+		stackY += v.myHeight;
 		
 		isAllOut = isAllOut || !v.isInSight;
 		
