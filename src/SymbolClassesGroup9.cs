@@ -3,8 +3,8 @@ public class FX_ROCKET_WARNING : FlashAnimation
 {
 	public FX_ROCKET_WARNING()
 	{
-		// The animation symbols that SK_AnimationFactory registers and SymbolManager_8.cs does not
-		// hold take group 9, one index each from 0, in the order the factory registers them.
+		// The animation symbols that SK_AnimationFactory registers and SymbolClassesGroups4To8.cs
+		// does not hold take group 9, one index each from 0, in the order the factory registers them.
 		this.LoadFromMeta(SymbolManager.getInstance().GetMetaDisplayObject(9, 0));
 	}
 }
