@@ -107,7 +107,7 @@ public class SK_SfxFactory : SfxFactory
 	public static int ID_SFX_TALK_5;
 	public SK_SfxFactory()
 	{
-		if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_instance, null))
+		if (_instance != null)
 		{
 			new Error("instance already created");
 		}
@@ -185,8 +185,8 @@ public class SK_SfxFactory : SfxFactory
 	{
 		// Math.random() * 3 truncates to 0, 1 or 2. The result is added to ID_SFX_THROW1, so this
 		// relies on the three throw sounds getting consecutive IDs in their constructor order.
-		int num = (int)(Math.random() * 3);
-		Jukebox.getinstance().PlaySound(ID_SFX_THROW1 + num);
+		int offset = (int)(Math.random() * 3);
+		Jukebox.getinstance().PlaySound(ID_SFX_THROW1 + offset);
 	}
 	
 	public static void PlayRandomEnemyDie()
@@ -201,23 +201,23 @@ public class SK_SfxFactory : SfxFactory
 	{
 	    // Adds 0 to 3 to ID_SFX_MALE_DIE1, so it reaches the four registrations starting at
 	    // ID_SFX_MALE_DIE1 in the constructor's order, not in the order of the names' numbers.
-	    int num = (int)(Math.random() * 4);
-        PlaySoundLimitedToOnePerFrame(ID_SFX_MALE_DIE1 + num);   
+	    int offset = (int)(Math.random() * 4);
+        PlaySoundLimitedToOnePerFrame(ID_SFX_MALE_DIE1 + offset);   
 	}
 	public static void PlayRandomEnemyScreamBigDie()
 	{
 	    // Adds 0 to 2 to ID_SFX_MALE_DIE3, so it reaches the three registrations starting at
 	    // ID_SFX_MALE_DIE3 in the constructor's order.
-	    int num = (int)(Math.random() * 3);
-        PlaySoundLimitedToOnePerFrame(ID_SFX_MALE_DIE3 + num);   
+	    int offset = (int)(Math.random() * 3);
+        PlaySoundLimitedToOnePerFrame(ID_SFX_MALE_DIE3 + offset);   
 	}
 	
 	public static void PlayRandomRocketThrow()
 	{
 		// Adds 0 or 1 to ID_SFX_ROCKET_LAUNCHER. This relies on ID_SFX_ROCKET_LAUNCHER2 being
 		// registered right after it.
-		int num = (int)(Math.random() * 2);
-		Jukebox.getinstance().PlaySound(ID_SFX_ROCKET_LAUNCHER + num);
+		int offset = (int)(Math.random() * 2);
+		Jukebox.getinstance().PlaySound(ID_SFX_ROCKET_LAUNCHER + offset);
 	}
 	/// <summary>
 	/// Returns null when the jukebox declines to play, for example when this ID has already been
@@ -229,31 +229,30 @@ public class SK_SfxFactory : SfxFactory
 		// At most one instance of this sound is added per frame, so many deaths in one frame
 		// produce a single sound.
 		ms.limitToAddPerFrame = 1;
-		Sound2D r = null;
-		r = Jukebox.getinstance().PlaySoundFromMeta(ms);
+		Sound2D sound = Jukebox.getinstance().PlaySoundFromMeta(ms);
 		// A meta that did not lead to a playing sound is destroyed here, so each refused call does
 		// not leave one behind in the MetaManager.
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(r, null))
+		if (sound == null)
 		{
 			MetaManager.getinstance().DestroyMetaData(ms);
 		}
-		return r;
+		return sound;
 	}
 	public static void FadeToMusicIngameRandom()
 	{
 		// The offset is added before the cast, so the result is always ID_MUSIC_INGAME1 plus 0, 1
 		// or 2. For example, if ID_MUSIC_INGAME1 is 10, the track is 10, 11 or 12.
-		int num = (int)(ID_MUSIC_INGAME1 + Math.random() * 3);
+		int musicId = (int)(ID_MUSIC_INGAME1 + Math.random() * 3);
 		// Rerolls until the track differs from the last one. On the first call _lastMusicPlayed is
 		// -1, so no reroll happens. The loop can only end if at least two tracks are in range, so
 		// narrowing the range to one track would hang it.
-		while (num == _lastMusicPlayed)
+		while (musicId == _lastMusicPlayed)
 		{
-			num = (int)(ID_MUSIC_INGAME1 + Math.random() * 3);
+			musicId = (int)(ID_MUSIC_INGAME1 + Math.random() * 3);
 		}
-		Jukebox.getinstance().FadeToMusic(num, 72, true);
+		Jukebox.getinstance().FadeToMusic(musicId, 72, true);
 		// Set after starting the fade, so the next call avoids this track.
-		_lastMusicPlayed = num;
+		_lastMusicPlayed = musicId;
 	}
 	/// <summary>
 	/// Returns null until the constructor has run once.
