@@ -33,10 +33,10 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
     {
         _startMatrix = Matrix4x4.identity;
         _startColor = Color.white;
-        UnityEngine.Vector4 matrixRow0 = _startMatrix.GetColumn(3);
-        matrixRow0.x = -480;
-        matrixRow0.y = 320;
-        _startMatrix.SetColumn(3, matrixRow0);
+        UnityEngine.Vector4 translation = _startMatrix.GetColumn(3);
+        translation.x = -480;
+        translation.y = 320;
+        _startMatrix.SetColumn(3, translation);
     }
 
     public virtual IEnumerator DrawCoRoute()
@@ -67,9 +67,9 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
         displayObject.transform.concatenedMatrix = _startMatrix;
 
         int curStackCounter = 0;
-        int vectorLen = 1;
-        DisplayObject vector = displayObject;
-        DisplayObject currAddr = vector;
+        int stackLength = 1;
+        DisplayObject stackTop = displayObject;
+        DisplayObject currAddr = stackTop;
         bool hasStartedTextFieldBatch = false;
         ShapeObject shapeTemp;
         DisplayObjectContainer dispObjCont;
@@ -80,9 +80,9 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
         Transform2D parentTransform;
 
         _txtFieldIndex = -1;
-        // vectorLen counts nodes still on the stack; it starts at 1 for the root and grows by one
+        // stackLength counts nodes still on the stack; it starts at 1 for the root and grows by one
         // per pushed child.
-        while (vectorLen-- > 0)
+        while (stackLength-- > 0)
         {
             if (currAddr.visible)
             {
@@ -98,8 +98,8 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
                     hasStartedTextFieldBatch = true;
                     // Marks the node now on top of the stack, which is the next one popped, as the
                     // end of the batch started here.
-                    if (!RuntimeServices.EqualityOperator(vector, null))
-                        (vector).endTextFieldBatch = true;
+                    if (stackTop != null)
+                        stackTop.endTextFieldBatch = true;
                 }
                 if (currAddr.hasMouseEvent && currAddr.mouseEnabled)
                     AddMouseCollider(currAddr, currAddr.transform.concatenedMatrix);
@@ -129,11 +129,11 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
                         DrawTextField(txtField, txtField.transform.concatenedMatrix, txtField.transform.colorTransform);
                     }
 
-                    (txtField).onEnterFrame();
+                    txtField.onEnterFrame();
                 }
                 else
                 {
-                    (currAddr).onEnterFrame();
+                    currAddr.onEnterFrame();
                     // Anything that is not a bitmap, shape or text field is treated as a
                     // container; a non-container here would make dispObjCont null.
                     dispObjCont = currAddr as DisplayObjectContainer;
@@ -144,9 +144,9 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
 
                     while (curStackCounter > 0)	//push all children into the stack
                     {
-                        vectorLen++;
-                        child.tempNext = vector;
-                        vector = child;
+                        stackLength++;
+                        child.tempNext = stackTop;
+                        stackTop = child;
 
                         childTransform = child.transform;
 
@@ -157,16 +157,6 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
                         {
                             if (childTransform._isDirty)
                                 childTransform.CalcMatrix();
-                            var matrixTemp = childTransform._matrix;
-
-                            var matrixTemp2 = childTransform.concatenedMatrix;
-                            var matrixTemp3 = parentTransform.concatenedMatrix;
-
-                            if (matrixTemp.m00 == 1 && matrixTemp.m01 == 0
-                                                    && (matrixTemp.m10 == 0 && matrixTemp.m11 == 1))
-                            {
-
-                            }
 
                             // Parent times local, so the child's local transform is applied first,
                             // then the parent's.
@@ -189,8 +179,8 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
 
             // Pops the stack: the next node comes off the top and its link is cleared so no stale
             // chain is left for the next frame.
-            currAddr = vector;
-            vector = currAddr.tempNext;
+            currAddr = stackTop;
+            stackTop = currAddr.tempNext;
             currAddr.tempNext = null;
         }
 
