@@ -200,7 +200,6 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
         TextField txtField = null;
         string fontName = null;
         bool canStartToDraw;
-        canStartToDraw = new bool();
         int i = 0;
         // j counts fields left to draw; each drawn field nulls its slot and decrements it, so the
         // loop ends once every slot is empty.
@@ -211,14 +210,14 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
             for (; i <= _txtFieldIndex; i++)
             {
                 txtField = _txtField[i];
-                if (!RuntimeServices.EqualityOperator(txtField, null))
+                if (txtField != null)
                 {
                     if (!canStartToDraw)
                     {
-                        fontName = (txtField).fontNameUsed;
+                        fontName = txtField.fontNameUsed;
                         canStartToDraw = true;
                     }
-                    if ((txtField).fontNameUsed == fontName)
+                    if (txtField.fontNameUsed == fontName)
                     {
                         DrawTextField(txtField, txtField.transform.concatenedMatrix, txtField.transform.colorTransform);
                         _txtField[i] = null;
@@ -593,37 +592,35 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
 
     public virtual void CalculateMatrixFromChildToStage(DisplayObject s)
     {
-        Transform2D sT;
-        Transform2D parentT;
+        Transform2D currT;
+        Transform2D childT;
         DisplayObject curr = s;
-        DisplayObject parent = null;
+        DisplayObject child = null;
 
         // Builds the path root first by unshifting while walking up the parent chain.
-        var expListTemp = new UnityScript.Lang.Array();
+        var path = new UnityScript.Lang.Array();
 
-        for (; !RuntimeServices.EqualityOperator(curr, null); curr = curr.parent)
-            expListTemp.Unshift(curr, new object[] { });
+        for (; curr != null; curr = curr.parent)
+            path.Unshift(curr);
 
         var c = 0;
-        for (int length = expListTemp.length - 1; c < length; c++)
+        for (int length = path.length - 1; c < length; c++)
         {
-            object obj = (expListTemp[c]);
-            curr = (DisplayObject)(((obj is DisplayObject) ? obj : RuntimeServices.Coerce(obj, typeof(DisplayObject))));
+            curr = (DisplayObject)path[c];
 
-            object obj2 = (expListTemp[c + 1]);
-            parent = (DisplayObject)(((obj2 is DisplayObject) ? obj2 : RuntimeServices.Coerce(obj2, typeof(DisplayObject))));
+            child = (DisplayObject)path[c + 1];
 
-            parentT = parent.transform;
-            sT = curr.transform;
+            childT = child.transform;
+            currT = curr.transform;
 
-            if (parentT._isDirty) parentT.CalcMatrix();
-            if (sT._isDirty) sT.CalcMatrix();
+            if (childT._isDirty) childT.CalcMatrix();
+            if (currT._isDirty) currT.CalcMatrix();
 
             // Multiplies down the path from root to s, leaving s with a stage-space concatenated
             // matrix and colour.
-            parentT.concatenedMatrix = sT.concatenedMatrix * parentT._matrix;
+            childT.concatenedMatrix = currT.concatenedMatrix * childT._matrix;
 
-            parentT.colorTransform.Concat(sT.colorTransform);
+            childT.colorTransform.Concat(currT.colorTransform);
 
 
         }
@@ -651,7 +648,7 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
             for (; i < _allShapes.length; i++)
             {
                 sAtual = _allShapes.vectorArray[i];
-                (sAtual).metaGo.go.layer = 0;
+                sAtual.metaGo.go.layer = 0;
             }
             _allShapes.Clear();
         }
