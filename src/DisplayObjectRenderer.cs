@@ -279,12 +279,9 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
 
         #region tempTransformable stuff
 
-        var aux1 = s.go.transform.position;
-        int depth = _depth;
-        float aux2;
-        aux1.z = aux2 = depth;
-        Vector3 aux3;
-        s.go.transform.position = aux3 = aux1;
+        var position = s.go.transform.position;
+        position.z = _depth;
+        s.go.transform.position = position;
 
         #endregion
 
@@ -423,37 +420,28 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
         }
 
         //set the pivot correct if diffents sizes
-        var aux1 = metaExternalAcess.transform.position;
+        var position = metaExternalAcess.transform.position;
         if (txt.transform.mustUpdateConcatened)
         {
             // 240 and -160 shift from the stage origin to the text object's space.
-            aux1.x = 240 + matrix.m03 + txt.xOffset;
-            aux1.y = -160 + matrix.m13 - txt.yOffset;
+            position.x = 240 + matrix.m03 + txt.xOffset;
+            position.y = -160 + matrix.m13 - txt.yOffset;
             // Flash turns clockwise on a y-down screen, Unity's z anticlockwise: 90 becomes -90 degrees.
             float rot = -txt.transform.concatenedRot;
-            Quaternion aux22 = Quaternion.Euler(0, 0, rot);
-            Quaternion aux24;
-            metaExternalAcess.transform.localRotation = aux24 = aux22;
+            metaExternalAcess.transform.localRotation = Quaternion.Euler(0, 0, rot);
             float scaleX = txt.transform.scaleXFromMatrix;
 
-            Vector3 aux28 = metaExternalAcess.transform.localScale;
-            float aux29;
-            aux28.x = aux29 = scaleX;
-            Vector3 aux30;
-            metaExternalAcess.transform.localScale = aux30 = aux28;
+            Vector3 localScale = metaExternalAcess.transform.localScale;
+            localScale.x = scaleX;
+            metaExternalAcess.transform.localScale = localScale;
             float scaleY = txt.transform.scaleYFromMatrix;
 
-            Vector3 aux35 = metaExternalAcess.transform.localScale;
-            float aux36;
-            aux35.y = aux36 = scaleY;
-            Vector3 aux37;
-            metaExternalAcess.transform.localScale = aux37 = aux35;
+            localScale = metaExternalAcess.transform.localScale;
+            localScale.y = scaleY;
+            metaExternalAcess.transform.localScale = localScale;
         }
-        float depth = _depth;
-        float aux38;
-        aux1.z = aux38 = depth;
-        Vector3 aux39;
-        metaExternalAcess.transform.position = aux39 = aux1;
+        position.z = _depth;
+        metaExternalAcess.transform.position = position;
 
         if (VersionInfo.resolutionResizeTexture == 0.5f)
         { }
@@ -472,12 +460,9 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
         Color colorTotal = color.concatColor;
 
         #region tempTransformable stuff
-        var aux1 = metaExternal.transform.position;
-        int depth = _depth;
-        float aux2;
-        aux1.z = aux2 = depth;
-        Vector3 aux3;
-        metaExternal.transform.position = aux3 = aux1;
+        var position = metaExternal.transform.position;
+        position.z = _depth;
+        metaExternal.transform.position = position;
         #endregion
 
         //change GO layer
