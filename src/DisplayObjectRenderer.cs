@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 [System.Serializable]
@@ -442,9 +441,6 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
         }
         position.z = _depth;
         metaExternalAcess.transform.position = position;
-
-        if (VersionInfo.resolutionResizeTexture == 0.5f)
-        { }
     }
 
     public virtual void DrawShape(ShapeObject s, Matrix4x4 matrix, ColorTransform color)
