@@ -235,7 +235,7 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void AddMouseCollider(DisplayObject d, Matrix4x4 matrix)
     {
-        ColliderListener collliderListenerTemp = ColliderListener.GetColliderListener(d);
+        ColliderListener colliderListener = ColliderListener.GetColliderListener(d);
         float colliderX = -d.regX + d.hitArea.x;
         float colliderY = d.regY - d.hitArea.y;
         // Depth 0 becomes z 0, each draw step lowers _depth, so later colliders sit closer to the
@@ -256,16 +256,16 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
         int mouseCollideWidth = (int)(_tempVecSE.x - _tempVecNW.x);
         int mouseCollideHeight = (int)(_tempVecNW.y - _tempVecSE.y);
 
-        var sizeTemp2 = collliderListenerTemp.boxCollider.size;
+        var sizeTemp2 = colliderListener.boxCollider.size;
         sizeTemp2.x = mouseCollideWidth;
         sizeTemp2.y = mouseCollideHeight;
-        collliderListenerTemp.boxCollider.size = sizeTemp2;
+        colliderListener.boxCollider.size = sizeTemp2;
 
-        var collisionCenterTemp = collliderListenerTemp.boxCollider.center;
+        var collisionCenterTemp = colliderListener.boxCollider.center;
         collisionCenterTemp.x = _tempVecSE.x - mouseCollideWidth * 0.5f;
         collisionCenterTemp.y = _tempVecNW.y + mouseCollideHeight * 0.5f;
         collisionCenterTemp.z = colliderZ;
-        collliderListenerTemp.boxCollider.center = collisionCenterTemp;
+        colliderListener.boxCollider.center = collisionCenterTemp;
     }
 
     public virtual void DrawBitmap(Bitmap s, Matrix4x4 matrix, ColorTransform color)
