@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 [System.Serializable]
@@ -33,10 +32,10 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
     {
         _startMatrix = Matrix4x4.identity;
         _startColor = Color.white;
-        UnityEngine.Vector4 matrixRow0 = _startMatrix.GetColumn(3);
-        matrixRow0.x = -480;
-        matrixRow0.y = 320;
-        _startMatrix.SetColumn(3, matrixRow0);
+        UnityEngine.Vector4 translation = _startMatrix.GetColumn(3);
+        translation.x = -480;
+        translation.y = 320;
+        _startMatrix.SetColumn(3, translation);
     }
 
     public virtual IEnumerator DrawCoRoute()
@@ -67,9 +66,9 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
         displayObject.transform.concatenedMatrix = _startMatrix;
 
         int curStackCounter = 0;
-        int vectorLen = 1;
-        DisplayObject vector = displayObject;
-        DisplayObject currAddr = vector;
+        int stackLength = 1;
+        DisplayObject stackTop = displayObject;
+        DisplayObject currAddr = stackTop;
         bool hasStartedTextFieldBatch = false;
         ShapeObject shapeTemp;
         DisplayObjectContainer dispObjCont;
@@ -80,9 +79,9 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
         Transform2D parentTransform;
 
         _txtFieldIndex = -1;
-        // vectorLen counts nodes still on the stack; it starts at 1 for the root and grows by one
+        // stackLength counts nodes still on the stack; it starts at 1 for the root and grows by one
         // per pushed child.
-        while (vectorLen-- > 0)
+        while (stackLength-- > 0)
         {
             if (currAddr.visible)
             {
@@ -98,8 +97,8 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
                     hasStartedTextFieldBatch = true;
                     // Marks the node now on top of the stack, which is the next one popped, as the
                     // end of the batch started here.
-                    if (!RuntimeServices.EqualityOperator(vector, null))
-                        (vector).endTextFieldBatch = true;
+                    if (stackTop != null)
+                        stackTop.endTextFieldBatch = true;
                 }
                 if (currAddr.hasMouseEvent && currAddr.mouseEnabled)
                     AddMouseCollider(currAddr, currAddr.transform.concatenedMatrix);
@@ -129,11 +128,11 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
                         DrawTextField(txtField, txtField.transform.concatenedMatrix, txtField.transform.colorTransform);
                     }
 
-                    (txtField).onEnterFrame();
+                    txtField.onEnterFrame();
                 }
                 else
                 {
-                    (currAddr).onEnterFrame();
+                    currAddr.onEnterFrame();
                     // Anything that is not a bitmap, shape or text field is treated as a
                     // container; a non-container here would make dispObjCont null.
                     dispObjCont = currAddr as DisplayObjectContainer;
@@ -144,9 +143,9 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
 
                     while (curStackCounter > 0)	//push all children into the stack
                     {
-                        vectorLen++;
-                        child.tempNext = vector;
-                        vector = child;
+                        stackLength++;
+                        child.tempNext = stackTop;
+                        stackTop = child;
 
                         childTransform = child.transform;
 
@@ -157,16 +156,6 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
                         {
                             if (childTransform._isDirty)
                                 childTransform.CalcMatrix();
-                            var matrixTemp = childTransform._matrix;
-
-                            var matrixTemp2 = childTransform.concatenedMatrix;
-                            var matrixTemp3 = parentTransform.concatenedMatrix;
-
-                            if (matrixTemp.m00 == 1 && matrixTemp.m01 == 0
-                                                    && (matrixTemp.m10 == 0 && matrixTemp.m11 == 1))
-                            {
-
-                            }
 
                             // Parent times local, so the child's local transform is applied first,
                             // then the parent's.
@@ -189,8 +178,8 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
 
             // Pops the stack: the next node comes off the top and its link is cleared so no stale
             // chain is left for the next frame.
-            currAddr = vector;
-            vector = currAddr.tempNext;
+            currAddr = stackTop;
+            stackTop = currAddr.tempNext;
             currAddr.tempNext = null;
         }
 
@@ -210,7 +199,6 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
         TextField txtField = null;
         string fontName = null;
         bool canStartToDraw;
-        canStartToDraw = new bool();
         int i = 0;
         // j counts fields left to draw; each drawn field nulls its slot and decrements it, so the
         // loop ends once every slot is empty.
@@ -221,14 +209,14 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
             for (; i <= _txtFieldIndex; i++)
             {
                 txtField = _txtField[i];
-                if (!RuntimeServices.EqualityOperator(txtField, null))
+                if (txtField != null)
                 {
                     if (!canStartToDraw)
                     {
-                        fontName = (txtField).fontNameUsed;
+                        fontName = txtField.fontNameUsed;
                         canStartToDraw = true;
                     }
-                    if ((txtField).fontNameUsed == fontName)
+                    if (txtField.fontNameUsed == fontName)
                     {
                         DrawTextField(txtField, txtField.transform.concatenedMatrix, txtField.transform.colorTransform);
                         _txtField[i] = null;
@@ -247,7 +235,7 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void AddMouseCollider(DisplayObject d, Matrix4x4 matrix)
     {
-        ColliderListener collliderListenerTemp = ColliderListener.GetColliderListener(d);
+        ColliderListener colliderListener = ColliderListener.GetColliderListener(d);
         float colliderX = -d.regX + d.hitArea.x;
         float colliderY = d.regY - d.hitArea.y;
         // Depth 0 becomes z 0, each draw step lowers _depth, so later colliders sit closer to the
@@ -268,16 +256,16 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
         int mouseCollideWidth = (int)(_tempVecSE.x - _tempVecNW.x);
         int mouseCollideHeight = (int)(_tempVecNW.y - _tempVecSE.y);
 
-        var sizeTemp2 = collliderListenerTemp.boxCollider.size;
+        var sizeTemp2 = colliderListener.boxCollider.size;
         sizeTemp2.x = mouseCollideWidth;
         sizeTemp2.y = mouseCollideHeight;
-        collliderListenerTemp.boxCollider.size = sizeTemp2;
+        colliderListener.boxCollider.size = sizeTemp2;
 
-        var collisionCenterTemp = collliderListenerTemp.boxCollider.center;
+        var collisionCenterTemp = colliderListener.boxCollider.center;
         collisionCenterTemp.x = _tempVecSE.x - mouseCollideWidth * 0.5f;
         collisionCenterTemp.y = _tempVecNW.y + mouseCollideHeight * 0.5f;
         collisionCenterTemp.z = colliderZ;
-        collliderListenerTemp.boxCollider.center = collisionCenterTemp;
+        colliderListener.boxCollider.center = collisionCenterTemp;
     }
 
     public virtual void DrawBitmap(Bitmap s, Matrix4x4 matrix, ColorTransform color)
@@ -290,12 +278,9 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
 
         #region tempTransformable stuff
 
-        var aux1 = s.go.transform.position;
-        int depth = _depth;
-        float aux2;
-        aux1.z = aux2 = depth;
-        Vector3 aux3;
-        s.go.transform.position = aux3 = aux1;
+        var position = s.go.transform.position;
+        position.z = _depth;
+        s.go.transform.position = position;
 
         #endregion
 
@@ -434,40 +419,28 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
         }
 
         //set the pivot correct if diffents sizes
-        var aux1 = metaExternalAcess.transform.position;
+        var position = metaExternalAcess.transform.position;
         if (txt.transform.mustUpdateConcatened)
         {
             // 240 and -160 shift from the stage origin to the text object's space.
-            aux1.x = 240 + matrix.m03 + txt.xOffset;
-            aux1.y = -160 + matrix.m13 - txt.yOffset;
+            position.x = 240 + matrix.m03 + txt.xOffset;
+            position.y = -160 + matrix.m13 - txt.yOffset;
             // Flash turns clockwise on a y-down screen, Unity's z anticlockwise: 90 becomes -90 degrees.
             float rot = -txt.transform.concatenedRot;
-            Quaternion aux22 = Quaternion.Euler(0, 0, rot);
-            Quaternion aux24;
-            metaExternalAcess.transform.localRotation = aux24 = aux22;
+            metaExternalAcess.transform.localRotation = Quaternion.Euler(0, 0, rot);
             float scaleX = txt.transform.scaleXFromMatrix;
 
-            Vector3 aux28 = metaExternalAcess.transform.localScale;
-            float aux29;
-            aux28.x = aux29 = scaleX;
-            Vector3 aux30;
-            metaExternalAcess.transform.localScale = aux30 = aux28;
+            Vector3 localScale = metaExternalAcess.transform.localScale;
+            localScale.x = scaleX;
+            metaExternalAcess.transform.localScale = localScale;
             float scaleY = txt.transform.scaleYFromMatrix;
 
-            Vector3 aux35 = metaExternalAcess.transform.localScale;
-            float aux36;
-            aux35.y = aux36 = scaleY;
-            Vector3 aux37;
-            metaExternalAcess.transform.localScale = aux37 = aux35;
+            localScale = metaExternalAcess.transform.localScale;
+            localScale.y = scaleY;
+            metaExternalAcess.transform.localScale = localScale;
         }
-        float depth = _depth;
-        float aux38;
-        aux1.z = aux38 = depth;
-        Vector3 aux39;
-        metaExternalAcess.transform.position = aux39 = aux1;
-
-        if (VersionInfo.resolutionResizeTexture == 0.5f)
-        { }
+        position.z = _depth;
+        metaExternalAcess.transform.position = position;
     }
 
     public virtual void DrawShape(ShapeObject s, Matrix4x4 matrix, ColorTransform color)
@@ -483,12 +456,9 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
         Color colorTotal = color.concatColor;
 
         #region tempTransformable stuff
-        var aux1 = metaExternal.transform.position;
-        int depth = _depth;
-        float aux2;
-        aux1.z = aux2 = depth;
-        Vector3 aux3;
-        metaExternal.transform.position = aux3 = aux1;
+        var position = metaExternal.transform.position;
+        position.z = _depth;
+        metaExternal.transform.position = position;
         #endregion
 
         //change GO layer
@@ -603,37 +573,35 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
 
     public virtual void CalculateMatrixFromChildToStage(DisplayObject s)
     {
-        Transform2D sT;
-        Transform2D parentT;
+        Transform2D currT;
+        Transform2D childT;
         DisplayObject curr = s;
-        DisplayObject parent = null;
+        DisplayObject child = null;
 
         // Builds the path root first by unshifting while walking up the parent chain.
-        var expListTemp = new UnityScript.Lang.Array();
+        var path = new UnityScript.Lang.Array();
 
-        for (; !RuntimeServices.EqualityOperator(curr, null); curr = curr.parent)
-            expListTemp.Unshift(curr, new object[] { });
+        for (; curr != null; curr = curr.parent)
+            path.Unshift(curr);
 
         var c = 0;
-        for (int length = expListTemp.length - 1; c < length; c++)
+        for (int length = path.length - 1; c < length; c++)
         {
-            object obj = (expListTemp[c]);
-            curr = (DisplayObject)(((obj is DisplayObject) ? obj : RuntimeServices.Coerce(obj, typeof(DisplayObject))));
+            curr = (DisplayObject)path[c];
 
-            object obj2 = (expListTemp[c + 1]);
-            parent = (DisplayObject)(((obj2 is DisplayObject) ? obj2 : RuntimeServices.Coerce(obj2, typeof(DisplayObject))));
+            child = (DisplayObject)path[c + 1];
 
-            parentT = parent.transform;
-            sT = curr.transform;
+            childT = child.transform;
+            currT = curr.transform;
 
-            if (parentT._isDirty) parentT.CalcMatrix();
-            if (sT._isDirty) sT.CalcMatrix();
+            if (childT._isDirty) childT.CalcMatrix();
+            if (currT._isDirty) currT.CalcMatrix();
 
             // Multiplies down the path from root to s, leaving s with a stage-space concatenated
             // matrix and colour.
-            parentT.concatenedMatrix = sT.concatenedMatrix * parentT._matrix;
+            childT.concatenedMatrix = currT.concatenedMatrix * childT._matrix;
 
-            parentT.colorTransform.Concat(sT.colorTransform);
+            childT.colorTransform.Concat(currT.colorTransform);
 
 
         }
@@ -661,7 +629,7 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
             for (; i < _allShapes.length; i++)
             {
                 sAtual = _allShapes.vectorArray[i];
-                (sAtual).metaGo.go.layer = 0;
+                sAtual.metaGo.go.layer = 0;
             }
             _allShapes.Clear();
         }
