@@ -69,7 +69,7 @@ public class WaveManager
 		_wave = lvlDifficulty;
 		// Gap between spawns shrinks as waves rise but never drops below 1. For example, wave 10
 		// gives a gap of 70 and wave 79 or later gives 1.
-		int num = (int)Math.max(1f, 80 - _wave);
+		int gap = (int)Math.max(1f, 80 - _wave);
 		_numEnemyCreatorsMax = GetNbEnemy(_wave);
 		_hasBoss = _wave % 5 == 0;
 		_bossDieAnimFinished = !_hasBoss;
@@ -80,37 +80,36 @@ public class WaveManager
 		}
 		// The first single spawn is at 40, and every later offset is measured from this running
 		// total.
-		int num2 = 40;
-		bool flag = false;
-		bool flag2 = IsNeedToCreateCrateThisWave();
+		int time = 40;
+		bool grenadeTutoQueued = false;
+		bool needCrate = IsNeedToCreateCrateThisWave();
 		for (int i = 0; i < _numEnemyCreatorsMax; i++)
 		{
-			EnemyCreator enemyCreator = null;
-			enemyCreator = _waveCreator.CreateRandomSingleEnemy(num2);
-			num2 += num;
+			_waveCreator.CreateRandomSingleEnemy(time);
+			time += gap;
 			// After every third single spawn (indexes 3, 6, 9 and so on) a burst is inserted,
 			// followed by a pause three gaps long.
 			if (i % 3 == 0 && i != 0)
 			{
-				_waveCreator.CreateMediumBurst(num2);
+				_waveCreator.CreateMediumBurst(time);
 				// The grenade hint only appears in wave 1, and only once, after the first burst.
-				if (_wave == 1 && !flag)
+				if (_wave == 1 && !grenadeTutoQueued)
 				{
-					flag = true;
-					_waveCreator.CreateCallback(num2 + 120, new Callback(onGrenadeTuto));
+					grenadeTutoQueued = true;
+					_waveCreator.CreateCallback(time + 120, new Callback(onGrenadeTuto));
 				}
 				// The crate can only come with a burst at an index that is a multiple of 6, and it
 				// comes at most once. A wave needing a crate but shorter than seven spawns gets
 				// none.
-				if (flag2 && i % 6 == 0)
+				if (needCrate && i % 6 == 0)
 				{
-					_waveCreator.CreateCallback(num2 + 120, new Callback(onCreateCrate));
-					flag2 = false;
+					_waveCreator.CreateCallback(time + 120, new Callback(onCreateCrate));
+					needCrate = false;
 				}
-				num2 += num * 3;
+				time += gap * 3;
 			}
 		}
-		AddDialog(num2);
+		AddDialog(time);
 		// Recounted from the list after everything is queued, so the completion percentage matches
 		// what was actually scheduled rather than the spawn count.
 		_numEnemyCreatorsMax = _enemyCreators.length;
@@ -252,9 +251,9 @@ public class WaveManager
 	private void onCreateCrate()
 	{
 		// Crate position is random, with x in [300, 650) and y in [200, 350).
-		int num = (int)(Math.random() * 350.0 + 300.0);
-		int num2 = (int)(Math.random() * 150.0 + 200.0);
-		((SK_EnemyManager)SK_Game.getinstance().enemyManager).CreateCrate(num, num2);
+		int x = (int)(Math.random() * 350.0 + 300.0);
+		int y = (int)(Math.random() * 150.0 + 200.0);
+		((SK_EnemyManager)SK_Game.getinstance().enemyManager).CreateCrate(x, y);
 	}
 
 	private void onGrenadeTuto()
@@ -282,12 +281,7 @@ public class WaveManager
 	{
 		for (int i = 0; i < _enemyCreators.length; i++)
 		{
-			object obj = _enemyCreators[i];
-			if (!(obj is EnemyCreator))
-			{
-				obj = RuntimeServices.Coerce(obj, typeof(EnemyCreator));
-			}
-			EnemyCreator enemyCreator = (EnemyCreator)obj;
+			EnemyCreator enemyCreator = (EnemyCreator)_enemyCreators[i];
 			if (!enemyCreator.hasStartedWave)
 			{
 				_enemyCreators.splice(i, 1, new object[0]);
@@ -319,12 +313,7 @@ public class WaveManager
 	{
 		while (_enemyCreators.length > 0)
 		{
-			object obj = _enemyCreators.shift();
-			if (!(obj is EnemyCreator))
-			{
-				obj = RuntimeServices.Coerce(obj, typeof(EnemyCreator));
-			}
-			EnemyCreator enemyCreator = (EnemyCreator)obj;
+			EnemyCreator enemyCreator = (EnemyCreator)_enemyCreators.shift();
 			if (enemyCreator.hasStartedWave)
 			{
 				enemyCreator.onDestroy();
@@ -372,12 +361,7 @@ public class WaveManager
 	{
 		for (int i = 0; i < _enemyCreators.length; i++)
 		{
-			object obj = _enemyCreators[i];
-			if (!(obj is EnemyCreator))
-			{
-				obj = RuntimeServices.Coerce(obj, typeof(EnemyCreator));
-			}
-			EnemyCreator enemyCreator = (EnemyCreator)obj;
+			EnemyCreator enemyCreator = (EnemyCreator)_enemyCreators[i];
 			enemyCreator.Update();
 			if (enemyCreator.hasFinishedWave)
 			{
@@ -402,22 +386,22 @@ public class WaveManager
 		}
 		if (isBurst)
 		{
-			Array array = KeepOnlyEnemyFromGroup(randomFromLvl, ModelEnemyGroupEnum.GROUP_BURST);
-			if (array.length <= 0)
+			Array burstEnemies = KeepOnlyEnemyFromGroup(randomFromLvl, ModelEnemyGroupEnum.GROUP_BURST);
+			if (burstEnemies.length <= 0)
 			{
 				return null;
 			}
-			randomFromLvl = array;
+			randomFromLvl = burstEnemies;
 		}
-		bool flag = true;
+		bool invalid = true;
 		// Up to 10 random draws to find a model under its on-screen cap. After 10 failures, the
 		// last draw is returned anyway.
-		for (int num = 10; flag && num > 0; num--)
+		for (int triesLeft = 10; invalid && triesLeft > 0; triesLeft--)
 		{
 			result = PickRandom(randomFromLvl);
-			flag = IsNotValidChoiceOfEnemy(result);
+			invalid = IsNotValidChoiceOfEnemy(result);
 		}
-		return (!RuntimeServices.EqualityOperator(result, null)) ? result : null;
+		return result;
 	}
 
 	/// <summary>
@@ -467,40 +451,36 @@ public class WaveManager
 		if (bossModel.isNull)
 		{
 			_bossDieAnimFinished = true;
-			QuestionBoxScreen questionBoxScreen = null;
-			questionBoxScreen = SK_ScreenManager.ShowMsgBox(SK_TextFactory.ID_BOSS_ARRIVAL, new Callback(onBossOK), null, QuestionBoxScreen.TYPE_OK);
+			QuestionBoxScreen questionBoxScreen = SK_ScreenManager.ShowMsgBox(SK_TextFactory.ID_BOSS_ARRIVAL, new Callback(onBossOK), null, QuestionBoxScreen.TYPE_OK);
 			questionBoxScreen.SetSize(24);
 			questionBoxScreen.SetText2(TextFactory.getinstance().GetMsg(SK_TextFactory.ID_HUGE_WAVE));
 			questionBoxScreen.SetSize2(72);
-			DisplayObject displayObject = questionBoxScreen.descTxt2;
-			displayObject.y -= 20;
-			DisplayObject displayObject2 = questionBoxScreen.descTxt3;
-			displayObject2.y -= 20;
+			questionBoxScreen.descTxt2.y -= 20;
+			questionBoxScreen.descTxt3.y -= 20;
 			// The huge wave opens with a wall of burst enemies, then 75% of the normal count is
 			// spawned at half the usual spacing.
 			_waveCreator.CreateWallEnemy(0, PickEnemyAtRandom(isBurst: true), 150, 5, 60);
-			int num = 80;
-			int num2 = (int)(GetNbEnemy(_wave) * 0.75f);
-			for (int i = 0; i < num2; i++)
+			int time = 80;
+			int nbEnemy = (int)(GetNbEnemy(_wave) * 0.75f);
+			for (int i = 0; i < nbEnemy; i++)
 			{
-				EnemyCreator enemyCreator = null;
-				int num3 = (int)((float)(80 - _wave) * 0.5f);
-				enemyCreator = _waveCreator.CreateRandomSingleEnemy(num);
-				num += num3;
+				int gap = (int)((float)(80 - _wave) * 0.5f);
+				_waveCreator.CreateRandomSingleEnemy(time);
+				time += gap;
 				if (i % 3 == 0 && i != 0)
 				{
-					_waveCreator.CreateMediumBurst(num);
-					num += num3 * 3;
+					_waveCreator.CreateMediumBurst(time);
+					time += gap * 3;
 				}
 			}
 			Jukebox.getinstance().FadeToMusic(SK_SfxFactory.ID_MUSIC_BOSS, 10);
 			return;
 		}
-		int num4 = (int)SK_Game.getinstance().camera.GetBounds().right;
+		int x = (int)SK_Game.getinstance().camera.GetBounds().right;
 		// The boss enters at the right camera edge, at a random height 120 to 360 below the top
 		// border.
-		int num5 = (int)(Math.random() * 240.0 + SK_Game.getinstance().camera.GetYUpBorder(SK_Game.getinstance().actionLayer) + 120.0);
-		_boss = EnemyCreator.CreateEnemyFromModel(bossModel, num4, num5) as Enemy;
+		int y = (int)(Math.random() * 240.0 + SK_Game.getinstance().camera.GetYUpBorder(SK_Game.getinstance().actionLayer) + 120.0);
+		_boss = EnemyCreator.CreateEnemyFromModel(bossModel, x, y) as Enemy;
 		_boss.SetBoss();
 		_isInBossBattle = true;
 		BossDialog(bossModel);
@@ -549,9 +529,8 @@ public class WaveManager
 
 	private void CreateBossMsg(int bossId)
 	{
-		QuestionBoxScreen questionBoxScreen = null;
 		string msg = TextFactory.getinstance().GetMsg(bossId);
-		questionBoxScreen = SK_ScreenManager.ShowMsgBox(SK_TextFactory.ID_BOSS_ARRIVAL, new Callback(onBossOK), null, QuestionBoxScreen.TYPE_OK);
+		QuestionBoxScreen questionBoxScreen = SK_ScreenManager.ShowMsgBox(SK_TextFactory.ID_BOSS_ARRIVAL, new Callback(onBossOK), null, QuestionBoxScreen.TYPE_OK);
 		questionBoxScreen.SetSize(24);
 		questionBoxScreen.SetText2(msg);
 		questionBoxScreen.SetSize2(72);
@@ -616,17 +595,16 @@ public class WaveManager
 
 	private bool IsValidChoiceOfEnemy(ModelEnemy result)
 	{
-		SK_EnemyManager sK_EnemyManager = (SK_EnemyManager)SK_Game.getinstance().enemyManager;
-		int numEnemyActiveByModel = sK_EnemyManager.GetNumEnemyActiveByModel(result);
+		SK_EnemyManager enemyManager = (SK_EnemyManager)SK_Game.getinstance().enemyManager;
+		int numEnemyActiveByModel = enemyManager.GetNumEnemyActiveByModel(result);
 		// Valid while fewer of this model are on screen than its maxOnScreen.
-		int num = ((numEnemyActiveByModel < result.maxOnScreen) ? 1 : 0);
-		return (num != 0) ? true : false;
+		return numEnemyActiveByModel < result.maxOnScreen;
 	}
 
 	private ModelEnemy PickRandom(Array array)
 	{
-		int num = (int)(Math.random() * (double)array.length);
-		return array[num] as ModelEnemy;
+		int index = (int)(Math.random() * (double)array.length);
+		return array[index] as ModelEnemy;
 	}
 
 	public static int GetNbEnemy(int lvl)
@@ -665,16 +643,16 @@ public class WaveManager
 		if (_wave == 30 && !_massiveBossWave30)
 		{
 			int right = (int)SK_Game.getinstance().camera.GetBounds().right;
-			int num = (int)(Math.random() * 240.0 + SK_Game.getinstance().camera.GetYUpBorder(SK_Game.getinstance().actionLayer) + 120.0);
-			_boss = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.BOSS_HAMMER, right, num) as Enemy;
+			int y = (int)(Math.random() * 240.0 + SK_Game.getinstance().camera.GetYUpBorder(SK_Game.getinstance().actionLayer) + 120.0);
+			_boss = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.BOSS_HAMMER, right, y) as Enemy;
 			_boss.destination.y = Hero.GetSpotY(0);
 			_boss.SetBoss();
 			// _boss is reassigned for each boss, so afterwards it only refers to the shooter boss.
 			// Each boss goes to its own hero lane, 0 to 2.
-			_boss = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.BOSS_SHIELD, right, num) as Enemy;
+			_boss = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.BOSS_SHIELD, right, y) as Enemy;
 			_boss.destination.y = Hero.GetSpotY(1);
 			_boss.SetBoss();
-			_boss = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.BOSS_SHOOTER, right, num) as Enemy;
+			_boss = EnemyCreator.CreateEnemyFromModel(ModelEnemyEnum.BOSS_SHOOTER, right, y) as Enemy;
 			_boss.destination.y = Hero.GetSpotY(2);
 			_boss.SetBoss();
 			_isInBossBattle = true;
