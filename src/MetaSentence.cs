@@ -31,15 +31,13 @@ public class MetaSentence
 		_textId = textId;
 		_perso1 = perso1;
 		_perso2 = perso2;
-		MetaSentence metaSentence = this;
 		// The speaker counts as perso1 when it is perso1 or a null placeholder. Any other speaker
 		// means perso2 is talking.
-		var flag = RuntimeServices.EqualityOperator(persoTalking, perso1);
-		if(!flag)
+		_perso1Talking = persoTalking == perso1;
+		if(!_perso1Talking)
 		{
-			flag = persoTalking.isNull;
+			_perso1Talking = persoTalking.isNull;
 		}
-		metaSentence._perso1Talking = flag;
 		_mood = mood;
 		_align = align;
 		// CUT and VIRUSED lines hold for 15. Other lines hold 3 per character, with a floor of
@@ -86,33 +84,28 @@ public class MetaSentence
 	/// </summary>
 	public virtual UnityScript.Lang.Array SplitTxt()
 	{
-		var array = new UnityScript.Lang.Array();
-		var array2 = FlashUtils.mySplit(textStr, " ");
-		var text = string.Empty;
-		var num = 0;
-		while(array2.length > 0)
+		var lines = new UnityScript.Lang.Array();
+		var words = FlashUtils.mySplit(textStr, " ");
+		var line = string.Empty;
+		var lineLength = 0;
+		while(words.length > 0)
 		{
-			var value = array2.shift();
-			if(!(value is string))
-			{
-				value = RuntimeServices.Coerce(value, typeof(string));
-			}
-			var num2 = 0;
-			num2 = ((string) value).Length;
+			var word = (string) words.shift();
+			var wordLength = word.Length;
 			// If the very first word is 60 letters or longer, an empty line is pushed before it.
-			if((num + num2) >= 60)
+			if((lineLength + wordLength) >= 60)
 			{
-				array.push(text);
-				num = 0;
-				text = string.Empty;
+				lines.push(line);
+				lineLength = 0;
+				line = string.Empty;
 			}
-			text = RuntimeServices.op_Addition(text, RuntimeServices.op_Addition((string) value, " "));
-			num += num2;
+			line = line + word + " ";
+			lineLength += wordLength;
 		}
 
 		// The last partial line is always pushed, so empty text still gives one line.
-		array.push(text);
-		return array;
+		lines.push(line);
+		return lines;
 	}
 
 	/// <summary>
@@ -120,13 +113,7 @@ public class MetaSentence
 	/// </summary>
 	public virtual string GetSplittedText(int i)
 	{
-		var array = SplitTxt();
-		var value = array[i];
-		if(!(value is string))
-		{
-			value = RuntimeServices.Coerce(value, typeof(string));
-		}
-		return(string) value;
+		return (string) SplitTxt()[i];
 	}
 
 	public virtual bool isPerso1Talking
