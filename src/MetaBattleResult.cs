@@ -74,7 +74,7 @@ public class MetaBattleResult
 	
 	public virtual int killCountForWave
 	{
-		get	{ return (int)(bladeKilled.value + soldierKilled.value + soldier2Killed.value + shieldrKilled.value + runnerKilled.value + hammerBossKilled.value + shieldBossKilled.value + shootingBossKilled.value); }
+		get	{ return (int)(bladeKilled.value + soldierKilled.value + soldier2Killed.value + shieldKilled.value + runnerKilled.value + hammerBossKilled.value + shieldBossKilled.value + shootingBossKilled.value); }
 	}
 	
 	/// <summary>
@@ -88,7 +88,7 @@ public class MetaBattleResult
 			value = (int)(value + bladeKilled.value * MiscConstants.GOLD_DROP_BLADE);
 			value = (int)(value + soldierKilled.value * MiscConstants.GOLD_DROP_SOLDIER);
 			value = (int)(value + soldier2Killed.value * MiscConstants.GOLD_DROP_SOLDIER2);
-			value = (int)(value + shieldrKilled.value * MiscConstants.GOLD_DROP_SHIELD);
+			value = (int)(value + shieldKilled.value * MiscConstants.GOLD_DROP_SHIELD);
 			value = (int)(value + runnerKilled.value * MiscConstants.GOLD_DROP_RUNNER);
 			value = (int)(value + hammerBossKilled.value * MiscConstants.GOLD_DROP_HAMMER_BOSS);
 			value = (int)(value + shieldBossKilled.value * MiscConstants.GOLD_DROP_SHIELD_BOSS);
@@ -114,7 +114,7 @@ public class MetaBattleResult
 		get { return _soldier2Killed; }
 	}
 	
-	public virtual SecureNumber shieldrKilled
+	public virtual SecureNumber shieldKilled
 	{
 		get { return _shieldKilled; }
 	}
@@ -149,8 +149,8 @@ public class MetaBattleResult
 		SK_GameProgress.getGameProgess().metaHeroProgress.gold += money;
 		SK_GameProgress.getGameProgess().metaHeroProgress.goldCollected += money;
 		// Read after the credit, so the trace sees the new balance.
-		int after_value =  SK_GameProgress.getGameProgess().metaHeroProgress.gold;
-		RewardAds.traceGoldEvent(after_value, money, "level complete", false);
+		int goldAfter =  SK_GameProgress.getGameProgess().metaHeroProgress.gold;
+		RewardAds.traceGoldEvent(goldAfter, money, "level complete", false);
 	}
 	
 	/// <summary>
@@ -162,8 +162,8 @@ public class MetaBattleResult
 		get
 		{
 			int lvl = SK_GameProgress.getGameProgess().metaHeroProgress.metaBackPack.value - 1;
-			float bonus = lvl<0?0:Convert.ToSingle((object)MiscConstants.BACKPACK_DROP_PERCENT_ARRAY[lvl]);
-			float value = lvl<0?1:1+bonus/100f;
+			float percent = lvl<0?0:Convert.ToSingle(MiscConstants.BACKPACK_DROP_PERCENT_ARRAY[lvl]);
+			float value = lvl<0?1:1+percent/100f;
 			if ( SK_Game.getinstance().HasX2() ) value*= 2;
 			return value;
 		}
