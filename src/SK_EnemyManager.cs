@@ -226,7 +226,7 @@ public class SK_EnemyManager : EnemyManager
         int dx;
         int dy;
 
-        for (int ei = 0; ei < (this.activeFactoryObjects).get_length(); ei++)
+        for (int ei = 0; ei < this.activeFactoryObjects.Length; ei++)
         {
             a  = ((this.activeFactoryObjects)[ei]) as Actor;
             dx = (int)(a.px - x);
@@ -321,7 +321,7 @@ public class SK_EnemyManager : EnemyManager
             posY = RuntimeServices.UnboxInt32(possibleSpot[spotIndex]);
         }
 
-        return (posY != 0) ? posY : 0;
+        return posY;
     }
 
     /// <summary>
@@ -372,8 +372,8 @@ public class SK_EnemyManager : EnemyManager
         // numActive reaches zero, which relies on Die removing the enemy from the active list.
         for (int i = 0; i < this.numActive; i--, i++)
         {
-            Enemy   a = (System.Object)this.activeFactoryObjects[i] as Enemy;
-            a.Die((Ammo) null);
+            Enemy   a = this.activeFactoryObjects[i] as Enemy;
+            a.Die(null);
         }
     }
     // + CUSTOM
@@ -382,7 +382,7 @@ public class SK_EnemyManager : EnemyManager
         // Disabling does not remove enemies, so a plain forward loop covers every active one.
         for (int i = 0; i < this.numActive; i++)
         {
-            Enemy a = (System.Object)this.activeFactoryObjects[i] as Enemy;
+            Enemy a = this.activeFactoryObjects[i] as Enemy;
             a.SetEnable(false);
         }
     }
@@ -391,7 +391,7 @@ public class SK_EnemyManager : EnemyManager
     {
         for (int i = 0; i < this.numActive; i++)
         {
-            Enemy a = (System.Object)this.activeFactoryObjects[i] as Enemy;
+            Enemy a = this.activeFactoryObjects[i] as Enemy;
             a.SetEnable(true);
         }
     }
