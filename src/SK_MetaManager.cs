@@ -23,7 +23,7 @@ public class MetaUpgrade
 	public virtual string Encode()
 	{
 		// Appending an empty string turns the stored number into its text form for saving.
-		return RuntimeServices.op_Addition(_value.value, String.Empty);
+		return _value.value.ToString();
 	}
 
 	public virtual void Decode(string s)
@@ -48,7 +48,7 @@ public class MetaUpgrade
 	{
 		get
 		{
-			return RuntimeServices.op_Addition(value, String.Empty);
+			return value.ToString();
 		}
 	}
 
@@ -72,7 +72,7 @@ public class MetaUpgrade
 	{
 		get
 		{
-			return (!isMaxed ? RuntimeServices.op_Addition(cost, String.Empty) : TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MAXED));
+			return (!isMaxed ? cost.ToString() : TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MAXED));
 		}
 	}
 
@@ -126,12 +126,12 @@ public class MetaUpgrade
 	{
 		// The static ids are set in this constructor, so they hold no registered id until an
 		// instance has been built.
-		ID_META_MK_ACTOR =((ObjectFactory)this).PushClassLink(typeof(MetaMKActor));
-		ID_META_MK_GUNNER =((ObjectFactory)this).PushClassLink(typeof(MetaMKGunner));
-		ID_META_MK_WEAPON = ((ObjectFactory) this).PushClassLink(typeof(MetaMKWeapon));
-		ID_META_MK_WEAPON_SPREAD = ((ObjectFactory) this).PushClassLink(typeof(MetaMKWeaponSpread));
-		ID_META_MK_WEAPON_CIRCLE = ((ObjectFactory) this).PushClassLink(typeof(MetaMKWeaponCircle));
-		ID_META_MK_WEAPON_WALL = ((ObjectFactory) this).PushClassLink(typeof(MetaMKWeaponWall));
+		ID_META_MK_ACTOR = PushClassLink(typeof(MetaMKActor));
+		ID_META_MK_GUNNER = PushClassLink(typeof(MetaMKGunner));
+		ID_META_MK_WEAPON = PushClassLink(typeof(MetaMKWeapon));
+		ID_META_MK_WEAPON_SPREAD = PushClassLink(typeof(MetaMKWeaponSpread));
+		ID_META_MK_WEAPON_CIRCLE = PushClassLink(typeof(MetaMKWeaponCircle));
+		ID_META_MK_WEAPON_WALL = PushClassLink(typeof(MetaMKWeaponWall));
 	}
 }
 
@@ -151,7 +151,7 @@ public class MetaUpgrade
 		// An id whose registered type is not a MetaMKActor gives null here, and the next line then
 		// fails.
 		MetaMKActor _mk = (CreateMetaData(metaDataFactoryId) as MetaMKActor);
-		((MetaObject)_mk).instanceType =logicInstanceFactoryId;
+		_mk.instanceType =logicInstanceFactoryId;
         _mk.hp = hp;
         _mk.x = (float) px;
         _mk.y = (float) py;
