@@ -59,13 +59,7 @@ public class ModelDialogMoodEnum
 	{
 		for(var i = 0; i < ALL.length; i++)
 		{
-			var obj = ALL[i];
-			if(!(obj is ModelDialogMood))
-			{
-				obj = Boo.Lang.Runtime.RuntimeServices.Coerce(obj, typeof(ModelDialogMood));
-			}
-
-			var modelDialogMood = (ModelDialogMood)obj;
+			var modelDialogMood = (ModelDialogMood)ALL[i];
 			if(id == modelDialogMood.id)
 			{
 				return modelDialogMood;

@@ -59,13 +59,7 @@ public class ModelDialogPersoEnum
 	{
 		for(var i = 0; i < ALL.length; i++)
 		{
-			var obj = ALL[i];
-			if(!(obj is ModelDialogPerso))
-			{
-				obj = Boo.Lang.Runtime.RuntimeServices.Coerce(obj, typeof(ModelDialogPerso));
-			}
-
-			var modelDialogPerso = (ModelDialogPerso)obj;
+			var modelDialogPerso = (ModelDialogPerso)ALL[i];
 			if(id == modelDialogPerso.id)
 			{
 				return modelDialogPerso;

@@ -37,7 +37,7 @@ public class ModelTrophy
 		_type = type;
 		_skipCost = skipCost;
 		// Only trophies given a list are registered, which keeps NULL_TROPHY out of the table.
-		if(!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(refArray, null))
+		if(refArray != null)
 		{
 			refArray.push(this);
 		}

@@ -139,18 +139,13 @@ public class ModelTrophyEnum
 	public static ModelTrophy GetAchByRefId(int id)
 	{
 		ModelTrophy result;
-		if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_allTrophies[id], null))
+		if(_allTrophies[id] == null)
 		{
 			result = NULL_TROPHY;
 		}
 		else
 		{
-			var obj = _allTrophies[id];
-			if(!(obj is ModelTrophy))
-			{
-				obj = Boo.Lang.Runtime.RuntimeServices.Coerce(obj, typeof(ModelTrophy));
-			}
-			result = (ModelTrophy) obj;
+			result = (ModelTrophy) _allTrophies[id];
 		}
 		return result;
 	}

@@ -61,7 +61,7 @@ public class ModelUpgradeEnum
 		_max = (int) Math.max(_max, GetWaveThatUnlockLvlPack3());
 		for (int i = 0; i < ModelUpgradeEnum.ALL.length; i++)
 		{
-			ModelUpgrade _m = (ModelUpgrade) (ModelUpgradeEnum.ALL[i] as ModelUpgrade);	
+			ModelUpgrade _m = (ModelUpgradeEnum.ALL[i] as ModelUpgrade);	
 			_max = (int) Math.max(_max, _m.waveUnlocked);
 		}
 		return _max;

@@ -70,7 +70,7 @@ public class StatsStatic : StatsGroup {
 	/// Created lazily on first call, which the static field initializers above already trigger.
 	/// </summary>
 	public static StatsStatic getInstance() {
-		if (object.ReferenceEquals(StatsStatic._instance, null)) {
+		if (StatsStatic._instance == null) {
 			StatsStatic._instance = new StatsStatic();
 		}
 		return StatsStatic._instance;
