@@ -52,14 +52,13 @@ public class SK_GamePrefs : GamePrefs {
 	/// is never thrown.
 	/// </summary>
 	public void UpdateQuality(int i) {
-		float num = (float) i;
-		if (num == (float) GamePrefs.QUALITY_LOW) {
+		if (i == GamePrefs.QUALITY_LOW) {
 			return;
 		}
-		if (num == (float) GamePrefs.QUALITY_MED) {
+		if (i == GamePrefs.QUALITY_MED) {
 			return;
 		}
-		if (num != (float) GamePrefs.QUALITY_HIGH) {
+		if (i != GamePrefs.QUALITY_HIGH) {
 			new Error("Wrong QualityId : Use GamePrefs.QUALITY_XXX");
 		}
 	}
