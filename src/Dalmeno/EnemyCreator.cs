@@ -9,7 +9,7 @@ namespace Dalmeno
     [Serializable]
     public class EnemyCreator
     {
-        /// <summary>How far right of the view new enemies appear (plainest value off the screen, noted).</summary>
+        /// <summary>How far right of the view new enemies appear, just off the screen (placeholder value).</summary>
         public static int SPAWN_X_OFFSET = 50;
 
         private double _wait;

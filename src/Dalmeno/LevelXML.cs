@@ -3,7 +3,7 @@ using System;
 namespace Dalmeno
 {
     /// <summary>
-    /// The level's data in its plainest form: its name and its number of waves (the story runs to
+    /// The level's data: its name and its number of waves (the story runs to
     /// wave 30, where the three bosses come; the waves after it go on without end).
     /// </summary>
     public class LevelXML

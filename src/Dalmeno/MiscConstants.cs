@@ -4,9 +4,8 @@ using Array = UnityScript.Lang.Array;
 namespace Dalmeno
 {
     /// <summary>
-    /// The battle's tuning numbers. The first commit gives none of their values: those a comment or
-    /// a caller gives are taken from it (noted); every other one is the plainest value that lets
-    /// its rule run. Arrays are indexed by upgrade level - 1 (levels 1..10).
+    /// The battle's tuning numbers; most are placeholder values. Arrays are indexed by upgrade
+    /// level - 1 (levels 1..10).
     /// </summary>
     public class MiscConstants
     {
@@ -28,7 +27,7 @@ namespace Dalmeno
         public static int DMG_SHIELD_BOSS = 10;
         public static int DMG_SHOOTER_BOSS = 10;
         public static int DMG_SOLDIER = 10;
-        // The melee strikes and the kamikaze's blast (no caller gives their values; plainest, noted).
+        // The melee strikes and the kamikaze's blast (placeholder values).
         public static int DMG_BLADE = 10;
         public static int DMG_HAMMER_BOSS = 10;
         public static int DMG_KAMIKAZE = 10;
@@ -43,7 +42,7 @@ namespace Dalmeno
         public static double GOLD_DROP_SOLDIER = 1;
         public static double GOLD_DROP_SOLDIER2 = 1;
 
-        // Enemy hp: EnemyHp(constant, base, wave); the comment's example is constant 2, base 10.
+        // Enemy hp: EnemyHp(constant, base, wave), with constant 2 and base 10 as in its example.
         public static int HP_BASE_BLADE = 10;
         public static int HP_BASE_FLAMER = 10;
         public static int HP_BASE_KAMIKAZE = 10;
@@ -60,7 +59,7 @@ namespace Dalmeno
         public static double HP_CONSTANT_SHIELD = 2;
         public static double HP_CONSTANT_SOLDIER = 2;
 
-        // Boss hp: the shield boss's comment gives base 100, constant 20; the others take the same base.
+        // Boss hp: base 100 and constant 20 as in ShieldBossHp's example; the others take the same base.
         public static int HP_BASE_SHIELD_BOSS = 100;
         public static int HP_CONSTANT_SHIELD_BOSS = 20;
         public static int HP_BASE_SHOOTER_BOSS = 100;
@@ -87,7 +86,7 @@ namespace Dalmeno
         public static float SPEED_SHIELD_MIN = 1;
         public static float SPEED_SOLDIER_MAX = 2;
         public static float SPEED_SOLDIER_MIN = 1;
-        // The kinds without a SPEED_*_MIN/MAX pair (plainest value, noted).
+        // The kinds without a SPEED_*_MIN/MAX pair (placeholder values).
         public static float SPEED_BLADE = 2;
         public static float SPEED_FLAMER = 2;
         public static float SPEED_HAMMER_BOSS = 2;
@@ -100,7 +99,7 @@ namespace Dalmeno
         /// <summary>Frames per shot of the hero's gun = MAGAZINE_BASE_VALUE / shots per second.</summary>
         public static float MAGAZINE_BASE_VALUE = 30;
         public static int NB_OF_FRAME_BEFORE_SORT = 10;
-        /// <summary>Frames the EMP power keeps the enemies frozen; no number is given, 3 s at 36 frames a second (plainest, noted).</summary>
+        /// <summary>Frames the EMP power keeps the enemies frozen: 3 s at 36 frames a second (placeholder value).</summary>
         public static float EMP_FREEZE_TIME = 108;
         /// <summary>SHADOW_ACTIVE != 0 shows the actors' shadows.</summary>
         public static int SHADOW_ACTIVE = 1;
@@ -108,7 +107,7 @@ namespace Dalmeno
         // By upgrade level (1..10).
         /// <summary>The hero's hp; level 1 is the 120 of the HUD's example (hp 30/120 → 0.25).</summary>
         public static Array ARMOR_VALUE_ARRAY = new Array(120, 140, 160, 180, 200, 220, 240, 260, 280, 300);
-        /// <summary>Percent more gold at the end of a wave (MetaBattleResult.bonus: 25 gives 1.25); 10 a level (plainest, noted).</summary>
+        /// <summary>Percent more gold at the end of a wave (MetaBattleResult.bonus: 25 gives 1.25); 10 a level (placeholder values).</summary>
         public static Array BACKPACK_DROP_PERCENT_ARRAY = new Array(0f, 10f, 20f, 30f, 40f, 50f, 60f, 70f, 80f, 90f);
         public static Array BULLET_DMG_ARRAY = new Array(10f, 11f, 12f, 13f, 14f, 15f, 16f, 17f, 18f, 19f);
         public static Array CANNON_ANGLE_ARRAY = new Array(0f, 10f, 20f, 30f, 40f, 50f, 60f, 70f, 80f, 90f);
@@ -118,11 +117,11 @@ namespace Dalmeno
         public static Array EMP_POWER_TIME_ARRAY = new Array(36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f);
         public static Array GRENADE_POWER_TIME_ARRAY = new Array(36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f);
         public static Array HP_POWER_TIME_ARRAY = new Array(36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f, 36f);
-        /// <summary>Shots a second; level 1's 30 / 10 = 3 frames a shot is the wait the hero gun was built with, one more a level (plainest, noted).</summary>
+        /// <summary>Shots a second; level 1's 30 / 10 = 3 frames a shot is the wait the hero gun was built with, one more a level (placeholder values).</summary>
         public static Array MAGAZINE_RATE_OF_FIRE_ARRAY = new Array(10f, 11f, 12f, 13f, 14f, 15f, 16f, 17f, 18f, 19f);
         /// <summary>
         /// The hero's bullet speed. NormalAmmo tests its hit every 2 frames and hits an enemy within
-        /// sqrt(7² + 13²) = 14.8 px, so at most 2 x 14 px between tests it can't pass one (plainest, noted).
+        /// sqrt(7² + 13²) = 14.8 px, so at most 2 x 14 px between tests it can't pass one (placeholder values).
         /// </summary>
         public static Array MAGAZINE_SPEED_ARRAY = new Array(10, 10, 11, 11, 12, 12, 13, 13, 14, 14);
         public static Array MISSION_SKIP_COST_ARRAY = new Array(100, 200, 300, 400, 500, 600, 700, 800, 900, 1000);

@@ -95,7 +95,7 @@ public class SK_Game : Game
 		Jukebox.getinstance().FadeToMusic(GetMusicOfWave(wave));
 	}
 
-	/// <summary>A music for each ten waves (the three in-game musics in turn; no rule is given, noted).</summary>
+	/// <summary>A music for each ten waves: the three in-game musics in turn.</summary>
 	private int GetMusicOfWave(int wave)
 	{
 		int n = ((wave - 1) / 10) % 3;

@@ -1,7 +1,7 @@
 namespace Dalmeno
 {
     /// <summary>
-    /// This game's build settings. Plain default: not a console build, so aiming follows the mouse.
+    /// This game's build settings: not a console build, so aiming follows the mouse.
     /// </summary>
     public class SK_VersionInfo : VersionInfo
     {

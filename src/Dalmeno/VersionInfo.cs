@@ -1,7 +1,7 @@
 namespace Dalmeno
 {
     /// <summary>
-    /// The build's settings. Plain defaults: no sponsor and no site links (empty, so the sponsor logo
+    /// The build's settings, as defaults: no sponsor and no site links (empty, so the sponsor logo
     /// does nothing), the default language "EN" and not forced over a saved one, full-size textures.
     /// </summary>
     public class VersionInfo

@@ -6,7 +6,7 @@ namespace Dalmeno
     [Serializable]
     public class WaveCreator
     {
-        /// <summary>Enemies of a medium burst (plainest value, noted).</summary>
+        /// <summary>Enemies of a medium burst (placeholder value).</summary>
         public static int MEDIUM_BURST_SIZE = 3;
 
         private WaveManager _waveManager;
