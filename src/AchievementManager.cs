@@ -253,9 +253,7 @@ public class AchievementManager
         {
             for (int j=0; j < ModelTrophyEnum.getNumTrophies () / 3; j++)
             {
-                var id = j;
-                var index = i + id * 3;
-                _missionOrder.push (index);
+                _missionOrder.push (i + j * 3);
             }
         }
     }
@@ -270,23 +268,23 @@ public class AchievementManager
         for (int i =0; i < ModelTrophyEnum.getNumTrophies (); i++)
         {
 
-            int index2 = (int)_missionOrder[i];
+            int trophyIndex = (int)_missionOrder[i];
 
-            ModelTrophy model = ModelTrophyEnum.getAllTrophies () [index2] as ModelTrophy;
+            ModelTrophy model = ModelTrophyEnum.getAllTrophies () [trophyIndex] as ModelTrophy;
 
             // Slots store positions in getAllTrophies, while IsBestowed, GetMissionIndex and
             // getMissionProgress compare against model.id, so a trophy's position and id must be
             // equal.
-            if (!IsBestowed(model) && index2 != missionID1 && index2 != missionID2 && index2 != missionID3)
+            if (!IsBestowed(model) && trophyIndex != missionID1 && trophyIndex != missionID2 && trophyIndex != missionID3)
             {
-                _idMission [index] = index2;
+                _idMission [index] = trophyIndex;
                 _missionCompleted [index] = false;
                 _missionProgress [index] = 0;
                 _missionInitialValue [index] = 0;
 
                 PrepareMission (index);
 
-                return index2;
+                return trophyIndex;
             }
         }
         _idMission [index] = -1;
@@ -485,16 +483,16 @@ public class AchievementManager
         _missionInitialValue [0] = FlashUtils.myParseFloat ((string)data.shift ());
         _missionInitialValue [1] = FlashUtils.myParseFloat ((string)data.shift ());
         _missionInitialValue [2] = FlashUtils.myParseFloat ((string)data.shift ());
-        string tmp = ((string)data.shift ());
+        string doneStr = ((string)data.shift ());
 
         Utils.ClearArray(_achDone);
         // An empty done section leaves the done list empty.
-        if (tmp == null || tmp == string.Empty)
+        if (doneStr == null || doneStr == string.Empty)
             return;
 
-        UnityScript.Lang.Array metaAch = FlashUtils.mySplit (tmp, SEPARATOR_DONE);
-        while (metaAch.length > 0)
-            _achDone.push (FlashUtils.myParseFloat ((string)metaAch.shift ()));
+        UnityScript.Lang.Array doneIds = FlashUtils.mySplit (doneStr, SEPARATOR_DONE);
+        while (doneIds.length > 0)
+            _achDone.push (FlashUtils.myParseFloat ((string)doneIds.shift ()));
 
     }
 
