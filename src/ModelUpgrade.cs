@@ -41,10 +41,10 @@ public class ModelUpgrade : ModelObject
 	{
 		get
 		{
-			string _u = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_NEW_UPGRADE_UNLOCKED);
+			string _msg = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_NEW_UPGRADE_UNLOCKED);
 			string _title = titleStr;
 			// Puts the title in place of the "[x]" marker of the unlocked message.
-			return FlashUtils.myReplace(_u, "[x]", _title);
+			return FlashUtils.myReplace(_msg, "[x]", _title);
 		}
 	}
 
@@ -84,10 +84,10 @@ public class ModelUpgrade : ModelObject
 	{
 		get
 		{
-			string _tlles = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_UNLOCKABLE_AT_LVL);
+			string _desc = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_UNLOCKABLE_AT_LVL);
 			// Splitting on "[x]" and joining with the wave number replaces every marker.
-			_tlles = FlashUtils.mySplit(_tlles, "[x]").join(RuntimeServices.op_Addition(_wave, String.Empty));
-			return _tlles;
+			_desc = FlashUtils.mySplit(_desc, "[x]").join(_wave.ToString());
+			return _desc;
 		}
 	}
 
