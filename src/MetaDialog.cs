@@ -18,11 +18,11 @@ public class MetaDialog {
         {for (int i = 0; (i < numSentences); ++i) {
             var currentSentence = GetSentence(i);
             // A line whose split yields no pieces adds nothing to the new dialog.
-            var ss = currentSentence.SplitTxt();
-            {for (int j = 0; (j < ss.length); ++j) {
+            var pieces = currentSentence.SplitTxt();
+            {for (int j = 0; (j < pieces.length); ++j) {
                 // Only the first piece keeps the original mood; later pieces use QUICK.
                 var newSentence = new MetaSentenceProcessed(newDialog, -1, currentSentence.perso1, currentSentence.perso2, currentSentence.persoTalking, ((j < 1) ? currentSentence.mood : ModelDialogMoodEnum.QUICK));
-                newSentence.text = ((string)(ss[j]));
+                newSentence.text = ((string)(pieces[j]));
                 newDialog.AddSentence(newSentence);
             }
             }
