@@ -618,7 +618,7 @@ public class WaveManager
 	/// <summary>
 	/// Fraction of queued creators already consumed. It reaches 1 when the list is empty.
 	/// </summary>
-	public virtual double lvlPrctCompletion => 1f - (float)numCreatorLeft / ((float)_numEnemyCreatorsMax + 0.0f);
+	public virtual double lvlPrctCompletion => 1f - (float)numCreatorLeft / (float)_numEnemyCreatorsMax;
 
 	public virtual bool waveFinished => !(lvlPrctCompletion < 1f);
 
