@@ -36,10 +36,10 @@ public class SK_GameProgress : GameProgress {
 	public override void Decode(string s) {
 		// The section encoders must not emit "~" themselves, or the split would shift the sections
 		// out of place.
-		UnityScript.Lang.Array array = FlashUtils.mySplit(s, this.SEPARATOR);
-		AchievementManager.getInstance().Decode((string) array.shift());
-		StatsStatic.getInstance().Decode((string) array.shift());
-		this._metaHeroProgress.Decode((string) array.shift());
+		UnityScript.Lang.Array sections = FlashUtils.mySplit(s, this.SEPARATOR);
+		AchievementManager.getInstance().Decode((string) sections.shift());
+		StatsStatic.getInstance().Decode((string) sections.shift());
+		this._metaHeroProgress.Decode((string) sections.shift());
 	}
 
 	/// <summary>
