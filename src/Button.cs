@@ -15,28 +15,28 @@ public class Button : MovieClip {
     }
 
     protected virtual void Init() {
-        ((DisplayObject)this).addEventListener(
+        addEventListener(
             MouseEvent.MOUSE_OVER,
             new MouseEventCallable(onMouseOver),
             false,
             0,
             true
         );
-        ((DisplayObject)this).addEventListener(
+        addEventListener(
             MouseEvent.MOUSE_OUT,
             new MouseEventCallable(onMouseOut),
             false,
             0,
             true
         );
-        ((DisplayObject)this).addEventListener(
+        addEventListener(
             MouseEvent.MOUSE_DOWN,
             new MouseEventCallable(onMouseDown),
             false,
             0,
             true
         );
-        ((DisplayObject)this).addEventListener(
+        addEventListener(
             MouseEvent.MOUSE_UP,
             new MouseEventCallable(onMouseUp),
             false,
@@ -52,11 +52,11 @@ public class Button : MovieClip {
     }
 
     public virtual void gotoUp() {
-        ((MovieClip)this).gotoAndPlay("up");
+        gotoAndPlay("up");
     }
 
     public virtual void gotoDown() {
-        ((MovieClip)this).gotoAndPlay("down");
+        gotoAndPlay("down");
     }
 
     /// <summary>
@@ -64,19 +64,19 @@ public class Button : MovieClip {
     /// current frame is left as it is.
     /// </summary>
     public virtual void Destroy() {
-        ((DisplayObject)this).removeEventListener(
+        removeEventListener(
             MouseEvent.MOUSE_OVER,
             new MouseEventCallable(onMouseOver)
         );
-        ((DisplayObject)this).removeEventListener(
+        removeEventListener(
             MouseEvent.MOUSE_OUT,
             new MouseEventCallable(onMouseOut)
         );
-        ((DisplayObject)this).removeEventListener(
+        removeEventListener(
             MouseEvent.MOUSE_DOWN,
             new MouseEventCallable(onMouseDown)
         );
-        ((DisplayObject)this).removeEventListener(
+        removeEventListener(
             MouseEvent.MOUSE_UP,
             new MouseEventCallable(onMouseUp)
         );
@@ -87,22 +87,22 @@ public class Button : MovieClip {
         // While canGoto is false the button keeps its current frame, which is how ButtonSelect
         // holds the "selected" frame.
         if (!canGoto) return;
-        ((MovieClip)this).gotoAndPlay("over");
+        gotoAndPlay("over");
     }
 
     private void onMouseOut(MouseEvent e) {
         if (!canGoto) return;
-        ((MovieClip)this).gotoAndPlay("out");
+        gotoAndPlay("out");
     }
 
     private void onMouseDown(MouseEvent e) {
         if (!canGoto) return;
-        ((MovieClip)this).gotoAndPlay("down");
+        gotoAndPlay("down");
     }
 
     private void onMouseUp(MouseEvent e) {
         if (!canGoto) return;
-        ((MovieClip)this).gotoAndPlay("up");
+        gotoAndPlay("up");
     }
 
     /// <summary>

@@ -16,7 +16,7 @@ public class ButtonSelect : Button {
     /// </summary>
     public override void Destroy() {
         base.Destroy();
-        ((DisplayObject)this).removeEventListener(
+        removeEventListener(
             MouseEvent.MOUSE_DOWN,
             new MouseEventCallable(onToggleDown)
         );
@@ -28,8 +28,8 @@ public class ButtonSelect : Button {
     /// </summary>
     public virtual void Select() {
         _isSelected = true;
-        ((Button)this).canGoto = false;
-        ((MovieClip)this).gotoAndPlay("selected");
+        canGoto = false;
+        gotoAndPlay("selected");
     }
 
     /// <summary>
@@ -37,8 +37,8 @@ public class ButtonSelect : Button {
     /// </summary>
     public virtual void Deselect() {
         _isSelected = false;
-        ((Button)this).canGoto = true;
-        ((Button)this).gotoUp();
+        canGoto = true;
+        gotoUp();
     }
 
     public virtual bool isSelected {
@@ -52,7 +52,7 @@ public class ButtonSelect : Button {
             // Each true assignment calls addEventListener again, so setting true twice still
             // toggles only once per press as long as the event system ignores duplicates.
             if (_toggleButtonMode)
-                ((DisplayObject)this).addEventListener(
+                addEventListener(
                     MouseEvent.MOUSE_DOWN,
                     new MouseEventCallable(onToggleDown),
                     false,
@@ -60,7 +60,7 @@ public class ButtonSelect : Button {
                     true
                 );
             else
-                ((DisplayObject)this).removeEventListener(
+                removeEventListener(
                     MouseEvent.MOUSE_DOWN,
                     new MouseEventCallable(onToggleDown)
                 );
