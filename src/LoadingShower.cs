@@ -12,9 +12,9 @@ public class LoadingShower {
 
     public LoadingShower() {
         _loadingScreen = new LOADING_SCREEN();
-        ((DisplayObject)_loadingScreen).x = (float)0;
-        ((DisplayObject)_loadingScreen).y = (float)0;
-        ((DisplayObject)_loadingScreen).addEventListener(
+        _loadingScreen.x = 0;
+        _loadingScreen.y = 0;
+        _loadingScreen.addEventListener(
             FlashEvent.ADDED_TO_STAGE,
             new FlashEventCallable(onAdded),
             false,
@@ -31,18 +31,18 @@ public class LoadingShower {
     /// listener so each runs once per stay on stage.
     /// </summary>
     private void onAdded(FlashEvent @event) {
-        ((DisplayObject)_loadingScreen).removeEventListener(
+        _loadingScreen.removeEventListener(
             FlashEvent.ADDED_TO_STAGE,
             new FlashEventCallable(onAdded)
         );
-        ((DisplayObject)_loadingScreen).addEventListener(
+        _loadingScreen.addEventListener(
             FlashEvent.ENTER_FRAME,
             new UnityEventCallable(onUpdate),
             false,
             0,
             true
         );
-        ((DisplayObject)_loadingScreen).addEventListener(
+        _loadingScreen.addEventListener(
             FlashEvent.REMOVED_FROM_STAGE,
             new FlashEventCallable(onRemove),
             false,
@@ -55,15 +55,15 @@ public class LoadingShower {
     /// The add listener is put back so the overlay works again if it is shown a second time.
     /// </summary>
     private void onRemove(FlashEvent @event) {
-        ((DisplayObject)_loadingScreen).removeEventListener(
+        _loadingScreen.removeEventListener(
             FlashEvent.ENTER_FRAME,
             new UnityEventCallable(onUpdate)
         );
-        ((DisplayObject)_loadingScreen).removeEventListener(
+        _loadingScreen.removeEventListener(
             FlashEvent.REMOVED_FROM_STAGE,
             new FlashEventCallable(onRemove)
         );
-        ((DisplayObject)_loadingScreen).addEventListener(
+        _loadingScreen.addEventListener(
             FlashEvent.ADDED_TO_STAGE,
             new FlashEventCallable(onAdded),
             false,
@@ -73,25 +73,22 @@ public class LoadingShower {
     }
 
     public virtual void Destroy() {
-        ((DisplayObject)_loadingScreen).removeEventListener(
+        _loadingScreen.removeEventListener(
             FlashEvent.ADDED_TO_STAGE,
             new FlashEventCallable(onAdded)
         );
-        ((DisplayObject)_loadingScreen).removeEventListener(
+        _loadingScreen.removeEventListener(
             FlashEvent.ENTER_FRAME,
             new UnityEventCallable(onUpdate)
         );
-        ((DisplayObject)_loadingScreen).removeEventListener(
+        _loadingScreen.removeEventListener(
             FlashEvent.REMOVED_FROM_STAGE,
             new FlashEventCallable(onRemove)
         );
         // Takes the overlay off its parent as well; afterwards Show and SetText cannot be used
         // because the clip is null.
-        if (!global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(
-                (object)_loadingScreen.parent,
-                (object)null
-            ))
-            _loadingScreen.parent.removeChild((DisplayObject)_loadingScreen);
+        if (_loadingScreen.parent != null)
+            _loadingScreen.parent.removeChild(_loadingScreen);
         _loadingScreen = null;
         _parent = null;
     }
@@ -102,15 +99,13 @@ public class LoadingShower {
     /// </summary>
     public virtual void Show(MovieClip parent, int w, int h) {
         _parent = parent;
-        ((DisplayObjectContainer)parent).addChild(
-            (DisplayObject)_loadingScreen
-        );
-        ((DisplayObject)back).width = (float)w;
-        ((DisplayObject)back).height = (float)h;
-        ((DisplayObject)centerMc).x = w * 0.5f;
-        ((DisplayObject)centerMc).y = h * 0.5f;
+        parent.addChild(_loadingScreen);
+        back.width = w;
+        back.height = h;
+        centerMc.x = w * 0.5f;
+        centerMc.y = h * 0.5f;
         RecurPlay(icon);
-        ((DisplayObject)_loadingScreen).alpha = (float)0;
+        _loadingScreen.alpha = 0;
         _show = true;
     }
 
@@ -126,16 +121,10 @@ public class LoadingShower {
         for (int index = 0; index < d.numChildren; index++)
         {
             DisplayObject child = d.getChildAt(index);
-            if (!global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(
-                    (object)((object)child as MovieClip),
-                    (object)null
-                ))
-                ((object)child as MovieClip).play();
-            if (!global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(
-                    (object)((object)child as DisplayObjectContainer),
-                    (object)null
-                ))
-                RecurPlay((object)child as DisplayObjectContainer);
+            if (child is MovieClip)
+                (child as MovieClip).play();
+            if (child is DisplayObjectContainer)
+                RecurPlay(child as DisplayObjectContainer);
         }
     }
 
@@ -151,42 +140,32 @@ public class LoadingShower {
     /// 1.
     /// </summary>
     private void onUpdate(global::UnityEngine.Event @event) {
-        ((DisplayObject)_loadingScreen).alpha += !_show ? -0.1f : 0.1f;
-        ((DisplayObject)_loadingScreen).alpha =
+        _loadingScreen.alpha += !_show ? -0.1f : 0.1f;
+        _loadingScreen.alpha =
             global::System.Math.Min(
                 1,
                 global::System.Math.Max(
                     0,
-                    ((DisplayObject)_loadingScreen).alpha
+                    _loadingScreen.alpha
                 )
             );
-        MovieClip screen = _loadingScreen;
-        bool visible = _show;
         // Stays visible while fading out, until alpha reaches 0.
-        if (!visible)
-        {
-            visible = ((DisplayObject)_loadingScreen).alpha > 0;
-        }
-        screen.visible = visible;
+        _loadingScreen.visible = _show || _loadingScreen.alpha > 0;
     }
 
     public virtual MovieClip back {
-        get => ((DisplayObjectContainer)_loadingScreen)
-            .getChildByName("back") as MovieClip;
+        get => _loadingScreen.getChildByName("back") as MovieClip;
     }
 
     public virtual MovieClip centerMc {
-        get => ((DisplayObjectContainer)_loadingScreen)
-            .getChildByName("centerMc") as MovieClip;
+        get => _loadingScreen.getChildByName("centerMc") as MovieClip;
     }
 
     public virtual MovieClip icon {
-        get => ((DisplayObjectContainer)centerMc)
-            .getChildByName("icon") as MovieClip;
+        get => centerMc.getChildByName("icon") as MovieClip;
     }
 
     public virtual TextField tf {
-        get => ((DisplayObjectContainer)centerMc)
-            .getChildByName("txt") as TextField;
+        get => centerMc.getChildByName("txt") as TextField;
     }
 }
