@@ -86,7 +86,7 @@ public class KeyManager {
     }
 
     public static KeyManager GetInstance() {
-        if (global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)m_Instance, (object)null))
+        if (m_Instance == null)
             m_Instance = new KeyManager();
         return m_Instance;
     }
@@ -100,30 +100,30 @@ public class KeyManager {
         // One state slot per key code 0 to 255, so ByPassKeyDown accepts only indexes below 256.
         for (int key = 0; key < 256; key++)
         {
-            tabOldState.Push((object)false);
-            tabState.Push((object)false);
+            tabOldState.Push(false);
+            tabState.Push(false);
         }
-        _stage = ((DisplayObject)main).stage;
+        _stage = main.stage;
         _main = main;
-        ((DisplayObject)_stage).addEventListener(
+        _stage.addEventListener(
             MouseEvent.MOUSE_UP,
             new MouseEventCallable(MouseUpHandler),
             false,
             0,
             true
         );
-        ((DisplayObject)_stage).addEventListener(
+        _stage.addEventListener(
             MouseEvent.MOUSE_DOWN,
             new MouseEventCallable(MouseDownHandler),
             false,
             0,
             true
         );
-        ((DisplayObject)_stage).addEventListener(
+        _stage.addEventListener(
             FlashEvent.DEACTIVATE,
             new UnityEventCallable(Deactivate)
         );
-        ((DisplayObject)_stage).addEventListener(
+        _stage.addEventListener(
             FocusEvent.FOCUS_OUT,
             new UnityEventCallable(Deactivate)
         );
@@ -162,19 +162,19 @@ public class KeyManager {
     }
 
     public static void Destroy() {
-        ((DisplayObject)_stage).removeEventListener(
+        _stage.removeEventListener(
             MouseEvent.MOUSE_UP,
             new MouseEventCallable(MouseUpHandler)
         );
-        ((DisplayObject)_stage).removeEventListener(
+        _stage.removeEventListener(
             MouseEvent.MOUSE_DOWN,
             new MouseEventCallable(MouseDownHandler)
         );
-        ((DisplayObject)_stage).removeEventListener(
+        _stage.removeEventListener(
             FlashEvent.DEACTIVATE,
             new UnityEventCallable(Deactivate)
         );
-        ((DisplayObject)_stage).removeEventListener(
+        _stage.removeEventListener(
             FocusEvent.FOCUS_OUT,
             new UnityEventCallable(Deactivate)
         );
@@ -210,7 +210,7 @@ public class KeyManager {
             {
                 result = IsKeyDown(
                     global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(
-                        (object)keys[index]
+                        keys[index]
                     )
                 );
             }
@@ -226,7 +226,7 @@ public class KeyManager {
             {
                 result = IsKeyPressed(
                     global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(
-                        (object)keys[index]
+                        keys[index]
                     )
                 );
             }
@@ -279,7 +279,7 @@ public class KeyManager {
             {
                 result = IsKeyReleased(
                     global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(
-                        (object)keys[index]
+                        keys[index]
                     )
                 );
             }
@@ -352,14 +352,14 @@ public class KeyManager {
                 downPoint = new Vector3(
                     Input.mousePosition.x,
                     Input.mousePosition.y,
-                    (float)0
+                    0
                 );
                 ray = Camera.main.ScreenPointToRay(downPoint);
-                if (Physics.Raycast(ray, out hit, (float)1000))
+                if (Physics.Raycast(ray, out hit, 1000))
                 {
-                    listener = (ColliderListener)((Component)hit.collider)
+                    listener = (ColliderListener)hit.collider
                         .gameObject.GetComponent(typeof(ColliderListener));
-                    if ((Object)listener != (Object)null)
+                    if (listener != null)
                         listener.OnTouchDown();
                 }
             } else
@@ -368,14 +368,14 @@ public class KeyManager {
                     upPoint = new Vector3(
                         Input.mousePosition.x,
                         Input.mousePosition.y,
-                        (float)0
+                        0
                     );
                     ray = Camera.main.ScreenPointToRay(upPoint);
-                    if (Physics.Raycast(ray, out hit, (float)1000))
+                    if (Physics.Raycast(ray, out hit, 1000))
                     {
-                        listener = (ColliderListener)((Component)hit.collider)
+                        listener = (ColliderListener)hit.collider
                             .gameObject.GetComponent(typeof(ColliderListener));
-                        if ((Object)listener != (Object)null)
+                        if (listener != null)
                             listener.OnTouchUp();
                     }
                 }
@@ -389,12 +389,12 @@ public class KeyManager {
                 _mouseDown = true;
                 if (node.phase == TouchPhase.Began)
                 {
-                    ray = Camera.main.ScreenPointToRay((Vector3)node.position);
-                    if (Physics.Raycast(ray, out hit, (float)1000))
+                    ray = Camera.main.ScreenPointToRay(node.position);
+                    if (Physics.Raycast(ray, out hit, 1000))
                     {
-                        listener = (ColliderListener)((Component)hit.collider)
+                        listener = (ColliderListener)hit.collider
                             .gameObject.GetComponent(typeof(ColliderListener));
-                        if ((Object)listener != (Object)null)
+                        if (listener != null)
                             listener.OnTouchDown();
                     }
                     _mouseMove.x = node.position.x;
@@ -406,12 +406,12 @@ public class KeyManager {
                 } else
                     if (node.phase == TouchPhase.Ended)
                     {
-                        ray = Camera.main.ScreenPointToRay((Vector3)node.position);
-                        if (Physics.Raycast(ray, out hit, (float)1000))
+                        ray = Camera.main.ScreenPointToRay(node.position);
+                        if (Physics.Raycast(ray, out hit, 1000))
                         {
-                            listener = (ColliderListener)((Component)hit.collider)
+                            listener = (ColliderListener)hit.collider
                                 .gameObject.GetComponent(typeof(ColliderListener));
-                            if ((Object)listener != (Object)null)
+                            if (listener != null)
                                 listener.OnTouchUp();
                         }
                     }
@@ -478,7 +478,7 @@ public class KeyManager {
     public static void CalibratreAcc() {
         Vector3 acceleration = Input.acceleration;
         Quaternion rotation = Quaternion.FromToRotation(
-            new Vector3((float)0, (float)0, -1f),
+            new Vector3(0, 0, -1f),
             acceleration
         );
         calibMatrix = Matrix4x4.TRS(
@@ -516,7 +516,7 @@ public class KeyManager {
             index++)
         {
             if (!found)
-                if ((Object)_touchedColliders[index] == (Object)obj)
+                if (_touchedColliders[index] == obj)
                     found = true;
             if (found)
                 _touchedColliders[index] = _touchedColliders[index + 1];
@@ -533,7 +533,7 @@ public class KeyManager {
     }
 
     public static Point myLocalToMain(MovieClip mc, Point p) {
-        p = ((DisplayObject)mc).localToGlobal(p);
+        p = mc.localToGlobal(p);
         return p;
     }
 
