@@ -198,8 +198,8 @@ public class KeyManager {
         _mouseDown = true;
     }
 
-    public static void ByPassKeyDown(int i, bool b) {
-        tabState[i] = b;
+    public static void ByPassKeyDown(int key, bool down) {
+        tabState[key] = down;
     }
 
     public static bool IsKeyDownAtLeast(UnityScript.Lang.Array keys) {
@@ -384,12 +384,12 @@ public class KeyManager {
             // On touch devices the mouse counts as down while any finger is on the screen, and
             // mousePos follows the last touch in the list.
             _mouseDown = false;
-            foreach (Touch node in Input.touches)
+            foreach (Touch touch in Input.touches)
             {
                 _mouseDown = true;
-                if (node.phase == TouchPhase.Began)
+                if (touch.phase == TouchPhase.Began)
                 {
-                    ray = Camera.main.ScreenPointToRay(node.position);
+                    ray = Camera.main.ScreenPointToRay(touch.position);
                     if (Physics.Raycast(ray, out hit, 1000))
                     {
                         listener = (ColliderListener)hit.collider
@@ -397,16 +397,16 @@ public class KeyManager {
                         if (listener != null)
                             listener.OnTouchDown();
                     }
-                    _mouseMove.x = node.position.x;
+                    _mouseMove.x = touch.position.x;
                     // Sets the start of this frame's move to the new finger's position, so the
                     // first frame of a touch gives no jump from the previous touch.
-                    _mouseMove.y = -node.position.y + Screen.height;
+                    _mouseMove.y = -touch.position.y + Screen.height;
                     _mouseMove.x /= GetHighestRatio();
                     _mouseMove.y /= GetHighestRatio();
                 } else
-                    if (node.phase == TouchPhase.Ended)
+                    if (touch.phase == TouchPhase.Ended)
                     {
-                        ray = Camera.main.ScreenPointToRay(node.position);
+                        ray = Camera.main.ScreenPointToRay(touch.position);
                         if (Physics.Raycast(ray, out hit, 1000))
                         {
                             listener = (ColliderListener)hit.collider
@@ -415,8 +415,8 @@ public class KeyManager {
                                 listener.OnTouchUp();
                         }
                     }
-                mousePos.x = node.position.x;
-                mousePos.y = -node.position.y;
+                mousePos.x = touch.position.x;
+                mousePos.y = -touch.position.y;
                 mousePos.y += Screen.height;
             }
             // Without touches mousePos keeps its last unscaled value from the previous touch
@@ -492,8 +492,8 @@ public class KeyManager {
         return calibMatrix.MultiplyVector(acc);
     }
 
-    private static void AddColliderListener(ColliderListener obj) {
-        _touchedColliders[_touchedCollidersIndex] = obj;
+    private static void AddColliderListener(ColliderListener listener) {
+        _touchedColliders[_touchedCollidersIndex] = listener;
         _touchedCollidersIndex++;
         // Grows before the array is full, so the next Add always has a free slot: with 5 slots,
         // the fifth add makes 10.
@@ -507,7 +507,7 @@ public class KeyManager {
         }
     }
 
-    private static void RemoveColliderListener(ColliderListener obj) {
+    private static void RemoveColliderListener(ColliderListener listener) {
         bool found = false;
         int index = 0;
         // Shifts the entries after the match one slot left; the last slot is then cleared.
@@ -516,7 +516,7 @@ public class KeyManager {
             index++)
         {
             if (!found)
-                if (_touchedColliders[index] == obj)
+                if (_touchedColliders[index] == listener)
                     found = true;
             if (found)
                 _touchedColliders[index] = _touchedColliders[index + 1];
