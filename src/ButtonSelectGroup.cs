@@ -39,16 +39,13 @@ public class ButtonSelectGroup {
     public virtual ButtonSelect GetButton(int i) {
         if (i < 0 || i >= _btns.length)
             throw new Error("index error : " + i);
-        object button = _btns[i];
-        if (!(button is ButtonSelect))
-            button = RuntimeServices.Coerce(button, typeof(ButtonSelect));
-        return (ButtonSelect)button;
+        return (ButtonSelect)_btns[i];
     }
 
     public virtual int GetButtonIndex(ButtonSelect b) {
         for (int index = 0; index < _btns.length; index++)
         {
-            if (RuntimeServices.EqualityOperator((object)_btns[index], (object)b))
+            if (RuntimeServices.EqualityOperator(_btns[index], b))
                 return index;
         }
         return -1;
@@ -61,10 +58,7 @@ public class ButtonSelectGroup {
     public virtual void Destroy() {
         while (_btns.length > 0)
         {
-            object item = _btns.shift();
-            if (!(item is ButtonSelect))
-                item = RuntimeServices.Coerce(item, typeof(ButtonSelect));
-            ButtonSelect button = (ButtonSelect)item;
+            ButtonSelect button = (ButtonSelect)_btns.shift();
             button.Destroy();
         }
         _btns = null;
@@ -91,34 +85,28 @@ public class ButtonSelectGroup {
         // of its own members.
         if (!Contains(b))
             return;
-        if (!RuntimeServices.EqualityOperator((object)_selectedButton, (object)null))
+        if (_selectedButton != null)
             _selectedButton.Deselect();
         _selectedButton = b;
         _selectedButton.Select();
     }
 
     public virtual void SelectNext() {
-        if (RuntimeServices.EqualityOperator((object)_selectedButton, (object)null))
+        if (_selectedButton == null)
             return;
         // Wraps around to the first button: with 3 buttons and index 2 selected, (2 + 1) % 3
         // selects index 0.
-        object next = _btns[(GetButtonIndex(_selectedButton) + 1) % _btns.length];
-        if (!(next is ButtonSelect))
-            next = RuntimeServices.Coerce(next, typeof(ButtonSelect));
-        SelectButton((ButtonSelect)next);
+        SelectButton((ButtonSelect)_btns[(GetButtonIndex(_selectedButton) + 1) % _btns.length]);
     }
 
     public virtual void SelectPrev() {
-        if (RuntimeServices.EqualityOperator((object)_selectedButton, (object)null))
+        if (_selectedButton == null)
             return;
         int index = GetButtonIndex(_selectedButton) - 1;
         // Wraps to the last button when the first one is selected.
         if (index < 0)
             index = _btns.length - 1;
-        object prev = _btns[index];
-        if (!(prev is ButtonSelect))
-            prev = RuntimeServices.Coerce(prev, typeof(ButtonSelect));
-        SelectButton((ButtonSelect)prev);
+        SelectButton((ButtonSelect)_btns[index]);
     }
 
     public virtual int length {
