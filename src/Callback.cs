@@ -18,11 +18,8 @@ public class Callback {
         _params = @params;
         // The argument array is converted once here; a null array leaves _paramsObj null, and the
         // call then gets no arguments.
-        if (!global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(
-                (object)@params,
-                (object)null
-            ))
-            _paramsObj = (object[])(object)@params.ToBuiltin(typeof(object));
+        if (@params != null)
+            _paramsObj = (object[])@params.ToBuiltin(typeof(object));
     }
 
     /// <summary>
@@ -51,12 +48,9 @@ public class Callback {
     public virtual void DoCallbackWithParams(
         UnityScript.Lang.Array @params
     ) {
-        if (!global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(
-                (object)@params,
-                (object)null
-            ))
+        if (@params != null)
             _fct.Call(
-                (object[])(object)@params.ToBuiltin(typeof(object))
+                (object[])@params.ToBuiltin(typeof(object))
             );
         else
             _fct.Call((object[])null);
