@@ -22,7 +22,7 @@ public class Slider
 		{
 			// Clamped to the range 0 to 1 before the frame is chosen, so the frame index stays
 			// within the clip.
-			_prct = Math.max((float)0, Math.min((float)1, (float)value));
+			_prct = Math.max(0, Math.min(1, (float)value));
 			UpdateVisual();
 		}
 	}
@@ -57,7 +57,7 @@ public class Slider
 	private void UpdateVisual()
 	{
 		// Maps 0 to 1 onto frames 1 to totalFrames, e.g. with 11 frames, 0.5 gives frame 6.
-		int gotoFrame = (int)Math.floor((float)(prct * (double)(_visual.totalFrames - 1) + 1));
+		int gotoFrame = (int)Math.floor((float)(prct * (_visual.totalFrames - 1) + 1));
 		_visual.gotoAndStop(gotoFrame);
 	}
 
@@ -67,7 +67,7 @@ public class Slider
 	/// </summary>
 	private void onClickSlider(MouseEvent @event)
 	{
-		if (RuntimeServices.EqualityOperator(_stage, null))
+		if (_stage == null)
 		{
 			_stage = _visual.stage;
 		}
@@ -83,7 +83,7 @@ public class Slider
 	/// </summary>
 	private void StopSoundSlider(FlashEvent e)
 	{
-		if (!RuntimeServices.EqualityOperator(_stage, null))
+		if (_stage != null)
 		{
 			_stage.removeEventListener(MouseEvent.MOUSE_MOVE, SetPrctOnMove);
 			_stage.removeEventListener(MouseEvent.MOUSE_UP, StopSoundSlider);
@@ -93,7 +93,7 @@ public class Slider
 	private void SetPrctOnMove(FlashEvent e)
 	{
 		// The pointer x is divided by the unscaled width to give a fraction of the track.
-		prct = (double)(_visual.mouseX / (_visual.width / _visual.scaleX) + 1f / _visual.totalFrames);
+		prct = _visual.mouseX / (_visual.width / _visual.scaleX) + 1f / _visual.totalFrames;
 		_slideCallback.DoCallback();
 	}
 }
