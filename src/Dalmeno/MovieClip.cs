@@ -19,8 +19,8 @@ namespace Dalmeno
         private bool _loaded;
 
         /// <summary>
-        /// Builds the clip from symbol data: frames, labels, box, then one child per entry (see PLAN.md
-        /// "Symbols"), named and placed as the entry says, added in order.
+        /// Builds the clip from symbol data: frames, labels, box, then one child per entry (see the
+        /// header of Resources/symbols.txt), named and placed as the entry says, added in order.
         /// </summary>
         public void LoadFromMeta(MetaDisplayObject meta)
         {
