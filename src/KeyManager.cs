@@ -209,7 +209,7 @@ public class KeyManager {
             if (!result)
             {
                 result = IsKeyDown(
-                    global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(
+                    RuntimeServices.UnboxInt32(
                         keys[index]
                     )
                 );
@@ -225,7 +225,7 @@ public class KeyManager {
             if (!result)
             {
                 result = IsKeyPressed(
-                    global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(
+                    RuntimeServices.UnboxInt32(
                         keys[index]
                     )
                 );
@@ -260,15 +260,15 @@ public class KeyManager {
     /// queries.
     /// </summary>
     public static bool IsKeyDown(int i) {
-        return global::UnityEngine.Input.GetKey((KeyCode)i);
+        return Input.GetKey((KeyCode)i);
     }
 
     public static bool IsKeyPressed(int i) {
-        return global::UnityEngine.Input.GetKeyDown((KeyCode)i);
+        return Input.GetKeyDown((KeyCode)i);
     }
 
     public static bool IsKeyReleased(int i) {
-        return global::UnityEngine.Input.GetKeyUp((KeyCode)i);
+        return Input.GetKeyUp((KeyCode)i);
     }
 
     public static bool IsKeyReleasedAtLeast(UnityScript.Lang.Array keys) {
@@ -278,7 +278,7 @@ public class KeyManager {
             if (!result)
             {
                 result = IsKeyReleased(
-                    global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(
+                    RuntimeServices.UnboxInt32(
                         keys[index]
                     )
                 );
