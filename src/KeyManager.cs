@@ -86,7 +86,7 @@ public class KeyManager {
     }
 
     public static KeyManager GetInstance() {
-        if (global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)m_Instance, (object)null))
+        if (m_Instance == null)
             m_Instance = new KeyManager();
         return m_Instance;
     }
@@ -100,30 +100,30 @@ public class KeyManager {
         // One state slot per key code 0 to 255, so ByPassKeyDown accepts only indexes below 256.
         for (int key = 0; key < 256; key++)
         {
-            tabOldState.Push((object)false);
-            tabState.Push((object)false);
+            tabOldState.Push(false);
+            tabState.Push(false);
         }
-        _stage = ((DisplayObject)main).stage;
+        _stage = main.stage;
         _main = main;
-        ((DisplayObject)_stage).addEventListener(
+        _stage.addEventListener(
             MouseEvent.MOUSE_UP,
             new MouseEventCallable(MouseUpHandler),
             false,
             0,
             true
         );
-        ((DisplayObject)_stage).addEventListener(
+        _stage.addEventListener(
             MouseEvent.MOUSE_DOWN,
             new MouseEventCallable(MouseDownHandler),
             false,
             0,
             true
         );
-        ((DisplayObject)_stage).addEventListener(
+        _stage.addEventListener(
             FlashEvent.DEACTIVATE,
             new UnityEventCallable(Deactivate)
         );
-        ((DisplayObject)_stage).addEventListener(
+        _stage.addEventListener(
             FocusEvent.FOCUS_OUT,
             new UnityEventCallable(Deactivate)
         );
@@ -162,19 +162,19 @@ public class KeyManager {
     }
 
     public static void Destroy() {
-        ((DisplayObject)_stage).removeEventListener(
+        _stage.removeEventListener(
             MouseEvent.MOUSE_UP,
             new MouseEventCallable(MouseUpHandler)
         );
-        ((DisplayObject)_stage).removeEventListener(
+        _stage.removeEventListener(
             MouseEvent.MOUSE_DOWN,
             new MouseEventCallable(MouseDownHandler)
         );
-        ((DisplayObject)_stage).removeEventListener(
+        _stage.removeEventListener(
             FlashEvent.DEACTIVATE,
             new UnityEventCallable(Deactivate)
         );
-        ((DisplayObject)_stage).removeEventListener(
+        _stage.removeEventListener(
             FocusEvent.FOCUS_OUT,
             new UnityEventCallable(Deactivate)
         );
@@ -198,8 +198,8 @@ public class KeyManager {
         _mouseDown = true;
     }
 
-    public static void ByPassKeyDown(int i, bool b) {
-        tabState[i] = b;
+    public static void ByPassKeyDown(int key, bool down) {
+        tabState[key] = down;
     }
 
     public static bool IsKeyDownAtLeast(UnityScript.Lang.Array keys) {
@@ -209,8 +209,8 @@ public class KeyManager {
             if (!result)
             {
                 result = IsKeyDown(
-                    global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(
-                        (object)keys[index]
+                    RuntimeServices.UnboxInt32(
+                        keys[index]
                     )
                 );
             }
@@ -225,8 +225,8 @@ public class KeyManager {
             if (!result)
             {
                 result = IsKeyPressed(
-                    global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(
-                        (object)keys[index]
+                    RuntimeServices.UnboxInt32(
+                        keys[index]
                     )
                 );
             }
@@ -260,15 +260,15 @@ public class KeyManager {
     /// queries.
     /// </summary>
     public static bool IsKeyDown(int i) {
-        return global::UnityEngine.Input.GetKey((KeyCode)i);
+        return Input.GetKey((KeyCode)i);
     }
 
     public static bool IsKeyPressed(int i) {
-        return global::UnityEngine.Input.GetKeyDown((KeyCode)i);
+        return Input.GetKeyDown((KeyCode)i);
     }
 
     public static bool IsKeyReleased(int i) {
-        return global::UnityEngine.Input.GetKeyUp((KeyCode)i);
+        return Input.GetKeyUp((KeyCode)i);
     }
 
     public static bool IsKeyReleasedAtLeast(UnityScript.Lang.Array keys) {
@@ -278,8 +278,8 @@ public class KeyManager {
             if (!result)
             {
                 result = IsKeyReleased(
-                    global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(
-                        (object)keys[index]
+                    RuntimeServices.UnboxInt32(
+                        keys[index]
                     )
                 );
             }
@@ -352,14 +352,14 @@ public class KeyManager {
                 downPoint = new Vector3(
                     Input.mousePosition.x,
                     Input.mousePosition.y,
-                    (float)0
+                    0
                 );
                 ray = Camera.main.ScreenPointToRay(downPoint);
-                if (Physics.Raycast(ray, out hit, (float)1000))
+                if (Physics.Raycast(ray, out hit, 1000))
                 {
-                    listener = (ColliderListener)((Component)hit.collider)
+                    listener = (ColliderListener)hit.collider
                         .gameObject.GetComponent(typeof(ColliderListener));
-                    if ((Object)listener != (Object)null)
+                    if (listener != null)
                         listener.OnTouchDown();
                 }
             } else
@@ -368,14 +368,14 @@ public class KeyManager {
                     upPoint = new Vector3(
                         Input.mousePosition.x,
                         Input.mousePosition.y,
-                        (float)0
+                        0
                     );
                     ray = Camera.main.ScreenPointToRay(upPoint);
-                    if (Physics.Raycast(ray, out hit, (float)1000))
+                    if (Physics.Raycast(ray, out hit, 1000))
                     {
-                        listener = (ColliderListener)((Component)hit.collider)
+                        listener = (ColliderListener)hit.collider
                             .gameObject.GetComponent(typeof(ColliderListener));
-                        if ((Object)listener != (Object)null)
+                        if (listener != null)
                             listener.OnTouchUp();
                     }
                 }
@@ -384,39 +384,39 @@ public class KeyManager {
             // On touch devices the mouse counts as down while any finger is on the screen, and
             // mousePos follows the last touch in the list.
             _mouseDown = false;
-            foreach (Touch node in Input.touches)
+            foreach (Touch touch in Input.touches)
             {
                 _mouseDown = true;
-                if (node.phase == TouchPhase.Began)
+                if (touch.phase == TouchPhase.Began)
                 {
-                    ray = Camera.main.ScreenPointToRay((Vector3)node.position);
-                    if (Physics.Raycast(ray, out hit, (float)1000))
+                    ray = Camera.main.ScreenPointToRay(touch.position);
+                    if (Physics.Raycast(ray, out hit, 1000))
                     {
-                        listener = (ColliderListener)((Component)hit.collider)
+                        listener = (ColliderListener)hit.collider
                             .gameObject.GetComponent(typeof(ColliderListener));
-                        if ((Object)listener != (Object)null)
+                        if (listener != null)
                             listener.OnTouchDown();
                     }
-                    _mouseMove.x = node.position.x;
+                    _mouseMove.x = touch.position.x;
                     // Sets the start of this frame's move to the new finger's position, so the
                     // first frame of a touch gives no jump from the previous touch.
-                    _mouseMove.y = -node.position.y + Screen.height;
+                    _mouseMove.y = -touch.position.y + Screen.height;
                     _mouseMove.x /= GetHighestRatio();
                     _mouseMove.y /= GetHighestRatio();
                 } else
-                    if (node.phase == TouchPhase.Ended)
+                    if (touch.phase == TouchPhase.Ended)
                     {
-                        ray = Camera.main.ScreenPointToRay((Vector3)node.position);
-                        if (Physics.Raycast(ray, out hit, (float)1000))
+                        ray = Camera.main.ScreenPointToRay(touch.position);
+                        if (Physics.Raycast(ray, out hit, 1000))
                         {
-                            listener = (ColliderListener)((Component)hit.collider)
+                            listener = (ColliderListener)hit.collider
                                 .gameObject.GetComponent(typeof(ColliderListener));
-                            if ((Object)listener != (Object)null)
+                            if (listener != null)
                                 listener.OnTouchUp();
                         }
                     }
-                mousePos.x = node.position.x;
-                mousePos.y = -node.position.y;
+                mousePos.x = touch.position.x;
+                mousePos.y = -touch.position.y;
                 mousePos.y += Screen.height;
             }
             // Without touches mousePos keeps its last unscaled value from the previous touch
@@ -478,7 +478,7 @@ public class KeyManager {
     public static void CalibratreAcc() {
         Vector3 acceleration = Input.acceleration;
         Quaternion rotation = Quaternion.FromToRotation(
-            new Vector3((float)0, (float)0, -1f),
+            new Vector3(0, 0, -1f),
             acceleration
         );
         calibMatrix = Matrix4x4.TRS(
@@ -492,8 +492,8 @@ public class KeyManager {
         return calibMatrix.MultiplyVector(acc);
     }
 
-    private static void AddColliderListener(ColliderListener obj) {
-        _touchedColliders[_touchedCollidersIndex] = obj;
+    private static void AddColliderListener(ColliderListener listener) {
+        _touchedColliders[_touchedCollidersIndex] = listener;
         _touchedCollidersIndex++;
         // Grows before the array is full, so the next Add always has a free slot: with 5 slots,
         // the fifth add makes 10.
@@ -507,7 +507,7 @@ public class KeyManager {
         }
     }
 
-    private static void RemoveColliderListener(ColliderListener obj) {
+    private static void RemoveColliderListener(ColliderListener listener) {
         bool found = false;
         int index = 0;
         // Shifts the entries after the match one slot left; the last slot is then cleared.
@@ -516,7 +516,7 @@ public class KeyManager {
             index++)
         {
             if (!found)
-                if ((Object)_touchedColliders[index] == (Object)obj)
+                if (_touchedColliders[index] == listener)
                     found = true;
             if (found)
                 _touchedColliders[index] = _touchedColliders[index + 1];
@@ -533,7 +533,7 @@ public class KeyManager {
     }
 
     public static Point myLocalToMain(MovieClip mc, Point p) {
-        p = ((DisplayObject)mc).localToGlobal(p);
+        p = mc.localToGlobal(p);
         return p;
     }
 
