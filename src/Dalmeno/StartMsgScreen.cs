@@ -6,7 +6,7 @@ namespace Dalmeno
     [Serializable]
     public class StartMsgScreen : SK_Screen
     {
-        /// <summary>Frames the message stays (plainest value, noted).</summary>
+        /// <summary>Frames the message stays (a plain value: nothing gives it).</summary>
         public static int SHOW_FRAMES = 60;
 
         private int _frames;

@@ -13,7 +13,7 @@ namespace Dalmeno
         private SK_Screen _screenToClose;
         private Callback _callback;
 
-        /// <summary>The curtain's covering frame: half of its 10 frames (no number is given, noted).</summary>
+        /// <summary>The curtain's covering frame: the middle of its 10 frames (a plain value: nothing gives it).</summary>
         protected override int idleFrame
         {
             get { return 5; }
