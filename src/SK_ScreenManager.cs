@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -50,7 +49,7 @@ public class SK_ScreenManager : ScreenManager
 	{
 		// Only one transition runs at a time; a request made while a transition screen is active
 		// is dropped, along with its target and callback.
-		if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_TRANSITION_SCREEN) > 0)
+		if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_TRANSITION_SCREEN) > 0)
 		{
 			return;
 		}
@@ -73,7 +72,7 @@ public class SK_ScreenManager : ScreenManager
 
 	public static void TransitionToMoreGold(SK_Screen from)
 	{
-		if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_TRANSITION_SCREEN) <= 0)
+		if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_TRANSITION_SCREEN) <= 0)
 		{
 			TransitionScreen transitionScreen = ScreenManager.getinstance().ShowScreen(SK_ScreenFactory.ID_TRANSITION_SCREEN, false, true) as TransitionScreen;
 			transitionScreen.SetMeta(from, SK_ScreenFactory.ID_MOREGOLD_SCREEN, new Callback(new CallableAction(delegate(object[] args)
@@ -83,7 +82,7 @@ public class SK_ScreenManager : ScreenManager
 			}), typeof(SK_ScreenManager), null));
 			// CloseMoreGoldScreen returns here. It stays -1 until a transition to MoreGold
 			// actually starts, because a blocked request does not update it.
-			_lastScreenId = ((FactoryObject)from).metaInfo.instanceType;
+			_lastScreenId = from.metaInfo.instanceType;
 		}
 	}
 
@@ -105,9 +104,7 @@ public class SK_ScreenManager : ScreenManager
 	/// </summary>
 	public static void ShowScreenAndSetCrnt(int id)
 	{
-		ScreenManager screenManager = ScreenManager.getinstance();
-		SK_Screen screen = (screenManager.ShowScreen(id) as SK_Screen);
-		_crntScreen = screen;
+		_crntScreen = ScreenManager.getinstance().ShowScreen(id) as SK_Screen;
 		_crntScreenId = id;
 	}
 
@@ -119,72 +116,72 @@ public class SK_ScreenManager : ScreenManager
 	public void AndroidBack()
 	{
 		Debug.Log("AndroidBack");
-		if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_NEW_ENEMY_SCREEN) > 0)
+		if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_NEW_ENEMY_SCREEN) > 0)
 		{
 			Debug.Log("NewEnemyScreen");
 			(GetScreen(SK_ScreenFactory.ID_NEW_ENEMY_SCREEN) as NewEnemyScreen).onSkip(null);
 		}
-		else if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_TUTORIAL_SCREEN) > 0)
+		else if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_TUTORIAL_SCREEN) > 0)
 		{
 			Debug.Log("TutorialScreen");
 			(GetScreen(SK_ScreenFactory.ID_TUTORIAL_SCREEN) as TutorialScreen).onPlay(null);
 		}
-		else if (!SK_Game.getinstance().isInit && SK_Game.getinstance().optionScreenIsOn && ((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_OPTIONS_SCREEN) > 0 && ((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_MOREGOLD_SCREEN) <= 0)
+		else if (!SK_Game.getinstance().isInit && SK_Game.getinstance().optionScreenIsOn && ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_OPTIONS_SCREEN) > 0 && ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_MOREGOLD_SCREEN) <= 0)
 		{
 			Debug.Log("Options");
 			GetScreen(SK_ScreenFactory.ID_OPTIONS_SCREEN).Close(false, null, false);
 		}
-		else if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_TITLE_SCREEN) > 0)
+		else if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_TITLE_SCREEN) > 0)
 		{
 			Debug.Log("Title");
 			Application.Quit();
 		}
-		else if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_GAMESELECTION_SCREEN) > 0)
+		else if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_GAMESELECTION_SCREEN) > 0)
 		{
 			Debug.Log("GameSelection");
 			(GetScreen(SK_ScreenFactory.ID_GAMESELECTION_SCREEN) as GameSelectionScreen).onMenu(null);
 		}
-		else if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_ACHIEVEMENT_SCREEN) > 0)
+		else if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_ACHIEVEMENT_SCREEN) > 0)
 		{
 			Debug.Log("Achievement");
 			(GetScreen(SK_ScreenFactory.ID_ACHIEVEMENT_SCREEN) as AchievementScreen).Close(true, null, false);
 		}
-		else if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_MOREGOLD_SCREEN) > 0)
+		else if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_MOREGOLD_SCREEN) > 0)
 		{
 			Debug.Log("MoreGold");
 			(GetScreen(SK_ScreenFactory.ID_MOREGOLD_SCREEN) as MoreGoldScreen).onGetout(null);
 		}
-		else if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_SHOP_SCREEN) > 0)
+		else if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_SHOP_SCREEN) > 0)
 		{
 			Debug.Log("Shop");
 			(GetScreen(SK_ScreenFactory.ID_SHOP_SCREEN) as ShopScreen).onMenu(null);
 		}
-		else if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_ENDLOSE_SCREEN) > 0)
+		else if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_ENDLOSE_SCREEN) > 0)
 		{
 			Debug.Log("EndLose");
 			(GetScreen(SK_ScreenFactory.ID_ENDLOSE_SCREEN) as EndLoseScreen).onBack(null);
 		}
-		else if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_ENDWIN_SCREEN) > 0)
+		else if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_ENDWIN_SCREEN) > 0)
 		{
 			Debug.Log("EndWin");
 			(GetScreen(SK_ScreenFactory.ID_ENDWIN_SCREEN) as EndWinScreen).onBack(null);
 		}
-		else if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_END_GAME_SCREEN) > 0)
+		else if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_END_GAME_SCREEN) > 0)
 		{
 			Debug.Log("EndGame");
 			(GetScreen(SK_ScreenFactory.ID_END_GAME_SCREEN) as EndGameScreen).onEndMsg();
 		}
-		else if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_VICTORY_SCREEN) > 0)
+		else if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_VICTORY_SCREEN) > 0)
 		{
 			Debug.Log("Victory");
 			(GetScreen(SK_ScreenFactory.ID_VICTORY_SCREEN) as VictoryScreen).FinishScreen();
 		}
-		else if (((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_QUESTION_SCREEN) > 0)
+		else if (ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_QUESTION_SCREEN) > 0)
 		{
 			Debug.Log("QuestionScreen");
 			(GetScreen(SK_ScreenFactory.ID_QUESTION_SCREEN) as QuestionBoxScreen).onYes(null);
 		}
-		else if (SK_Game.getinstance().optionScreenIsOn && ((FactoryObjectManager)ScreenManager.getinstance()).GetNbActiveById(SK_ScreenFactory.ID_PAUSE_SCREEN) > 0)
+		else if (SK_Game.getinstance().optionScreenIsOn && ScreenManager.getinstance().GetNbActiveById(SK_ScreenFactory.ID_PAUSE_SCREEN) > 0)
 		{
 			Debug.Log("Pause");
 			(GetScreen(SK_ScreenFactory.ID_PAUSE_SCREEN) as PauseScreen).onQuit(null);
@@ -195,12 +192,12 @@ public class SK_ScreenManager : ScreenManager
 	/// Returns the first active screen whose instanceType matches, or null if none is open. Every
 	/// active object must be a FlashScreen or the cast throws.
 	/// </summary>
-	private SK_Screen GetScreen(int screenIndex)
+	private SK_Screen GetScreen(int screenId)
 	{
 		for (int i = 0; i < base.activeFactoryObjects.Length; i++)
 		{
 			FlashScreen flashScreen = (FlashScreen)base.activeFactoryObjects[i];
-			if (((FactoryObject)flashScreen).metaInfo.instanceType == screenIndex)
+			if (flashScreen.metaInfo.instanceType == screenId)
 			{
 				return (SK_Screen)base.activeFactoryObjects[i];
 			}
@@ -246,15 +243,15 @@ public class SK_ScreenManager : ScreenManager
 		}), typeof(SK_ScreenManager), null));
 	}
 
-	public static void BackFromMoreGoldScreen(SK_Screen sToSclose)
+	public static void BackFromMoreGoldScreen(SK_Screen sToClose)
 	{
 		// Returns to _crntScreenId, while CloseMoreGoldScreen returns to _lastScreenId.
-		Transition(sToSclose, _crntScreenId, null);
+		Transition(sToClose, _crntScreenId, null);
 	}
 
 	public static void ShowMission(FlashScreen crntScreen)
 	{
-		AchievementScreen achievementScreen = ScreenManager.getinstance().ShowScreen(SK_ScreenFactory.ID_ACHIEVEMENT_SCREEN, false, true) as AchievementScreen;
+		ScreenManager.getinstance().ShowScreen(SK_ScreenFactory.ID_ACHIEVEMENT_SCREEN, false, true);
 	}
 
 	/// <summary>
@@ -265,40 +262,37 @@ public class SK_ScreenManager : ScreenManager
 	{
 		// The options come back after a battle (shop, end-win, end-lose, slots): its lock is lifted.
 		SK_Game.getinstance().optionsLocked = false;
-		((DisplayObject)getoptionsScreen().visual).visible = true;
-		((DisplayObject)getoptionsScreen().visual).parent.addChild((DisplayObject)getoptionsScreen().visual);
+		getoptionsScreen().visual.visible = true;
+		getoptionsScreen().visual.parent.addChild(getoptionsScreen().visual);
 		getoptionsScreen().Close(false, null, true);
-		((DisplayObject)getpauseScreen().visual).visible = false;
+		getpauseScreen().visual.visible = false;
 	}
 
 	public static void ShowPause()
 	{
-		((DisplayObject)getpauseScreen().visual).visible = true;
-		((DisplayObject)getpauseScreen().visual).parent.addChild((DisplayObject)getpauseScreen().visual);
+		getpauseScreen().visual.visible = true;
+		getpauseScreen().visual.parent.addChild(getpauseScreen().visual);
 		getpauseScreen().Close(false, null, true);
-		((DisplayObject)getoptionsScreen().visual).visible = false;
+		getoptionsScreen().visual.visible = false;
 	}
 
 	public static QuestionBoxScreen ShowMsgBox(int msgId, Callback yesCallback, Callback noCallback, int typeMsg)
 	{
-		int iD_QUESTION_SCREEN = SK_ScreenFactory.ID_QUESTION_SCREEN;
-		QuestionBoxScreen questionBoxScreen = ScreenManager.getinstance().ShowScreen(iD_QUESTION_SCREEN) as QuestionBoxScreen;
+		QuestionBoxScreen questionBoxScreen = ScreenManager.getinstance().ShowScreen(SK_ScreenFactory.ID_QUESTION_SCREEN) as QuestionBoxScreen;
 		questionBoxScreen.InitMsgBox(msgId, yesCallback, noCallback, typeMsg);
 		return questionBoxScreen;
 	}
 
 	public static QuestionBoxScreen ShowMsgBoxWithString(string msg, Callback yesCallback, Callback noCallback, int typeMsg)
 	{
-		int iD_QUESTION_SCREEN = SK_ScreenFactory.ID_QUESTION_SCREEN;
-		QuestionBoxScreen questionBoxScreen = ScreenManager.getinstance().ShowScreen(iD_QUESTION_SCREEN) as QuestionBoxScreen;
+		QuestionBoxScreen questionBoxScreen = ScreenManager.getinstance().ShowScreen(SK_ScreenFactory.ID_QUESTION_SCREEN) as QuestionBoxScreen;
 		questionBoxScreen.InitMsgBoxWithString(msg, yesCallback, noCallback, typeMsg);
 		return questionBoxScreen;
 	}
 
 	public static QuestionBoxScreen ShowOkMsg(string msg)
 	{
-		int iD_QUESTION_SCREEN = SK_ScreenFactory.ID_QUESTION_SCREEN;
-		QuestionBoxScreen questionBoxScreen = ScreenManager.getinstance().ShowScreen(iD_QUESTION_SCREEN) as QuestionBoxScreen;
+		QuestionBoxScreen questionBoxScreen = ScreenManager.getinstance().ShowScreen(SK_ScreenFactory.ID_QUESTION_SCREEN) as QuestionBoxScreen;
 		questionBoxScreen.ShowMsgOKMsgBox(msg);
 		return questionBoxScreen;
 	}
@@ -314,7 +308,7 @@ public class SK_ScreenManager : ScreenManager
 	/// </summary>
 	public static OptionsScreen getoptionsScreen()
 	{
-		if (RuntimeServices.EqualityOperator(_optionsScreen, null))
+		if (_optionsScreen == null)
 		{
 			_optionsScreen = (ScreenManager.getinstance().ShowScreen(SK_ScreenFactory.ID_OPTIONS_SCREEN) as OptionsScreen);
 		}
@@ -327,7 +321,7 @@ public class SK_ScreenManager : ScreenManager
 	/// </summary>
 	public static OptionsScreen getpauseScreen()
 	{
-		if (RuntimeServices.EqualityOperator(_pauseScreen, null))
+		if (_pauseScreen == null)
 		{
 			_pauseScreen = (ScreenManager.getinstance().ShowScreen(SK_ScreenFactory.ID_PAUSE_SCREEN) as PauseScreen);
 		}
