@@ -11,7 +11,7 @@ public class PauseScreen : OptionsScreen
 	{
 		get
 		{
-			return (((DisplayObjectContainer)visual).getChildByName("restartBtn")) as MovieClip;
+			return visual.getChildByName("restartBtn") as MovieClip;
 		}
 	}
 
@@ -19,7 +19,7 @@ public class PauseScreen : OptionsScreen
 	{
 		get
 		{
-			return (((DisplayObjectContainer)visual).getChildByName("quitBtn")) as MovieClip;
+			return visual.getChildByName("quitBtn") as MovieClip;
 		}
 	}
 
@@ -27,8 +27,8 @@ public class PauseScreen : OptionsScreen
 	{
 		// Base setup must run first, since the button getters read children of visual.
 		base.Init(metaObject, context);
-		((DisplayObject)restartBtn).addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onRestart));
-		((DisplayObject)quitBtn).addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onQuit));
+		restartBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onRestart));
+		quitBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onQuit));
 		// Both buttons stay visible while Init runs, and ShowContent toggles them later.
 		InitOkBtn(restartBtn);
 		InitOkBtn(quitBtn);
@@ -38,8 +38,8 @@ public class PauseScreen : OptionsScreen
 	{
 		// The new wrappers compare equal to the ones added in Init, so these removals match.
 		base.RemoveListeners();
-		((DisplayObject)restartBtn).removeEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onRestart));
-		((DisplayObject)quitBtn).removeEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onQuit));
+		restartBtn.removeEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onRestart));
+		quitBtn.removeEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onQuit));
 	}
 
 	public override void Refresh()
@@ -103,8 +103,8 @@ public class PauseScreen : OptionsScreen
 	public override void ShowContent(bool b)
 	{
 		base.ShowContent(b);
-		((DisplayObject)restartBtn).visible = b;
-		((DisplayObject)quitBtn).visible = b;
+		restartBtn.visible = b;
+		quitBtn.visible = b;
 	}
 
 	public override FlashAnimation CreateVisual()

@@ -31,7 +31,7 @@ public class QuestionBoxScreen : SK_Screen
 	{
 		get
 		{
-			return (((DisplayObjectContainer)panel).getChildByName("descMc")) as MovieClip;
+			return panel.getChildByName("descMc") as MovieClip;
 		}
 	}
 
@@ -39,7 +39,7 @@ public class QuestionBoxScreen : SK_Screen
 	{
 		get
 		{
-			return (((DisplayObjectContainer)descMc).getChildByName("descTxt0")) as TextField;
+			return descMc.getChildByName("descTxt0") as TextField;
 		}
 	}
 
@@ -47,7 +47,7 @@ public class QuestionBoxScreen : SK_Screen
 	{
 		get
 		{
-			return (((DisplayObjectContainer)descMc).getChildByName("descTxt1")) as TextField;
+			return descMc.getChildByName("descTxt1") as TextField;
 		}
 	}
 
@@ -55,7 +55,7 @@ public class QuestionBoxScreen : SK_Screen
 	{
 		get
 		{
-			return (((DisplayObjectContainer)descMc).getChildByName("descTxt2")) as TextField;
+			return descMc.getChildByName("descTxt2") as TextField;
 		}
 	}
 
@@ -63,7 +63,7 @@ public class QuestionBoxScreen : SK_Screen
 	{
 		get
 		{
-			return (((DisplayObjectContainer)descMc).getChildByName("descTxt3")) as TextField;
+			return descMc.getChildByName("descTxt3") as TextField;
 		}
 	}
 
@@ -71,7 +71,7 @@ public class QuestionBoxScreen : SK_Screen
 	{
 		get
 		{
-			return (((DisplayObjectContainer)panel).getChildByName("ok")) as Button;
+			return panel.getChildByName("ok") as Button;
 		}
 	}
 
@@ -79,7 +79,7 @@ public class QuestionBoxScreen : SK_Screen
 	{
 		get
 		{
-			return (((DisplayObjectContainer)panel).getChildByName("yes")) as Button;
+			return panel.getChildByName("yes") as Button;
 		}
 	}
 
@@ -87,19 +87,19 @@ public class QuestionBoxScreen : SK_Screen
 	{
 		get
 		{
-			return (((DisplayObjectContainer)panel).getChildByName("no")) as Button;
+			return panel.getChildByName("no") as Button;
 		}
 	}
 
 	public override void Init(MetaObject metaObject, Game context)
 	{
 		base.Init(metaObject, context);
-		((DisplayObject)ok).addEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onOk));
-		((DisplayObject)yes).addEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onYes));
-		((DisplayObject)no).addEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onNo));
-		InitOkBtn((MovieClip)ok);
-		InitOkBtn((MovieClip)yes);
-		InitOkBtn((MovieClip)no);
+		ok.addEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onOk));
+		yes.addEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onYes));
+		no.addEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onNo));
+		InitOkBtn(ok);
+		InitOkBtn(yes);
+		InitOkBtn(no);
 		// Keeps mouse input from reaching the screens beneath while the box is open.
 		BlockMouseInput();
 	}
@@ -107,9 +107,9 @@ public class QuestionBoxScreen : SK_Screen
 	public override void RemoveListeners()
 	{
 		base.RemoveListeners();
-		((DisplayObject)ok).removeEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onOk));
-		((DisplayObject)yes).removeEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onYes));
-		((DisplayObject)no).removeEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onNo));
+		ok.removeEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onOk));
+		yes.removeEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onYes));
+		no.removeEventListener(MouseEvent.MOUSE_DOWN, new FlashEventCallable(onNo));
 	}
 
 	public override FlashAnimation CreateVisual()
@@ -144,22 +144,22 @@ public class QuestionBoxScreen : SK_Screen
 		base.ShowIdle(context);
 		if (KeyManager.isButtonPressed(KeyManager.A))
 		{
-			if (((DisplayObject)ok).visible)
+			if (ok.visible)
 			{
 				onOk(null);
 			}
-			if (((DisplayObject)yes).visible)
+			if (yes.visible)
 			{
 				onYes(null);
 			}
 		}
 		else if (KeyManager.isButtonPressed(KeyManager.B))
 		{
-			if (((DisplayObject)ok).visible)
+			if (ok.visible)
 			{
 				onOk(null);
 			}
-			if (((DisplayObject)no).visible)
+			if (no.visible)
 			{
 				onNo(null);
 			}
@@ -178,12 +178,12 @@ public class QuestionBoxScreen : SK_Screen
 		// keeps OK.
 		if (typeMsg == TYPE_OK)
 		{
-			((DisplayObject)yes).visible = false;
-			((DisplayObject)no).visible = false;
+			yes.visible = false;
+			no.visible = false;
 		}
 		// Shows yes/no when TYPE_AUTO has at least one callback, or when TYPE_YES_NO is forced.
 		// Otherwise it falls back to OK with only the yes callback.
-		if (typeMsg == TYPE_AUTO && (!object.Equals(yesCallback, null) || !object.Equals(noCallback, null)) || typeMsg == TYPE_YES_NO)
+		if (typeMsg == TYPE_AUTO && (yesCallback != null || noCallback != null) || typeMsg == TYPE_YES_NO)
 		{
 			SetQuestionBox(yesCallback, noCallback);
 		}
@@ -199,11 +199,11 @@ public class QuestionBoxScreen : SK_Screen
 		descTxt2.text = (descTxt3.text = string.Empty);
 		if (typeMsg == TYPE_OK)
 		{
-			((DisplayObject)yes).visible = false;
-			((DisplayObject)no).visible = false;
+			yes.visible = false;
+			no.visible = false;
 		}
 		// TYPE_OK keeps OK; otherwise any callback turns this into a yes/no box.
-		if (typeMsg == TYPE_OK || object.Equals(yesCallback, null) && object.Equals(noCallback, null))
+		if (typeMsg == TYPE_OK || yesCallback == null && noCallback == null)
 		{
 			SetMsgBox(yesCallback);
 		}
@@ -220,8 +220,8 @@ public class QuestionBoxScreen : SK_Screen
 	{
 		descTxt0.text = (descTxt1.text = msgText);
 		descTxt2.text = (descTxt3.text = string.Empty);
-		((DisplayObject)yes).visible = false;
-		((DisplayObject)no).visible = false;
+		yes.visible = false;
+		no.visible = false;
 		_yesCallback = null;
 		_noCallback = null;
 	}
@@ -231,8 +231,8 @@ public class QuestionBoxScreen : SK_Screen
 	/// </summary>
 	private void SetMsgBox(Callback y)
 	{
-		((DisplayObject)yes).visible = false;
-		((DisplayObject)no).visible = false;
+		yes.visible = false;
+		no.visible = false;
 		_yesCallback = y;
 	}
 
@@ -241,7 +241,7 @@ public class QuestionBoxScreen : SK_Screen
 	/// </summary>
 	private void SetQuestionBox(Callback y, Callback n)
 	{
-		((DisplayObject)ok).visible = false;
+		ok.visible = false;
 		_yesCallback = y;
 		_noCallback = n;
 	}
