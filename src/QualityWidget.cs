@@ -1,6 +1,5 @@
 using System;
 using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -148,15 +147,15 @@ public class QualityWidget : ObjectView
 	private void UpdateQuality()
 	{
 		ButtonSelect selectedButton = _btnGroup.selectedButton;
-		if (RuntimeServices.EqualityOperator(selectedButton, btnLow))
+		if (selectedButton == btnLow)
 		{
 			gamePrefs.SetQuality(GamePrefs.QUALITY_LOW);
 		}
-		else if (RuntimeServices.EqualityOperator(selectedButton, btnMed))
+		else if (selectedButton == btnMed)
 		{
 			gamePrefs.SetQuality(GamePrefs.QUALITY_MED);
 		}
-		else if (RuntimeServices.EqualityOperator(selectedButton, btnHigh))
+		else if (selectedButton == btnHigh)
 		{
 			gamePrefs.SetQuality(GamePrefs.QUALITY_HIGH);
 		}
