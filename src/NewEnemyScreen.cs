@@ -20,7 +20,7 @@ public class NewEnemyScreen : SK_Screen
 
 	private double _volume;
 
-	private double _volumeX2;
+	private double _halfVolume;
 
 	public override void Init(MetaObject metaObject, Game context)
 	{
@@ -62,8 +62,8 @@ public class NewEnemyScreen : SK_Screen
 		// musicVolume is scaled by 0.01, e.g. 80 becomes 0.8; the music is then halved to 0.4
 		// while the screen is open.
 		_volume = (FileManager.getinstance().gamePrefs as SK_GamePrefs).musicVolume * 0.01f;
-		_volumeX2 = _volume * 0.5;
-		Jukebox.getinstance().SetMusicVolume((float)_volumeX2);
+		_halfVolume = _volume * 0.5;
+		Jukebox.getinstance().SetMusicVolume((float)_halfVolume);
 		BlockMouseInput();
 	}
 
