@@ -13,11 +13,11 @@ public class GameControllerUITest : MonoBehaviour
     }
 
     // Use this for initialization
-    public virtual new void Start()
+    public virtual void Start()
     {
     }
 
-    public virtual new void OnGUI()
+    public virtual void OnGUI()
     {
         // OnGUI can run several times per frame, once for each GUI event such as layout and
         // repaint, so this counts GUI calls rather than frames.
@@ -43,7 +43,7 @@ public class GameControllerUITest : MonoBehaviour
         GUI.TextField(new Rect(30f, 70f, 800f, 600f), text);
     }
 
-    public virtual new string AxisToStr(object key)
+    public virtual string AxisToStr(object key)
     {
         string text = "Axis " + key + ":";
         // A non-string key is coerced to a string first. An axis name not set up in the Input
@@ -51,7 +51,7 @@ public class GameControllerUITest : MonoBehaviour
         return text + Input.GetAxis((!(key is string)) ? ((string) RuntimeServices.Coerce(key, typeof(string))) : ((string) key)) + "\n";
     }
 
-    public virtual new string BtnToStr(string varName, string key)
+    public virtual string BtnToStr(string varName, string key)
     {
         // The key must name a button set up in the Input Manager, or Unity throws.
         return "Btn " + varName + ":" + ((!Input.GetButton(key)) ? "false" : "true") + "\n";

@@ -47,7 +47,7 @@ public class xbox360_Controller_Setup : UnityEngine.MonoBehaviour
         // Needs a Rigidbody on this object, or Sleep is called on null.
         if (UnityEngine.Input.GetButtonDown("ButtonA"))
         {
-            ((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().Sleep();
+            GetComponent<UnityEngine.Rigidbody>().Sleep();
         }
         // Translate and Rotate default to local space, so movement follows the object's current
         // heading.
