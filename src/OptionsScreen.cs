@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
 
 [Serializable]
 public class OptionsScreen : SK_Screen
@@ -21,18 +20,18 @@ public class OptionsScreen : SK_Screen
 
         _qualityWidget = new QualityWidget(qualityView);
 
-        cancelBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseCallable(onClickCancel));
+        cancelBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onClickCancel));
         InitOkBtn(cancelBtn);
 
         InitOkBtn(_qualityWidget.btnHigh);
         InitOkBtn(_qualityWidget.btnLow);
         InitOkBtn(_qualityWidget.btnMed);
 
-        lessMusicVolume.addEventListener(MouseEvent.MOUSE_DOWN, new MouseCallable(onLessMusic));
-        moreMusicVolume.addEventListener(MouseEvent.MOUSE_DOWN, new MouseCallable(onMoreMusic));
+        lessMusicVolume.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onLessMusic));
+        moreMusicVolume.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onMoreMusic));
 
-        lessSFXVolume.addEventListener(MouseEvent.MOUSE_DOWN, new MouseCallable(onLessSFX));
-        moreSFXVolume.addEventListener(MouseEvent.MOUSE_DOWN, new MouseCallable(onMoreSFX));
+        lessSFXVolume.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onLessSFX));
+        moreSFXVolume.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onMoreSFX));
 
         InitOkBtn(lessMusicVolume);
         InitOkBtn(moreMusicVolume);
@@ -42,10 +41,10 @@ public class OptionsScreen : SK_Screen
 
         qualityView.visible = false;
 
-        prevLanguage.addEventListener(MouseEvent.MOUSE_DOWN, new MouseCallable(onPrev));
-        nextLanguage.addEventListener(MouseEvent.MOUSE_DOWN, new MouseCallable(onNext));
+        prevLanguage.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onPrev));
+        nextLanguage.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onNext));
 
-        openBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseCallable(onOpen));
+        openBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onOpen));
 
         InitOkBtn(prevLanguage);
         InitOkBtn(nextLanguage);
@@ -237,30 +236,4 @@ public class OptionsScreen : SK_Screen
     public MovieClip titleMc { get { return panel.getChildByName("titleMc") as MovieClip; } }
 
     private SK_GamePrefs gamePrefs { get{ return FileManager.getinstance().gamePrefs as SK_GamePrefs; }}
-
-    private class ActionCallable : ICallable
-    {
-        private readonly Action _action;
-
-        public ActionCallable(Action action) { _action = action; }
-
-        public object Call(object[] args) {
-            _action();
-            return null;
-        }
-    }
-
-    private class MouseCallable : ICallable
-    {
-        private readonly Action<MouseEvent> _handler;
-
-        public MouseCallable(Action<MouseEvent> handler) { _handler = handler; }
-
-        public object Call(object[] args) {
-            // With null or empty args the handler gets null. onOpen and onClickCancel are also
-            // called directly with null.
-            _handler(args != null && args.Length > 0 ? args[0] as MouseEvent : null);
-            return null;
-        }
-    }
 }
