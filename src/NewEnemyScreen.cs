@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang;
 
 [Serializable]
 public class NewEnemyScreen : SK_Screen
@@ -27,12 +26,12 @@ public class NewEnemyScreen : SK_Screen
 		base.Init(metaObject, context);
 		_chatView = new QuoteListView(chatGroup);
 		// Refreshing when the dialogue ends swaps the skip and next buttons for the play button.
-		_chatView.endDialogCallback = new Callback(new CallableAction(e => Refresh()), this, null);
+		_chatView.endDialogCallback = new Callback(new ActionCallable(Refresh), this, null);
 		AddViews(_chatView);
 		SK_Game.getinstance().Pause(true);
-		playBtn.addEventListener(MouseEvent.MOUSE_DOWN, new CallableAction(onPlay));
-		skipBtn.addEventListener(MouseEvent.MOUSE_DOWN, new CallableAction(onSkip));
-		nextBtn.addEventListener(MouseEvent.MOUSE_DOWN, new CallableAction(onNext));
+		playBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onPlay));
+		skipBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onSkip));
+		nextBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onNext));
 		playBtn.visible = false;
 		animation.playChildren = false;
 		newEnemy.visible = false;
@@ -224,22 +223,5 @@ public class NewEnemyScreen : SK_Screen
 	public MovieClip panelEnemy
 	{
 		get { return panel.getChildByName("panelEnemy") as MovieClip; }
-	}
-
-	private sealed class CallableAction : ICallable
-	{
-		private readonly Action<MouseEvent> _action;
-
-		public CallableAction(Action<MouseEvent> action)
-		{
-			_action = action;
-		}
-
-		public object Call(object[] args)
-		{
-			// A missing or non-MouseEvent first argument passes null to the handler.
-			_action(args != null && args.Length > 0 ? args[0] as MouseEvent : null);
-			return null;
-		}
 	}
 }
