@@ -229,21 +229,21 @@ public class QuestionBoxScreen : SK_Screen
 	/// <summary>
 	/// Keeps OK visible and drops no, so only the yes callback can fire.
 	/// </summary>
-	private void SetMsgBox(Callback y)
+	private void SetMsgBox(Callback yesCallback)
 	{
 		yes.visible = false;
 		no.visible = false;
-		_yesCallback = y;
+		_yesCallback = yesCallback;
 	}
 
 	/// <summary>
 	/// Hides OK. Either callback may be null, and then that button only closes the box.
 	/// </summary>
-	private void SetQuestionBox(Callback y, Callback n)
+	private void SetQuestionBox(Callback yesCallback, Callback noCallback)
 	{
 		ok.visible = false;
-		_yesCallback = y;
-		_noCallback = n;
+		_yesCallback = yesCallback;
+		_noCallback = noCallback;
 	}
 
 	public void SetText2(string msgText)
