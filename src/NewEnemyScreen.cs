@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang;
 
 [Serializable]
 public class NewEnemyScreen : SK_Screen
@@ -20,19 +19,19 @@ public class NewEnemyScreen : SK_Screen
 
 	private double _volume;
 
-	private double _volumeX2;
+	private double _halfVolume;
 
 	public override void Init(MetaObject metaObject, Game context)
 	{
 		base.Init(metaObject, context);
 		_chatView = new QuoteListView(chatGroup);
 		// Refreshing when the dialogue ends swaps the skip and next buttons for the play button.
-		_chatView.endDialogCallback = new Callback(new CallableAction(e => Refresh()), this, null);
+		_chatView.endDialogCallback = new Callback(new ActionCallable(Refresh), this, null);
 		AddViews(_chatView);
 		SK_Game.getinstance().Pause(true);
-		playBtn.addEventListener(MouseEvent.MOUSE_DOWN, new CallableAction(onPlay));
-		skipBtn.addEventListener(MouseEvent.MOUSE_DOWN, new CallableAction(onSkip));
-		nextBtn.addEventListener(MouseEvent.MOUSE_DOWN, new CallableAction(onNext));
+		playBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onPlay));
+		skipBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onSkip));
+		nextBtn.addEventListener(MouseEvent.MOUSE_DOWN, new MouseEventCallable(onNext));
 		playBtn.visible = false;
 		animation.playChildren = false;
 		newEnemy.visible = false;
@@ -62,8 +61,8 @@ public class NewEnemyScreen : SK_Screen
 		// musicVolume is scaled by 0.01, e.g. 80 becomes 0.8; the music is then halved to 0.4
 		// while the screen is open.
 		_volume = (FileManager.getinstance().gamePrefs as SK_GamePrefs).musicVolume * 0.01f;
-		_volumeX2 = _volume * 0.5;
-		Jukebox.getinstance().SetMusicVolume((float)_volumeX2);
+		_halfVolume = _volume * 0.5;
+		Jukebox.getinstance().SetMusicVolume((float)_halfVolume);
 		BlockMouseInput();
 	}
 
@@ -224,22 +223,5 @@ public class NewEnemyScreen : SK_Screen
 	public MovieClip panelEnemy
 	{
 		get { return panel.getChildByName("panelEnemy") as MovieClip; }
-	}
-
-	private sealed class CallableAction : ICallable
-	{
-		private readonly Action<MouseEvent> _action;
-
-		public CallableAction(Action<MouseEvent> action)
-		{
-			_action = action;
-		}
-
-		public object Call(object[] args)
-		{
-			// A missing or non-MouseEvent first argument passes null to the handler.
-			_action(args != null && args.Length > 0 ? args[0] as MouseEvent : null);
-			return null;
-		}
 	}
 }
