@@ -20,8 +20,8 @@ public class PlayerControl : Behavior {
 	}
 
 	public override void Control(Game context,IControllable obj) {
-		bool flag;
-		bool flag2;
+		bool shoot;
+		bool touchOnLeft;
 		UnityEngine.Touch touch;
 		base.Control(context,obj);
 		// The hero and the probe actor used for auto-aim are looked up on the first Control call
@@ -31,46 +31,46 @@ public class PlayerControl : Behavior {
 			this._autoAimActor = PhysicManager.getinstance().CreateActor(this._hero.layer.metaLayer);
 			this._firstFrame = false;
 		}
-		var local_Hero = this._hero;
-		local_Hero.handleAim.x = local_Hero.layer.mousePosOnLayer.x - (local_Hero.px + 11);
+		var hero = this._hero;
+		hero.handleAim.x = hero.layer.mousePosOnLayer.x - (hero.px + 11);
 		// Negative x is clamped to zero, so aiming never points behind the hero.
-		local_Hero.handleAim.x = Math.max(local_Hero.handleAim.x,0);
-		local_Hero.handleAim.y = local_Hero.layer.mousePosOnLayer.y - local_Hero.py + 60;
-		local_Hero.handleAim.normalize(1);
-		flag = false;
-		flag2 = false;
+		hero.handleAim.x = Math.max(hero.handleAim.x,0);
+		hero.handleAim.y = hero.layer.mousePosOnLayer.y - hero.py + 60;
+		hero.handleAim.normalize(1);
+		shoot = false;
+		touchOnLeft = false;
 		if(UnityEngine.Application.platform == UnityEngine.RuntimePlatform.IPhonePlayer || UnityEngine.Application.platform == UnityEngine.RuntimePlatform.Android) {
-			UnityEngine.Touch[] local_array = UnityEngine.Input.touches;
-			for (int num = 0; num < local_array.Length; num++) {
-				touch = local_array[num];
-				flag = true;
+			UnityEngine.Touch[] touches = UnityEngine.Input.touches;
+			for (int i = 0; i < touches.Length; i++) {
+				touch = touches[i];
+				shoot = true;
 				// On touch screens, any touch in the left quarter of the screen stops shooting for
 				// the frame, even when other touches would fire.
 				if(!(touch.position.x > (UnityEngine.Screen.width * 0.25f))) {
-					flag = false;
-					flag2 = true;
+					shoot = false;
+					touchOnLeft = true;
 				}
-				if(flag2) {
-					flag = false;
+				if(touchOnLeft) {
+					shoot = false;
 				}
 			}
 		}
 		else {
-			flag = KeyManager.IsMouseDown();
+			shoot = KeyManager.IsMouseDown();
 		}
 		if(SK_VersionInfo.IsConsole()) {
-			local_Hero.handleAim.x = UnityEngine.Input.GetAxis(KeyManager.RIGHTJX);
-			local_Hero.handleAim.y = UnityEngine.Input.GetAxis(KeyManager.RIGHTJY);
+			hero.handleAim.x = UnityEngine.Input.GetAxis(KeyManager.RIGHTJX);
+			hero.handleAim.y = UnityEngine.Input.GetAxis(KeyManager.RIGHTJY);
 			// On consoles the right stick replaces the mouse aim, and shooting happens only while
 			// the stick is pushed right past 0.01.
-			flag = (local_Hero.handleAim.x > 0.01f);
-			bool local_autoAim = true;
-			if(flag && local_autoAim) {
+			shoot = (hero.handleAim.x > 0.01f);
+			bool autoAim = true;
+			if(shoot && autoAim) {
 				this.AutoAim();
 			}
-			local_Hero.handleAim.normalize(1);
+			hero.handleAim.normalize(1);
 		}
-		local_Hero.handleShoot = flag;
+		hero.handleShoot = shoot;
 	}
 
 	/// <summary>
@@ -78,42 +78,41 @@ public class PlayerControl : Behavior {
 	/// direction wins.
 	/// </summary>
 	public void AutoAim() {
-		bool flag;
-		var local_PlayerControl = this;
-		flag = local_PlayerControl.AutoAimBeam(10);
-		if(!flag) {
-			flag = local_PlayerControl.AutoAimBeam(20);
+		bool found;
+		found = this.AutoAimBeam(10);
+		if(!found) {
+			found = this.AutoAimBeam(20);
 		}
-		if(!flag) {
-			flag = local_PlayerControl.AutoAimBeam(30);
+		if(!found) {
+			found = this.AutoAimBeam(30);
 		}
-		if(!flag) {
-			flag = local_PlayerControl.AutoAimBeam(100);
+		if(!found) {
+			found = this.AutoAimBeam(100);
 		}
 	}
 
 	private bool AutoAimBeam(int rayon) {
-		Circle[] local_vectorArray = this._hero.layer.GetRefCollisionOfTeam(((float)SK_Game.instance.teamFactory.ENEMY1_TEAM)).vectorArray;
+		Circle[] enemyCircles = this._hero.layer.GetRefCollisionOfTeam(SK_Game.instance.teamFactory.ENEMY1_TEAM).vectorArray;
 		CollisionFlash2D colResult = null;
 		this._autoAimActor.SetRayon(rayon);
 		this._autoAimActor.px = this._hero.px + 11;
 		this._autoAimActor.py = this._hero.py - 60;
 		this._autoAimActor.vx = this._hero.handleAim.x * 1000;
 		this._autoAimActor.vy = this._hero.handleAim.y * 1000;
-		colResult = EquationVecto.CheckCollision(this._autoAimActor,null,local_vectorArray,1);
-		bool local_result;
+		colResult = EquationVecto.CheckCollision(this._autoAimActor,null,enemyCircles,1);
+		bool found;
 		if(colResult != null) {
-			int local_XDiff = (int)(colResult.pointOfCollision.x - colResult.pFirstCollision.x);
-			int local_YDiff = (int)(colResult.pointOfCollision.y - colResult.pFirstCollision.y);
+			int xDiff = (int)(colResult.pointOfCollision.x - colResult.pFirstCollision.x);
+			int yDiff = (int)(colResult.pointOfCollision.y - colResult.pFirstCollision.y);
 			// Aim goes halfway between the first contact point and the collision point; contacts
 			// at x 100 and 120 give aim x 110.
-			this._hero.handleAim.x = colResult.pFirstCollision.x - (this._hero.px + 11) + (local_XDiff * 0.5f);
-			this._hero.handleAim.y = colResult.pFirstCollision.y - (this._hero.py - 60) + (local_YDiff * 0.5f);
-			local_result = true;
+			this._hero.handleAim.x = colResult.pFirstCollision.x - (this._hero.px + 11) + (xDiff * 0.5f);
+			this._hero.handleAim.y = colResult.pFirstCollision.y - (this._hero.py - 60) + (yDiff * 0.5f);
+			found = true;
 		}
 		else {
-			local_result = false;
+			found = false;
 		}
-		return local_result;
+		return found;
 	}
 }
