@@ -10,7 +10,7 @@ public class HeroRenderer : ObjectView
 	private bool _rolling;
 
 	public HeroRenderer(Hero hero)
-		: base((DisplayObjectContainer)hero.animationContainer)
+		: base(hero.animationContainer)
 	{
 		_heroAvatar = new HeroAvatarView(hero.animationContainer);
 		// The hero starts in the standing shooting animation.
@@ -43,7 +43,7 @@ public class HeroRenderer : ObjectView
 			// When the roll ends, its end callback calls Roll(false), which drops back to crouch
 			// idle and clears _rolling.
 			_heroAvatar.SetLegAnim(SK_AnimationFactory.ID_HERO_ROLLING);
-			((AnimationView)_heroAvatar).anim.AddEndCallback(new Callback(new MethodCallable(ShowPuffSmokeForRoll), this, (UnityScript.Lang.Array)null));
+			_heroAvatar.anim.AddEndCallback(new Callback(new MethodCallable(OnRollEnd), this, null));
 		}
 		else
 		{
@@ -54,7 +54,7 @@ public class HeroRenderer : ObjectView
 		_rolling = b;
 	}
 
-	private void ShowPuffSmokeForRoll()
+	private void OnRollEnd()
 	{
 		Roll(false);
 	}
@@ -77,37 +77,37 @@ public class HeroRenderer : ObjectView
 	public virtual void GrenadePower()
 	{
 		_heroAvatar.SetLegAnim(SK_AnimationFactory.ID_HERO_SPECIAL02);
-		((AnimationView)_heroAvatar).anim.AddEndCallback(new Callback(new MethodCallable(powerCallback), this, (UnityScript.Lang.Array)(System.Array)new object[0]));
+		_heroAvatar.anim.AddEndCallback(new Callback(new MethodCallable(powerCallback), this, (UnityScript.Lang.Array)new object[0]));
 	}
 
 	public virtual void HealthPower()
 	{
 		_heroAvatar.SetLegAnim(SK_AnimationFactory.ID_HERO_SPECIAL03);
-		((AnimationView)_heroAvatar).anim.AddEndCallback(new Callback(new MethodCallable(powerCallback), this, (UnityScript.Lang.Array)(System.Array)new object[0]));
-		((SK_GameEffectManager)SK_Game.getinstance().gameEffectManager).CreateStaticFx(SK_AnimationFactory.ID_FX_HEAL, GameEffectContainerId.ABOVE, (int)_hero.px, (int)_hero.py, SK_Game.getinstance().actionLayer.metaLayer);
+		_heroAvatar.anim.AddEndCallback(new Callback(new MethodCallable(powerCallback), this, (UnityScript.Lang.Array)new object[0]));
+		SK_Game.getinstance().gameEffectManager.CreateStaticFx(SK_AnimationFactory.ID_FX_HEAL, GameEffectContainerId.ABOVE, (int)_hero.px, (int)_hero.py, SK_Game.getinstance().actionLayer.metaLayer);
 	}
 
 	public virtual void EMPPower()
 	{
 		_heroAvatar.SetLegAnim(SK_AnimationFactory.ID_HERO_SPECIAL01);
-		((AnimationView)_heroAvatar).anim.AddEndCallback(new Callback(new MethodCallable(powerCallback), this, (UnityScript.Lang.Array)(System.Array)new object[0]));
+		_heroAvatar.anim.AddEndCallback(new Callback(new MethodCallable(powerCallback), this, (UnityScript.Lang.Array)new object[0]));
 	}
 
 	public override void Update()
 	{
 		base.Update();
 		// 90 is added to the aim angle before it is used as the torso frame.
-		float num = EquationVecto.GetRotation(((SK_Actor)_hero).handleAim.x, 0f, ((SK_Actor)_hero).handleAim.y, 0f) + 90f;
+		float rotation = EquationVecto.GetRotation(_hero.handleAim.x, 0f, _hero.handleAim.y, 0f) + 90f;
 		if (!_rolling)
 		{
-			if (((SK_Actor)_hero).handleShoot)
+			if (_hero.handleShoot)
 			{
-				if (((AnimationView)_heroAvatar).animId == SK_AnimationFactory.ID_HERO_CROUCH_IDLE || ((AnimationView)_heroAvatar).animId == SK_AnimationFactory.ID_HERO_CROUCH)
+				if (_heroAvatar.animId == SK_AnimationFactory.ID_HERO_CROUCH_IDLE || _heroAvatar.animId == SK_AnimationFactory.ID_HERO_CROUCH)
 				{
 					_heroAvatar.SetTransitionAnim(SK_AnimationFactory.ID_HERO_CROUCH_UP, SK_AnimationFactory.ID_HERO_SHOOTING);
 				}
 			}
-			else if (((AnimationView)_heroAvatar).animId == SK_AnimationFactory.ID_HERO_SHOOTING)
+			else if (_heroAvatar.animId == SK_AnimationFactory.ID_HERO_SHOOTING)
 			{
 				_heroAvatar.SetTransitionAnim(SK_AnimationFactory.ID_HERO_CROUCH, SK_AnimationFactory.ID_HERO_CROUCH_IDLE);
 			}
@@ -115,27 +115,17 @@ public class HeroRenderer : ObjectView
 		// The aim rotation is applied after the avatar updates, so it overrides the frame-90 reset
 		// that SetLegAnim makes on any transition this frame.
 		_heroAvatar.Update();
-		_heroAvatar.SetRotation(num);
+		_heroAvatar.SetRotation(rotation);
 	}
 
 	public virtual bool canRoll
 	{
 		get
 		{
-			bool flag = ((AnimationView)_heroAvatar).animId == SK_AnimationFactory.ID_HERO_SHOOTING;
-			if (!flag)
-			{
-				flag = ((AnimationView)_heroAvatar).animId == SK_AnimationFactory.ID_HERO_CROUCH;
-			}
-			if (!flag)
-			{
-				flag = ((AnimationView)_heroAvatar).animId == SK_AnimationFactory.ID_HERO_CROUCH_UP;
-			}
-			if (!flag)
-			{
-				flag = ((AnimationView)_heroAvatar).animId == SK_AnimationFactory.ID_HERO_CROUCH_IDLE;
-			}
-			return flag;
+			return _heroAvatar.animId == SK_AnimationFactory.ID_HERO_SHOOTING
+				|| _heroAvatar.animId == SK_AnimationFactory.ID_HERO_CROUCH
+				|| _heroAvatar.animId == SK_AnimationFactory.ID_HERO_CROUCH_UP
+				|| _heroAvatar.animId == SK_AnimationFactory.ID_HERO_CROUCH_IDLE;
 		}
 	}
 
@@ -143,7 +133,7 @@ public class HeroRenderer : ObjectView
 	{
 		get
 		{
-			return ((AnimationView)_heroAvatar).animId == SK_AnimationFactory.ID_HERO_SHOOTING;
+			return _heroAvatar.animId == SK_AnimationFactory.ID_HERO_SHOOTING;
 		}
 	}
 
@@ -155,7 +145,7 @@ public class HeroRenderer : ObjectView
 	{
 		get
 		{
-			return ((AnimationView)_heroAvatar).animId == SK_AnimationFactory.ID_HERO_SHOOTING;
+			return _heroAvatar.animId == SK_AnimationFactory.ID_HERO_SHOOTING;
 		}
 	}
 
@@ -165,7 +155,7 @@ public class HeroRenderer : ObjectView
 		{
 			// Every animation other than shooting counts as crouched, including rolling and
 			// powers.
-			return ((AnimationView)_heroAvatar).animId != SK_AnimationFactory.ID_HERO_SHOOTING;
+			return _heroAvatar.animId != SK_AnimationFactory.ID_HERO_SHOOTING;
 		}
 	}
 
