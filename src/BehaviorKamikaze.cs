@@ -64,9 +64,8 @@ public class BehaviorKamikaze : Behavior
       _actor.handleMove.x = -1;
     }
 
-    // The cast assumes GetPlayer1 returns an Actor. The aim is recomputed every frame, in every
-    // mode.
-    Actor player = (Actor)context.GetPlayer1();
+    // The aim is recomputed every frame, in every mode.
+    Actor player = context.GetPlayer1();
     _actor.handleAim.x = player.px - _actor.px;
     _actor.handleAim.y = player.py - _actor.py;
     _actor.handleAim.normalize(1);

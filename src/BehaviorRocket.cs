@@ -64,7 +64,7 @@ public class BehaviorRocket : Behavior
       _actor.handleShoot = false;
     }
 
-    Actor player = (Actor)context.GetPlayer1();
+    Actor player = context.GetPlayer1();
     // While firing, vertical aim uses the weapon's spotAimedY instead of the player's y. In hit or
     // dying mode handleShoot keeps last frame's value.
     if (_actor.handleShoot)

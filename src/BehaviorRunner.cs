@@ -58,7 +58,7 @@ public class BehaviorRunner : Behavior
       _actor.handleShoot = false;
     
     // Aim at player 1 every frame.
-    Actor player = (Actor)context.GetPlayer1();
+    Actor player = context.GetPlayer1();
     _actor.handleAim.x = player.px - _actor.px;
     _actor.handleAim.y = player.py - _actor.py;
     _actor.handleAim.normalize(1);

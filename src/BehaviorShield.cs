@@ -86,7 +86,7 @@ public class BehaviorShield : Behavior
       _actor.handleMove.normalize(1);
     }
 
-    Actor player = (Actor)context.GetPlayer1();
+    Actor player = context.GetPlayer1();
     _actor.handleAim.x = player.px - _actor.px;
     _actor.handleAim.y = player.py - _actor.py;
     // Raises the aim's y by 20 before normalizing.

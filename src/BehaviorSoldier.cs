@@ -64,7 +64,7 @@ public class BehaviorSoldier : Behavior
     }
 
     // The aim is recomputed every frame as a unit vector toward player 1.
-    Actor player = (Actor)context.GetPlayer1();
+    Actor player = context.GetPlayer1();
     _actor.handleAim.x = player.px - _actor.px;
     _actor.handleAim.y = player.py - _actor.py;
     _actor.handleAim.normalize(1);
