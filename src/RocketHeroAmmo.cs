@@ -37,15 +37,15 @@ public class RocketHeroAmmo : MK_Ammo {
 	private void DieOnImpact() {
 		// The burst effect is offset by up to 10 px either way so repeated explosions don't line
 		// up exactly.
-		int num = ((int)((this.px + (Math.random() * 20)) - 10));
-		int num2 = ((int)((this.py + (Math.random() * 20)) - 10));
-		SK_Game.getinstance().gameEffectManager.CreateStaticFx(SK_AnimationFactory.ID_FX_EXPLOSION_KAMIKAZE_BURST,GameEffectContainerId.ABOVE,num,num2,this.layer.metaLayer);
+		int xPos = ((int)((this.px + (Math.random() * 20)) - 10));
+		int yPos = ((int)((this.py + (Math.random() * 20)) - 10));
+		SK_Game.getinstance().gameEffectManager.CreateStaticFx(SK_AnimationFactory.ID_FX_EXPLOSION_KAMIKAZE_BURST,GameEffectContainerId.ABOVE,xPos,yPos,this.layer.metaLayer);
 		SK_Game.getinstance().ammoManager.DoDamageAt(SK_Game.instance,(int)this.px,(int)this.py,0,0,75,(int)this.dmg,SK_Game.getinstance().teamFactory.ENEMY1_TEAM,this.owner,this.layer.metaLayer);
 		SK_SfxFactory.PlaySoundLimitedToOnePerFrame(SK_SfxFactory.ID_SFX_GRENADE_EXPLOSION);
 		SK_Game.getinstance().camera.ShakeCamera(10);
 		// This must stay last; the rocket is handed back to the ammo manager once its effects and
 		// damage have run.
-		this.context.ammoManager.DestroyAmmo((Actor)this);
+		this.context.ammoManager.DestroyAmmo(this);
 	}
 
 	protected override int animId {

@@ -31,7 +31,7 @@ public class ShieldRenderer : EnemyRenderer
 			else if (_enemy.mode == Enemy.ENEMY_ATTACKING_MODE)
 			{
 				_enemyView.SetAnim(_ID_ENEMY_ATTACKING);
-				((AnimationView)_enemyView).anim.speed = 0.6f;
+				_enemyView.anim.speed = 0.6f;
 				SetTorseOrientation();
 			}
 			else if (_enemy.mode == EnemyShieldGunner.ENEMY_PUSHED_MODE)
@@ -41,10 +41,10 @@ public class ShieldRenderer : EnemyRenderer
 		}
 		else if (_enemy.mode == Enemy.ENEMY_ATTACKING_MODE)
 		{
-			int num = (int)(_enemy as EnemyShieldGunner).armFrame;
-			(_enemyView as EnemyShieldView).setArmFrame(num);
+			int armFrame = (int)(_enemy as EnemyShieldGunner).armFrame;
+			(_enemyView as EnemyShieldView).setArmFrame(armFrame);
 			// Frame 80 ends the attack cycle. The arm frame restarts at 1 for the next one.
-			if (num >= 80)
+			if (armFrame >= 80)
 			{
 				FinishingAttack();
 				(_enemy as EnemyShieldGunner).ResetFrameBeforeShooting();

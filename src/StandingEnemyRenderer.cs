@@ -77,7 +77,7 @@ public class StandingEnemyRenderer : EnemyRenderer
 		if(_isMelee && (this._enemy.mode == Enemy.ENEMY_ATTACKING_MODE) && (this.knife != null))
 		{
 			// The knife shows until the frame set in attackingFrame and hides afterwards.
-			this.knife.visible = (((MovieClip)this._enemyView.anim).currentFrame <= this._enemyMelee.attackingFrame);
+			this.knife.visible = (this._enemyView.anim.currentFrame <= this._enemyMelee.attackingFrame);
 		}
 		this.SetTorseOrientation();
 		// Stored after rendering so the next update can detect the mode change.
