@@ -19,14 +19,12 @@ public class SK_Item : SK_Actor {
 	}
 
 	public override void Destroy() {
-		SK_Item sK_Item = this;
-		// The self reference is kept so the animation can still be released after base teardown.
 		base.Destroy();
-		sK_Item.DestroyAnimation();
+		this.DestroyAnimation();
 	}
 
 	private void DestroyAnimation() {
-		if (!object.ReferenceEquals(this._anim, null)) {
+		if (this._anim != null) {
 			AnimationManager.getinstance().Destroy(this._anim);
 			this._anim = null;
 		}
@@ -38,7 +36,7 @@ public class SK_Item : SK_Actor {
 		// Once time runs out the item fades 0.05 alpha per update, so about 20 updates until it is
 		// removed.
 		if (!(this._frameToLive > 0f)) {
-			this.animationContainer.alpha -= (float) 0.05f;
+			this.animationContainer.alpha -= 0.05f;
 			if (!(this.animationContainer.alpha > 0f)) {
 				context.itemManager.DestroyActor(this);
 			}
@@ -49,11 +47,11 @@ public class SK_Item : SK_Actor {
 		base.Hit(ammo);
 		NormalAmmo normalAmmo = ammo as NormalAmmo;
 		// A normal bullet that has already hit something cannot collect the item.
-		if (!object.ReferenceEquals(normalAmmo, null) && normalAmmo.haveAlreadyHit) {
+		if (normalAmmo != null && normalAmmo.haveAlreadyHit) {
 			return;
 		}
 		// Only shots fired by player one collect the item; other shots do nothing here.
-		if (object.ReferenceEquals(ammo.owner, this.context.GetPlayer1())) {
+		if (ammo.owner == this.context.GetPlayer1()) {
 			Hero hero = this.context.GetPlayer1() as Hero;
 			this.Collect(hero);
 			this.context.itemManager.DestroyActor(this);
