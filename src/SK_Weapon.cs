@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 /// <summary>
@@ -64,7 +63,7 @@ public class SK_Weapon : Weapon
         if (this.coolDown < 1)
         {
             this.coolDown = this.coolDown + this.context.speedManager.GetSpeed() * this.metaWeapon.coolDownRegen;
-            this.coolDown = (double)Math.min((float)1, (float)this.coolDown);
+            this.coolDown = Math.min(1, (float)this.coolDown);
         }
     }
 
@@ -72,11 +71,11 @@ public class SK_Weapon : Weapon
     {
         // The ammo template is filled before checking canShoot, so its position and velocity are
         // updated even on frames with no shot.
-        this.metaWeapon.metaAmmo.owner = (IHeurtableContainer)owner;
+        this.metaWeapon.metaAmmo.owner = owner;
         this.metaWeapon.metaAmmo.metaLayer = owner.layer.metaLayer;
         this.metaWeapon.metaAmmo.targetTeam = owner.metaMKActor.targetTeam;
-        this.metaWeapon.metaAmmo.x = (float)px;
-        this.metaWeapon.metaAmmo.y = (float)py;
+        this.metaWeapon.metaAmmo.x = px;
+        this.metaWeapon.metaAmmo.y = py;
         // vx and vy are scaled by ammo speed, so they are expected as a direction.
         this.metaWeapon.metaAmmo.vx = (float)(vx * this.metaWeapon.metaAmmo.speed);
         this.metaWeapon.metaAmmo.vy = (float)(vy * this.metaWeapon.metaAmmo.speed);
@@ -100,12 +99,12 @@ public class SK_Weapon : Weapon
     protected virtual void ShootAmmo()
     {
         this._isShooting = true;
-        this.waitTime = (double)this.metaWeapon.waitBetweenShot;
+        this.waitTime = this.metaWeapon.waitBetweenShot;
         // Firing without enough cooldown is penalised: triple wait and cooldown emptied.
         if (!this.enoughCoolDown)
         {
             this.waitTime = this.waitTime * 3;
-            this.coolDown = (double)0;
+            this.coolDown = 0;
         }
         else
         {
@@ -115,7 +114,7 @@ public class SK_Weapon : Weapon
         {
             // Spread picks a random angle in plus or minus half of angleErreur around the current
             // heading and keeps the speed, e.g. an angleErreur of 10 gives up to 5 either side.
-            double rot = EquationVecto.GetRotation(this.metaWeapon.metaAmmo.vx, (float)0, this.metaWeapon.metaAmmo.vy, (float)0) + Math.random() * this.metaWeapon.angleErreur - this.metaWeapon.angleErreur / 2;
+            double rot = EquationVecto.GetRotation(this.metaWeapon.metaAmmo.vx, 0, this.metaWeapon.metaAmmo.vy, 0) + Math.random() * this.metaWeapon.angleErreur - this.metaWeapon.angleErreur / 2;
             this._point.x = this.metaWeapon.metaAmmo.vx;
             this._point.y = this.metaWeapon.metaAmmo.vy;
             this.metaWeapon.metaAmmo.vx = EquationVecto.MyCos((float)rot) * this._point.length;
@@ -125,21 +124,21 @@ public class SK_Weapon : Weapon
         {
             Actor fx = this.context.gameEffectManager.CreateStaticFx(this.metaWeapon.idFx, GameEffectContainerId.ABOVE, (int)this.metaWeapon.metaAmmo.x, (int)this.metaWeapon.metaAmmo.y, this.metaWeapon.metaAmmo.metaLayer);
             // The effect is turned 180 degrees from the shot direction.
-            fx.animationContainer.rotation = EquationVecto.GetRotation((float)0, this.metaWeapon.metaAmmo.vx, (float)0, this.metaWeapon.metaAmmo.vy) + 180;
+            fx.animationContainer.rotation = EquationVecto.GetRotation(0, this.metaWeapon.metaAmmo.vx, 0, this.metaWeapon.metaAmmo.vy) + 180;
         }
         if (this.metaWeapon.idFxLoop != -1)
         {
             // The looping effect is created once, then only moved and rotated on later shots.
-            if (!RuntimeServices.EqualityOperator((object)this._loopFx, null))
+            if (this._loopFx != null)
             {
                 this._loopFx.px = this.metaWeapon.metaAmmo.x;
                 this._loopFx.py = this.metaWeapon.metaAmmo.y;
-                this._loopFx.animationContainer.rotation = EquationVecto.GetRotation((float)0, this.metaWeapon.metaAmmo.vx, (float)0, this.metaWeapon.metaAmmo.vy) + 180;
+                this._loopFx.animationContainer.rotation = EquationVecto.GetRotation(0, this.metaWeapon.metaAmmo.vx, 0, this.metaWeapon.metaAmmo.vy) + 180;
             }
             else
             {
                 this._loopFx = this.context.gameEffectManager.CreateStaticFx(this.metaWeapon.idFxLoop, GameEffectContainerId.ABOVE, (int)this.metaWeapon.metaAmmo.x, (int)this.metaWeapon.metaAmmo.y, this.metaWeapon.metaAmmo.metaLayer, -1, true);
-                this._loopFx.animationContainer.rotation = EquationVecto.GetRotation((float)0, this.metaWeapon.metaAmmo.vx, (float)0, this.metaWeapon.metaAmmo.vy) + 180;
+                this._loopFx.animationContainer.rotation = EquationVecto.GetRotation(0, this.metaWeapon.metaAmmo.vx, 0, this.metaWeapon.metaAmmo.vy) + 180;
             }
         }
     }
@@ -168,7 +167,7 @@ public class SK_Weapon : Weapon
             this.DestroySound();
         }
         this._isShooting = false;
-        if (!RuntimeServices.EqualityOperator((object)this._gunVisuel, null))
+        if (this._gunVisuel != null)
         {
             this._gunVisuel.gotoAndStop(0);
         }
@@ -179,11 +178,11 @@ public class SK_Weapon : Weapon
     {
         // The looping sound is created on first use and restarted if it has stopped, never
         // duplicated.
-        if (RuntimeServices.EqualityOperator((object)this._loopSound, null) && this.metaWeapon.idSoundLoop != -1)
+        if (this._loopSound == null && this.metaWeapon.idSoundLoop != -1)
         {
             this._loopSound = Jukebox.getinstance().PlaySound(this.metaWeapon.idSoundLoop);
         }
-        else if (!RuntimeServices.EqualityOperator((object)this._loopSound, null) && !this._loopSound.isPlaying)
+        else if (this._loopSound != null && !this._loopSound.isPlaying)
         {
             this._loopSound.Play(true);
         }
@@ -191,7 +190,7 @@ public class SK_Weapon : Weapon
 
     public void DestroySound()
     {
-        if (!RuntimeServices.EqualityOperator((object)this._loopSound, null))
+        if (this._loopSound != null)
         {
             if (this._loopSound.isPlaying)
             {
@@ -210,7 +209,7 @@ public class SK_Weapon : Weapon
 
     private void DestroyLoopFx()
     {
-        if (!RuntimeServices.EqualityOperator((object)this._loopFx, null))
+        if (this._loopFx != null)
         {
             this.context.gameEffectManager.DestroyGameEffect(this._loopFx);
             this._loopFx = null;
@@ -260,7 +259,7 @@ public class SK_Weapon : Weapon
     {
         get
         {
-            return (double)this.metaWeapon.coolDown;
+            return this.metaWeapon.coolDown;
         }
         set
         {
@@ -272,7 +271,7 @@ public class SK_Weapon : Weapon
     {
         get
         {
-            return (double)this.metaWeapon.waitTime;
+            return this.metaWeapon.waitTime;
         }
         set
         {
@@ -334,7 +333,7 @@ public class SK_Weapon : Weapon
         {
             // With a wait between shots, this is the remaining wait; otherwise it is the frames to
             // full cooldown, e.g. (1 - 0.5) / 0.1 gives 5.
-            return (this.metaWeapon.waitBetweenShot > 0 ? (float)this.metaWeapon.waitTime : (1 - this.metaWeapon.coolDown) / this.metaWeapon.coolDownRegen);
+            return (this.metaWeapon.waitBetweenShot > 0 ? this.metaWeapon.waitTime : (1 - this.metaWeapon.coolDown) / this.metaWeapon.coolDownRegen);
         }
     }
 
