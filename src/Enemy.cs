@@ -19,10 +19,10 @@ public class Enemy : SK_Actor
 	[NonSerialized]
 	public static int ENEMY_DYING_MODE = 4;
 
-	/// <summary>Frames an enemy stands before it attacks again (plainest value).</summary>
+	/// <summary>Frames an enemy stands before it attacks again.</summary>
 	[NonSerialized]
 	public static int STANDING_WAIT = 30;
-	/// <summary>Frames a hit holds the enemy in its hit animation (plainest value).</summary>
+	/// <summary>Frames a hit holds the enemy in its hit animation.</summary>
 	[NonSerialized]
 	public static int HIT_TIME = 10;
 

@@ -8,7 +8,7 @@ using System;
 public class EnemyMelee : Enemy
 {
 	public bool inFormation;
-	/// <summary>The frame of the attack animation that strikes (plainest value, within its 10 frames).</summary>
+	/// <summary>The frame of the attack animation that strikes (within its 10 frames).</summary>
 	public int attackingFrame;
 
 	public override void Init(MetaObject metaObject, Game context)

@@ -12,7 +12,7 @@ public class EnemyShieldGunner : Enemy
 	[NonSerialized]
 	public static int ENEMY_PUSHED_MODE = 5;
 
-	/// <summary>Frames the arm waits at frame 1 before each raise (plainest value).</summary>
+	/// <summary>Frames the arm waits at frame 1 before each raise.</summary>
 	[NonSerialized]
 	public static int FRAME_BEFORE_SHOOTING = 30;
 

@@ -7,7 +7,7 @@ using System;
 [Serializable]
 public class Kamikaze : EnemyGunnerStanding
 {
-	/// <summary>How far in front of the hero it blows up (plainest value).</summary>
+	/// <summary>How far in front of the hero it blows up.</summary>
 	[NonSerialized]
 	public static int BLOW_DISTANCE = 60;
 

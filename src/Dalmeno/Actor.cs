@@ -14,7 +14,7 @@ namespace Dalmeno
         public float py;
         public float vx;
         public float vy;
-        /// <summary>Multiplies the moves; 1 until an actor sets its own (plainest value).</summary>
+        /// <summary>Multiplies the moves; 1 until an actor sets its own.</summary>
         public float vitesse;
         public float rayon;
         public Layer layer;

@@ -9,7 +9,7 @@ namespace Dalmeno
     [Serializable]
     public class GameCamera
     {
-        /// <summary>Pixels of a jolt; no number is given, so the plainest that shows (noted).</summary>
+        /// <summary>Pixels of a jolt.</summary>
         public static float SHAKE_AMPLITUDE = 4;
 
         private Layer _layer;

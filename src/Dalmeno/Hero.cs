@@ -12,11 +12,11 @@ namespace Dalmeno
     [Serializable]
     public class Hero : SK_Actor
     {
-        /// <summary>The lanes' y, top to bottom; the field is 480 high and no numbers are given, so evenly spread (noted).</summary>
+        /// <summary>The lanes' y, top to bottom, evenly spread over the 480 high field.</summary>
         public static Array Y_SPOT = new Array(220, 300, 380);
-        /// <summary>The hero's x; the plainest place at the left of the field (noted).</summary>
+        /// <summary>The hero's x, at the left of the field.</summary>
         public static int X_HERO = 80;
-        /// <summary>Pixels a frame of a roll to the next lane (plainest value, noted).</summary>
+        /// <summary>Pixels a frame of a roll to the next lane.</summary>
         public static float ROLL_SPEED = 8;
 
         public bool canHeroShoot;
