@@ -14,8 +14,8 @@ public class CashBonus2 : SK_Item
 		_gotoX = (int)(this.px + this.vx);
 		_gotoY = (int)(this.py + this.vy);
 		
-		_gotoX = (int)Math.max(Math.min(_gotoX, 700), 0);
-		_gotoY = (int)Math.max(Math.min(_gotoY, 550), 0);
+		_gotoX = Math.max(Math.min(_gotoX, 700), 0);
+		_gotoY = Math.max(Math.min(_gotoY, 550), 0);
 	}
 	
 	public override void Update (Game context)
