@@ -4,7 +4,7 @@ public class RespawnAds : UnityEngine.MonoBehaviour
     public virtual void Awake()
     {
         // Keeps this dialog alive across scene loads.
-        UnityEngine.Object.DontDestroyOnLoad(((UnityEngine.Component)this).gameObject);
+        UnityEngine.Object.DontDestroyOnLoad(this.gameObject);
         return;
     }
 
@@ -39,27 +39,23 @@ public class RespawnAds : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual bool isAvailable()
     {
-        return this._f;
+        return this._videoAvailable;
     }
 
     public virtual System.Collections.IEnumerator _show()
     {
         this._shown = true;
-        UnityEngine.Transform bg = ((UnityEngine.Component)this).transform.Find("bg");
-        UnityEngine.GameObject caption1Object = ((UnityEngine.Component)bg.Find("caption1")).gameObject;
-        UnityEngine.GameObject caption2Object = ((UnityEngine.Component)bg.Find("caption2")).gameObject;
-        UnityEngine.UI.Text caption1 = null;
-        caption1 = (UnityEngine.UI.Text)caption1Object.GetComponent(typeof(UnityEngine.UI.Text));
+        UnityEngine.Transform bg = this.transform.Find("bg");
+        UnityEngine.GameObject caption1Object = bg.Find("caption1").gameObject;
+        UnityEngine.GameObject caption2Object = bg.Find("caption2").gameObject;
+        UnityEngine.UI.Text caption1 = (UnityEngine.UI.Text)caption1Object.GetComponent(typeof(UnityEngine.UI.Text));
         caption1.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MY_BACK_UP);
-        UnityEngine.UI.Text caption2 = null;
-        caption2 = (UnityEngine.UI.Text)caption2Object.GetComponent(typeof(UnityEngine.UI.Text));
+        UnityEngine.UI.Text caption2 = (UnityEngine.UI.Text)caption2Object.GetComponent(typeof(UnityEngine.UI.Text));
         caption2.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MY_REVIVE);
         UnityEngine.Transform watch = bg.Find("watch");
         UnityEngine.Transform cancel = bg.Find("cancel");
-        UnityEngine.UI.Text watchText = null;
-        watchText = (UnityEngine.UI.Text)((UnityEngine.Component)watch.Find("Text")).GetComponent(typeof(UnityEngine.UI.Text));
-        UnityEngine.UI.Text cancelText = null;
-        cancelText = (UnityEngine.UI.Text)((UnityEngine.Component)cancel.Find("Text")).GetComponent(typeof(UnityEngine.UI.Text));
+        UnityEngine.UI.Text watchText = (UnityEngine.UI.Text)watch.Find("Text").GetComponent(typeof(UnityEngine.UI.Text));
+        UnityEngine.UI.Text cancelText = (UnityEngine.UI.Text)cancel.Find("Text").GetComponent(typeof(UnityEngine.UI.Text));
         watchText.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MY_GO);
         cancelText.text = TextFactory.getinstance().GetMsg(SK_TextFactory.ID_MY_PEACE_OUT);
         this._done = false;
@@ -85,7 +81,7 @@ public class RespawnAds : UnityEngine.MonoBehaviour
         {
             // Clears availability so a new video must be reported before the offer counts as
             // available again.
-            this._f = false;
+            this._videoAvailable = false;
             this._locked = true;
             this.showAds();
             return;
@@ -154,7 +150,7 @@ public class RespawnAds : UnityEngine.MonoBehaviour
 
     private void onVideoAvailable()
     {
-        this._f = true;
+        this._videoAvailable = true;
     }
 
     /// <summary>
@@ -179,7 +175,7 @@ public class RespawnAds : UnityEngine.MonoBehaviour
 
     public virtual void onVideoFailed()
     {
-        this._f = false;
+        this._videoAvailable = false;
         // Failure can arrive before setCb has run, so the callback may still be null.
         if (this._cb != null)
         {
@@ -211,8 +207,7 @@ public class RespawnAds : UnityEngine.MonoBehaviour
 
     public virtual System.Collections.IEnumerator showCounter()
     {
-        UnityEngine.UI.Text counter = null;
-        counter = (UnityEngine.UI.Text)((UnityEngine.Component)this.counterTween.transform.Find("bg").Find("caption")).GetComponent(typeof(UnityEngine.UI.Text));
+        UnityEngine.UI.Text counter = (UnityEngine.UI.Text)this.counterTween.transform.Find("bg").Find("caption").GetComponent(typeof(UnityEngine.UI.Text));
         // Shows 0 to 4, one number per second, so the countdown lasts about five seconds.
         for (int i = 0; i < 5; i++)
         {
@@ -229,7 +224,7 @@ public class RespawnAds : UnityEngine.MonoBehaviour
             this.EasyTweenStart.OpenCloseObjectAnimation();
         }
         this._done = false;
-        this._f = false;
+        this._videoAvailable = false;
         if (this._cb == null)
         {
             yield break;
@@ -250,7 +245,7 @@ public class RespawnAds : UnityEngine.MonoBehaviour
 
     private Boo.Lang.ICallable _cb;
 
-    private bool _f;
+    private bool _videoAvailable;
 
     private bool _done;
 
