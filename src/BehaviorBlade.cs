@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.Purchasing;
 
 /// <summary>
 /// Per-frame controller for EnemyMelee. It moves toward the destination, lands one hit per attack

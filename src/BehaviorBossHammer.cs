@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.Purchasing;
 
 /// <summary>
 /// Per-frame controller for BossHammer. It repeats its attack by rewinding the animation.

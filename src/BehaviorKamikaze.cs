@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.Purchasing;
 
 /// <summary>
 /// Controller for EnemyGunnerStanding. It always advances left and aims at player 1.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.Purchasing;
 
 /// <summary>
 /// Controller for Rocket. It fires while standing as well as attacking, and its aim depends on

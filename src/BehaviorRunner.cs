@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.Purchasing;
 
 /// <summary>
 /// Controller for EnemyGunnerRunner. Movement follows the mode, firing follows readyToShoot.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.Purchasing;
 
 /// <summary>
 /// Controller for EnemyShieldGunner. It fires once per arm-animation pass while attacking.

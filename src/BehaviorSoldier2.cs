@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.Purchasing;
 
 /// <summary>
 /// Same mode handling as BehaviorSoldier, but the aim is fixed straight left instead of tracking
