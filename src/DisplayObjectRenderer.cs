@@ -294,40 +294,18 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
         float heigth = -s.height;
         var meshVertices = ((MeshFilter)s.go.GetComponent(typeof(MeshFilter))).mesh.vertices;
 
-        ref var aux42 = ref meshVertices[0];
-        ref var aux43 = ref meshVertices[0];
-        ref var aux44 = ref meshVertices[0];
-        ref var aux45 = ref meshVertices[1];
-        ref var aux46 = ref meshVertices[1];
-        ref var aux47 = ref meshVertices[2];
-        ref var aux48 = ref meshVertices[3];
-        ref var aux49 = ref meshVertices[3];
         // Resets the quad to corners (0,0), (0,-h), (w,-h), (w,0) before transforming, so vertices
         // never accumulate earlier matrices.
-        aux42.x =
-            aux43.y =
-                aux44.z =
-                    aux45.x =
-                        aux46.z =
-                            aux47.z =
-                                aux48.y =
-                                    aux49.z = 0;
-        ref var aux50 = ref meshVertices[1];
-        ref var aux51 = ref meshVertices[2];
-        aux50.y =
-            aux51.y = heigth;
-        ref var aux52 = ref meshVertices[2];
-        ref var aux53 = ref meshVertices[3];
-        aux52.x =
-            aux53.x = width;
-        ref var aux54 = ref meshVertices[0];
-        aux54 = matrix.MultiplyPoint3x4(meshVertices[0]);
-        ref var aux55 = ref meshVertices[1];
-        aux55 = matrix.MultiplyPoint3x4(meshVertices[1]);
-        ref var aux56 = ref meshVertices[2];
-        aux56 = matrix.MultiplyPoint3x4(meshVertices[2]);
-        ref var aux57 = ref meshVertices[3];
-        aux57 = matrix.MultiplyPoint3x4(meshVertices[3]);
+        meshVertices[0].x = meshVertices[0].y = meshVertices[0].z = 0;
+        meshVertices[1].x = meshVertices[1].z = 0;
+        meshVertices[2].z = 0;
+        meshVertices[3].y = meshVertices[3].z = 0;
+        meshVertices[1].y = meshVertices[2].y = heigth;
+        meshVertices[2].x = meshVertices[3].x = width;
+        meshVertices[0] = matrix.MultiplyPoint3x4(meshVertices[0]);
+        meshVertices[1] = matrix.MultiplyPoint3x4(meshVertices[1]);
+        meshVertices[2] = matrix.MultiplyPoint3x4(meshVertices[2]);
+        meshVertices[3] = matrix.MultiplyPoint3x4(meshVertices[3]);
         ((MeshFilter)s.go.GetComponent(typeof(MeshFilter))).mesh.vertices = meshVertices;
     }
 
@@ -501,38 +479,16 @@ public class DisplayObjectRenderer : UnityEngine.MonoBehaviour
                 s.transform.mustUpdateConcatened = false;
                 var meshVertices = metaExternal.meshVertices;
 
-                ref var aux42 = ref meshVertices[0];
-                ref var aux43 = ref meshVertices[0];
-                ref var aux44 = ref meshVertices[0];
-                ref var aux45 = ref meshVertices[1];
-                ref var aux46 = ref meshVertices[1];
-                ref var aux47 = ref meshVertices[2];
-                ref var aux48 = ref meshVertices[3];
-                ref var aux49 = ref meshVertices[3];
-                aux42.x =
-                    aux43.y =
-                        aux44.z =
-                            aux45.x =
-                                aux46.z =
-                                    aux47.z =
-                                        aux48.y =
-                                            aux49.z = 0;
-                ref var aux50 = ref meshVertices[1];
-                ref var aux51 = ref meshVertices[2];
-                aux50.y =
-                    aux51.y = heigth;
-                ref var aux52 = ref meshVertices[2];
-                ref var aux53 = ref meshVertices[3];
-                aux52.x =
-                    aux53.x = width;
-                ref var aux54 = ref meshVertices[0];
-                aux54 = matrix.MultiplyPoint3x4(meshVertices[0]);
-                ref var aux55 = ref meshVertices[1];
-                aux55 = matrix.MultiplyPoint3x4(meshVertices[1]);
-                ref var aux56 = ref meshVertices[2];
-                aux56 = matrix.MultiplyPoint3x4(meshVertices[2]);
-                ref var aux57 = ref meshVertices[3];
-                aux57 = matrix.MultiplyPoint3x4(meshVertices[3]);
+                meshVertices[0].x = meshVertices[0].y = meshVertices[0].z = 0;
+                meshVertices[1].x = meshVertices[1].z = 0;
+                meshVertices[2].z = 0;
+                meshVertices[3].y = meshVertices[3].z = 0;
+                meshVertices[1].y = meshVertices[2].y = heigth;
+                meshVertices[2].x = meshVertices[3].x = width;
+                meshVertices[0] = matrix.MultiplyPoint3x4(meshVertices[0]);
+                meshVertices[1] = matrix.MultiplyPoint3x4(meshVertices[1]);
+                meshVertices[2] = matrix.MultiplyPoint3x4(meshVertices[2]);
+                meshVertices[3] = matrix.MultiplyPoint3x4(meshVertices[3]);
                 metaExternal.mesh.vertices = meshVertices;
             }
         }
