@@ -49,12 +49,6 @@ namespace Boo.Lang.Runtime
 			throw new InvalidCastException("Cannot cast from '" + value.GetType() + "' to '" + toType + "'.");
 		}
 
-		// UnityScript's + when one side is not known to be a number: string concatenation.
-		public static string op_Addition(object lhs, object rhs)
-		{
-			return string.Concat(lhs, rhs);
-		}
-
 		public static int UnboxInt32(object value)
 		{
 			return Convert.ToInt32(value);

@@ -1,5 +1,5 @@
-// Stand-in for the UnityScript runtime (UnityScript.Lang): its growable Array of objects and the
-// Extensions helpers that compiled UnityScript calls. Written from the callers; only the members they use.
+// Stand-in for the UnityScript runtime (UnityScript.Lang): its growable Array of objects, which
+// compiled UnityScript uses. Written from the callers; only the members they use.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -124,12 +124,5 @@ namespace UnityScript.Lang
 		public IEnumerator GetEnumerator() { return _items.GetEnumerator(); }
 
 		public override string ToString() { return join(","); }
-	}
-
-	public static class Extensions
-	{
-		public static int get_length(this string s) { return s.Length; }
-
-		public static int get_length(this System.Array a) { return a.Length; }
 	}
 }
