@@ -121,10 +121,10 @@ public class LoadingShower {
         for (int index = 0; index < d.numChildren; index++)
         {
             DisplayObject child = d.getChildAt(index);
-            if (child is MovieClip)
-                (child as MovieClip).play();
-            if (child is DisplayObjectContainer)
-                RecurPlay(child as DisplayObjectContainer);
+            if (child is MovieClip clip)
+                clip.play();
+            if (child is DisplayObjectContainer container)
+                RecurPlay(container);
         }
     }
 

@@ -33,11 +33,7 @@ public class MetaSentence
 		_perso2 = perso2;
 		// The speaker counts as perso1 when it is perso1 or a null placeholder. Any other speaker
 		// means perso2 is talking.
-		_perso1Talking = persoTalking == perso1;
-		if(!_perso1Talking)
-		{
-			_perso1Talking = persoTalking.isNull;
-		}
+		_perso1Talking = persoTalking == perso1 || persoTalking.isNull;
 		_mood = mood;
 		_align = align;
 		// CUT and VIRUSED lines hold for 15. Other lines hold 3 per character, with a floor of
