@@ -138,9 +138,9 @@ public class QuoteListView : ObjectGroupView
 			// Index 1 is read directly, so it needs two views; a dialog that opens with a skip mood has one.
 			if (views.length > 1)
 			{
-			QuoteView secondView = (QuoteView) views[1];
+				QuoteView secondView = (QuoteView) views[1];
 			
-			secondView.AnimToDestroy (new Callback(new CallableDelegate(new Action<QuoteView>(DestroyThisView)), this, null));
+				secondView.AnimToDestroy (new Callback(new CallableDelegate(new Action<QuoteView>(DestroyThisView)), this, null));
 			}
 			
 			NextQuote();
